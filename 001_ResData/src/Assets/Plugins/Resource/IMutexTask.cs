@@ -1,0 +1,7 @@
+namespace Assets.Plugins.Resource
+{
+    public interface IMutexTask
+    {
+        bool IsMutexTaskWorking();
+    }
+}

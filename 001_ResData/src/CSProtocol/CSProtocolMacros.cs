@@ -1,0 +1,5 @@
+namespace CSProtocol {
+	public partial class CSProtocolMacros
+	{
+	}
+}

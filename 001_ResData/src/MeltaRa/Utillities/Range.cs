@@ -1,0 +1,20 @@
+using System;
+
+namespace MeltaRa.Utillities
+{
+    [Serializable]
+    public class Range 
+    {
+	
+        public float Min;
+        public float Max;
+
+
+        public bool WithinRange(float value)
+        {
+	        // Both ends are inclusive; if Min exceeds Max, no value is within range.
+	        return Min <= value && Max >= value;
+        }
+
+    }
+}

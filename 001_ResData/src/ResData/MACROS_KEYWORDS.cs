@@ -1,0 +1,6 @@
+namespace ResData
+{
+    public partial class MACROS_KEYWORDS
+    {
+    }
+}

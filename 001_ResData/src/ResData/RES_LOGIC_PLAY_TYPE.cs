@@ -1,0 +1,138 @@
+namespace ResData
+{
+    /// <summary>
+    /// Play modes for battle and scene logic. Values 0 to 89 form the battle range and 100 to 109
+    /// the common scene range; the BEGIN and END members are bounds, not modes.
+    /// </summary>
+    public enum RES_LOGIC_PLAY_TYPE
+    {
+        /// <summary>
+        /// Lower bound of the battle range, not a playable mode; a range test can treat it as
+        /// exclusive.
+        /// </summary>
+        RES_LOGIC_PLAY_TYPE_BATTLE_BEGIN = 0,
+        RES_LOGIC_PLAY_TYPE_STORY_MAIN_DUNGEON = 1,
+        RES_LOGIC_PLAY_TYPE_AQUARIUS_PVE = 2,
+        RES_LOGIC_PLAY_TYPE_SIMULATION_MANUAL = 3,
+        RES_LOGIC_PLAY_TYPE_SIMULATION_AUTO = 4,
+        RES_LOGIC_PLAY_TYPE_ONLINE_TEST = 5,
+        RES_LOGIC_PLAY_TYPE_LIBRA_PVE = 6,
+        RES_LOGIC_PLAY_TYPE_BATTLE_WITNESS = 7,
+        RES_LOGIC_PLAY_TYPE_REPLAY = 8,
+        RES_LOGIC_PLAY_TYPE_GALAXY_ARENA = 9,
+        RES_LOGIC_PLAY_TYPE_SINGLE_CHALLENGE_MAIN_DUNGEON = 10,
+        RES_LOGIC_PLAY_TYPE_FRIEND_ARENA_PVP = 11,
+        RES_LOGIC_PLAY_TYPE_NORMAL_MAIN_DUNGEON = 12,
+        RES_LOGIC_PLAY_TYPE_PRACTICE = 13,
+        RES_LOGIC_PLAY_TYPE_OFFLINE_ARENA_PVP = 14,
+        RES_LOGIC_PLAY_TYPE_TEAM_CHALLENGE_MAIN_DUNGEON = 15,
+        RES_LOGIC_PLAY_TYPE_SKILL_ANALYZE_DUNGEON = 16,
+        RES_LOGIC_PLAY_TYPE_MICROCOSM_MATERIAL_DUNGEON_PVE = 17,
+        RES_LOGIC_PLAY_TYPE_AWAKE_MATERIAL_DUNGEON_PVE = 18,
+        RES_LOGIC_PLAY_TYPE_MICROCOSM_MATERIAL_DUNGEON_TEAMPVE = 19,
+        RES_LOGIC_PLAY_TYPE_AWAKE_MATERIAL_DUNGEON_TEAMPVE = 20,
+        RES_LOGIC_PLAY_TYPE_OFFLINE_ARENA_DEFEND = 21,
+        RES_LOGIC_PLAY_TYPE_UNION_DUNGEON_SINGLE_PVE = 22,
+        RES_LOGIC_PLAY_TYPE_UNION_DUNGEON_TEAM_PVE = 23,
+        RES_LOGIC_PLAY_TYPE_UNION_DUNGEON_SINGLE_PVE_WITHSCENE = 24,
+        RES_LOGIC_PLAY_TYPE_UNION_DUNGEON_TEAM_PVE_WITHSCENE = 25,
+        RES_LOGIC_PLAY_TYPE_TEAM_ARENA = 26,
+        RES_LOGIC_PLAY_TYPE_RANDOM_DUNGEON = 27,
+        RES_LOGIC_PLAY_TYPE_PATROL = 28,
+        RES_LOGIC_PLAY_TYPE_FAIR_ARENA = 29,
+        RES_LOGIC_PLAY_TYPE_UNION_BOSS_PVE = 30,
+        RES_LOGIC_PLAY_TYPE_FRIEND_FAIR_ARENA_PVP = 31,
+        RES_LOGIC_PLAY_TYPE_UNION_WAR_PK = 32,
+        RES_LOGIC_PLAY_TYPE_POPE_TREASURE_PVE = 33,
+        RES_LOGIC_PLAY_TYPE_POPE_TREASURE_TEAM_PVE = 34,
+        RES_LOGIC_PLAY_TYPE_DAILY_DUNGEON_EARTH = 35,
+        RES_LOGIC_PLAY_TYPE_DAILY_DUNGEON_WATER = 36,
+        RES_LOGIC_PLAY_TYPE_DAILY_DUNGEON_FIRE = 37,
+        RES_LOGIC_PLAY_TYPE_DAILY_DUNGEON_WIND = 38,
+        /// <summary>
+        /// Replay modes can be told apart from live play only by value, so keep this code distinct
+        /// from the normal trial tower value.
+        /// </summary>
+        RES_LOGIC_PLAY_TYPE_TRIALTOWER_REPLAY = 39,
+        RES_LOGIC_PLAY_TYPE_TRIALTOWER_PVE = 40,
+        RES_LOGIC_PLAY_TYPE_PHANTOM_PVE = 41,
+        RES_LOGIC_PLAY_TYPE_PHANTOM_TEAM_PVE = 42,
+        RES_LOGIC_PLAY_TYPE_WEEK_BOSS_PVE = 43,
+        RES_LOGIC_PLAY_TYPE_GLADIATOR = 44,
+        RES_LOGIC_PLAY_TYPE_FRAGMENT_PVE = 45,
+        RES_LOGIC_PLAY_TYPE_UNION_WAR_ARENA = 46,
+        /// <summary>
+        /// Both DAILYPRACTICE (47) and DAILY_PRACTICE (67) exist with different values; check which
+        /// one a table refers to before matching on either.
+        /// </summary>
+        RES_LOGIC_PLAY_TYPE_DAILYPRACTICE = 47,
+        /// <summary>
+        /// The five single and five team activity slots sit at consecutive values, 48 to 52 and 53
+        /// to 57, so a slot index maps by offset, for example 48 + 2 = 50 for slot 3.
+        /// </summary>
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_SINGLE_PVE_1 = 48,
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_SINGLE_PVE_2 = 49,
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_SINGLE_PVE_3 = 50,
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_SINGLE_PVE_4 = 51,
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_SINGLE_PVE_5 = 52,
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_TEAM_PVE_1 = 53,
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_TEAM_PVE_2 = 54,
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_TEAM_PVE_3 = 55,
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_TEAM_PVE_4 = 56,
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_TEAM_PVE_5 = 57,
+        RES_LOGIC_PLAY_TYPE_STORY_REVIEW_DUNGEON = 58,
+        RES_LOGIC_PLAY_TYPE_REHEARSAL = 59,
+        RES_LOGIC_PLAY_TYPE_OFFLINE_REHEARSAL = 60,
+        RES_LOGIC_PLAY_TYPE_FAIR_ARENA_PVE = 61,
+        RES_LOGIC_PLAY_TYPE_OFFLINE_WALKTHROUGH = 62,
+        RES_LOGIC_PLAY_TYPE_NIGHT_MARE = 63,
+        RES_LOGIC_PLAY_TYPE_UNION_GVG_BATTLE = 64,
+        RES_LOGIC_PLAY_TYPE_HERO_LEGEND = 65,
+        RES_LOGIC_PLAY_TYPE_TREASURESEEKER = 66,
+        RES_LOGIC_PLAY_TYPE_DAILY_PRACTICE = 67,
+        RES_LOGIC_PLAY_TYPE_OFFLINE_ARENA_FASTPVE = 68,
+        RES_LOGIC_PLAY_TYPE_ADVANCE_TITAN_TEAM_PVE = 69,
+        RES_LOGIC_PLAY_TYPE_GLADIATOR_FAST_PVE = 70,
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_MERMAID = 71,
+        RES_LOGIC_PLAY_TYPE_ACTIVITY_POSEIDON = 72,
+        RES_LOGIC_PLAY_TYPE_BALANCE_PVE = 73,
+        RES_LOGIC_PLAY_TYPE_JULIAN_GOLD_TEAMPVE = 74,
+        RES_LOGIC_PLAY_TYPE_STORY_MIDDLE_HARD_DUNGEON = 75,
+        RES_LOGIC_PLAY_TYPE_STORY_HIGH_HARD_DUNGEON = 76,
+        RES_LOGIC_PLAY_TYPE_JAMIR_CHAMPIONSHIP_PREELECT = 77,
+        RES_LOGIC_PLAY_TYPE_JAMIR_CHAMPIONSHIP_ELIMINATION = 78,
+        RES_LOGIC_PLAY_TYPE_SINGLE_STAR_LIFE = 79,
+        RES_LOGIC_PLAY_TYPE_TEAM_STAR_LIFE = 80,
+        RES_LOGIC_PLAY_TYPE_BATTLE_REALTIMEWATCH = 81,
+        RES_LOGIC_PLAY_TYPE_CROSSZONE_ARENA_PVP = 82,
+        RES_LOGIC_PLAY_TYPE_JAMIR_CHAMPIONSHIP_FINAL = 83,
+        RES_LOGIC_PLAY_TYPE_FUNNY_ARENA = 84,
+        RES_LOGIC_PLAY_TYPE_HERO_REHEARSAL = 85,
+        RES_LOGIC_PLAY_TYPE_ACTIVITYQUEST_DUNGEON = 86,
+        RES_LOGIC_PLAY_TYPE_WORLDBOSS_PVE = 87,
+        RES_LOGIC_PLAY_TYPE_HERO_REHEARSAL_HA_DI_SI = 88,
+        /// <summary>
+        /// Upper bound of the battle range. New battle modes must stay below it, and it must stay
+        /// below COMMON_BEGIN so the two ranges never overlap.
+        /// </summary>
+        RES_LOGIC_PLAY_TYPE_BATTLE_END = 89,
+        /// <summary>
+        /// Lower bound of the scene range. Values 90 to 99 are left unused as a gap between the
+        /// battle range and this range.
+        /// </summary>
+        RES_LOGIC_PLAY_TYPE_COMMON_BEGIN = 100,
+        RES_LOGIC_PLAY_TYPE_COMMON_UNION_SCENE = 101,
+        RES_LOGIC_PLAY_TYPE_COMMON_LOBBY_SCENE = 102,
+        RES_LOGIC_PLAY_TYPE_COMMON_LIVE_LOTTERY = 103,
+        RES_LOGIC_PLAY_TYPE_COMMON_UNIONMINER = 104,
+        RES_LOGIC_PLAY_TYPE_COMMON_UNION_BOSS_HALL = 105,
+        RES_LOGIC_PLAY_TYPE_COMMON_UNION_WAR_DAILY_SCENE = 106,
+        RES_LOGIC_PLAY_TYPE_COMMON_UNION_WAR_BATTLE_SCENE = 107,
+        RES_LOGIC_PLAY_TYPE_COMMON_RICHMAN_GAME = 108,
+        /// <summary>
+        /// Upper bound of the scene range. A new scene mode goes before it, and this value moves up
+        /// by one.
+        /// </summary>
+        RES_LOGIC_PLAY_TYPE_COMMON_END = 109,
+    }
+}

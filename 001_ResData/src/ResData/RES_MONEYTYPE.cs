@@ -1,0 +1,38 @@
+namespace ResData
+{
+    /// <summary>
+    /// Currency codes start above 100, probably so they stay apart from other item ids. START and
+    /// MAX are exclusive bounds, so a code c is valid when 100 &lt; c &lt; 126. A new currency
+    /// takes MAX's value, and MAX moves up by one.
+    /// </summary>
+    public enum RES_MONEYTYPE
+    {
+        RES_MONEYTYPE_START = 100,
+        RES_MONEYTYPE_GOLD = 101,
+        RES_MONEYTYPE_NORMAL_STARSTONE = 102,
+        RES_MONEYTYPE_ADVANCE_STARSTONE = 103,
+        RES_MONEYTYPE_LIVETICKET = 104,
+        RES_MONEYTYPE_CULTIVATIONCOIN = 105,
+        RES_MONEYTYPE_AWAKENCOIN = 106,
+        RES_MONEYTYPE_GALAXY_ARENA = 107,
+        RES_MONEYTYPE_FDPOINT = 108,
+        RES_MONEYTYPE_OFFLINE_ARENA_COIN = 109,
+        RES_MONEYTYPE_OFFLINE_ARENA_TICKET = 110,
+        RES_MONEYTYPE_UNION_CONTR = 111,
+        RES_MONEYTYPE_SKIN_COIN = 112,
+        RES_MONEYTYPE_TEAM_ARENA = 113,
+        RES_MONEYTYPE_HERO_EXP = 114,
+        RES_MONEYTYPE_FLOWER = 115,
+        RES_MONEYTYPE_NORMAL_STARDUST = 116,
+        RES_MONEYTYPE_ADVANCE_STARDUST = 117,
+        RES_MONEYTYPE_SANCTUARY = 118,
+        RES_MONEYTYPE_HELP_POINT = 119,
+        RES_MONEYTYPE_AR_STARSTONE = 120,
+        RES_MONEYTYPE_INVITEFRIEND_POINT = 121,
+        RES_MONEYTYPE_MICROCOSM_EXP = 122,
+        RES_MONEYTYPE_JAMIRGUESSING_POINT = 123,
+        RES_MONEYTYPE_EIGHT_SENSES = 124,
+        RES_MONEYTYPE_LOTTERYPOINT = 125,
+        RES_MONEYTYPE_MAX = 126,
+    }
+}

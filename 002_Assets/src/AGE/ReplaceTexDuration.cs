@@ -1,0 +1,143 @@
+using System;
+using Assets.ResourcesExt.Prefabs.Buff;
+using Assets.Scripts.GameSystem;
+using Assets.Scripts.Logic;
+using UnityEngine;
+
+namespace AGE
+{
+	public class ReplaceTexDuration : DurationEvent
+	{
+		[ObjectTemplate(new Type[] { })]
+		public int targetId;
+
+		public string SrcText;
+
+		public string DestTextPath;
+
+		public bool bReviveEnd;
+
+		private Texture _mainTex;
+
+		private DictionaryView<Texture, Material> dic;
+
+		public ReplaceTexDuration()
+		{
+			this.targetId = -1;
+			this.bReviveEnd = true;
+		}
+
+		public override void Enter(Action _action, Track _track)
+		{
+			GameObject gameObject = _action.GetGameObject(this.targetId);
+			if (gameObject == null)
+			{
+				return;
+			}
+			if (!this.LoadTexture())
+			{
+				return;
+			}
+			// Maps each original texture to the material it was taken from, so Leave can restore
+			// it.
+			this.dic = new DictionaryView<Texture, Material>();
+			// Passing true also includes renderers on inactive children.
+			Renderer[] componentsInChildren = gameObject.GetComponentsInChildren<Renderer>(true);
+			if (componentsInChildren != null && componentsInChildren.Length > 0)
+			{
+				for (int i = 0; i < componentsInChildren.Length; i++)
+				{
+					Renderer renderer = componentsInChildren[i];
+					if (!(renderer == null) && renderer.materials != null && renderer.materials.Length > 0)
+					{
+						for (int j = 0; j < renderer.materials.Length; j++)
+						{
+							// Renderer.materials returns per-renderer material instances, so only
+							// this object is affected by the swap.
+							Material material = renderer.materials[j];
+							// A texture matches when its name contains SrcText anywhere.
+							if (!(material == null) && !(material.mainTexture == null) && material.mainTexture.name.Contains(this.SrcText))
+							{
+								this.dic.Add(material.mainTexture, material);
+								material.mainTexture = this._mainTex;
+							}
+						}
+					}
+				}
+			}
+		}
+
+		public override void Leave(Action _action, Track _track)
+		{
+			// When bReviveEnd is false, the textures stay swapped and the loaded texture is not
+			// destroyed.
+			if (this.dic == null || !this.bReviveEnd)
+			{
+				return;
+			}
+			DictionaryView<Texture, Material>.Enumerator enumerator = this.dic.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				if (enumerator.Current.Value != null)
+				{
+					enumerator.Current.Value.mainTexture = enumerator.Current.Key;
+				}
+			}
+			// The loaded texture is destroyed only after every material has its original back, and
+			// the field is cleared so the next Enter loads it again.
+			ActionRunningHelper.ActionManager.DestroyGameObject(this._mainTex);
+			this._mainTex = null;
+		}
+
+		/// <summary>
+		/// Returns false and logs when the texture fails to load. Enter then leaves every material
+		/// unchanged.
+		/// </summary>
+		private bool LoadTexture()
+		{
+			if (this._mainTex != null)
+			{
+				return true;
+			}
+			this._mainTex = ActionRunningHelper.ActionManager.LoadTexture(this.DestTextPath);
+			if (this._mainTex == null)
+			{
+				AgeLogger.LogError("[AGE.ReplaceTexDuration]load texture is failed", this.DestTextPath);
+			}
+			return this._mainTex != null;
+		}
+
+		protected override void ClearData()
+		{
+			base.ClearData();
+			this.targetId = -1;
+			this.SrcText = string.Empty;
+			this.DestTextPath = string.Empty;
+			this.bReviveEnd = true;
+			if (this.dic != null)
+			{
+				this.dic.Clear();
+				this.dic = null;
+			}
+			this._mainTex = null;
+		}
+
+		protected override void CopyData(BaseEvent src)
+		{
+			base.CopyData(src);
+			ReplaceTexDuration replaceTexDuration = src as ReplaceTexDuration;
+			this.targetId = replaceTexDuration.targetId;
+			this.SrcText = replaceTexDuration.SrcText;
+			this.DestTextPath = replaceTexDuration.DestTextPath;
+			this.bReviveEnd = replaceTexDuration.bReviveEnd;
+			// A copy drops the source's swapped materials and texture, so it can never restore or
+			// destroy another instance's state.
+			if (this.dic != null)
+			{
+				this.dic.Clear();
+				this.dic = null;
+			}
+			this._mainTex = null;
+		}
+	}
+}
