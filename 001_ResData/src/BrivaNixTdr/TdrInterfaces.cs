@@ -1,3 +1,5 @@
+using tsf4g_tdr_csharp;
+
 namespace BrivaNixTdr
 {
     public interface IPackable
