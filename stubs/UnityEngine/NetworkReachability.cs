@@ -1,0 +1,10 @@
+// Part of the stand-in of the Unity engine: kind of network connection.
+namespace UnityEngine
+{
+    public enum NetworkReachability
+    {
+        NotReachable = 0,
+        ReachableViaCarrierDataNetwork = 1,
+        ReachableViaLocalAreaNetwork = 2
+    }
+}

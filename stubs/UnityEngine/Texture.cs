@@ -1,0 +1,7 @@
+// Part of the stand-in of the Unity engine: base of the texture assets (no pixels are kept).
+namespace UnityEngine
+{
+    public class Texture : Object
+    {
+    }
+}
