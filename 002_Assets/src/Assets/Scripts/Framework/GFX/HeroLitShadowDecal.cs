@@ -20,19 +20,19 @@ namespace Assets.Scripts.Framework.GFX
         private Transform _transform;
         private SkinnedMeshRenderer _render;
 
-        [HotFix]
+        [Hotfix]
         public HeroLitShadowDecal()
         {
         }
 
-        [HotFix]
+        [Hotfix]
         protected void Awake()
         {
             _transform = transform;
             _render = gameObject.ExtGetComponent<SkinnedMeshRenderer>();
         }
 
-        [HotFix]
+        [Hotfix]
         protected void LateUpdate()
         {
             if (_transform == null || _render == null || _render.sharedMaterial == null)
@@ -114,7 +114,7 @@ namespace Assets.Scripts.Framework.GFX
         /// degenerate if the view direction is parallel to world up, since the cross product
         /// becomes zero.
         /// </summary>
-        [HotFix]
+        [Hotfix]
         Matrix4x4 CreateViewMatrix(Vector3 pos, Vector3 lookAt)
         {
             var direct = lookAt - pos;
@@ -139,7 +139,7 @@ namespace Assets.Scripts.Framework.GFX
             return ret;
         }
 
-        [HotFix]
+        [Hotfix]
         Matrix4x4 CreatePerspectiveMatrix(float radius, Vector3 position, Vector3 target, float zNear, float zFar)
         {
             var dir = target - position;

@@ -54,7 +54,7 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
         /// </summary>
         public int CurRotUpdateDelay;
 
-        [DoNotToLua]
+        [DoNotGen]
         public MovementBehaviorHost(LuaTable msgSender, Vector3 position, int entityID, bool useRotSpd, float rotSpd)
             : base(msgSender)
         {
@@ -512,7 +512,7 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
             }
         }
 
-        [DoNotToLua]
+        [DoNotGen]
         public Vector3 Lerp(Vector3 from, Vector3 to, float t)
         {
             // Height is ignored here; SetPostion puts back the ground height.
@@ -520,7 +520,7 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
             to.y = 0;
             return Vector3.Lerp(from, to, t);
         }
-        [DoNotToLua]
+        [DoNotGen]
         public float Distance(Vector3 from, Vector3 to)
         {
             from.y = 0;

@@ -11,7 +11,7 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
     /// </summary>
     public class MovementSyncBehaviorHost : BehaviorHost
     {
-        [DoNotToLua]
+        [DoNotGen]
         public MovementSyncBehaviorHost(LuaTable msgSender)
             : base(msgSender)
         {

@@ -36,7 +36,7 @@ namespace Assets.Scripts.Framework.UI.NetTexture
         /// </summary>
         private Action<string, string, byte[], CacheFileInfo> _fileLoadedCallback;
 
-        [DoNotToLua]
+        [DoNotGen]
         public class LifeTime
         {
             public const int Resident = 1;
@@ -44,7 +44,7 @@ namespace Assets.Scripts.Framework.UI.NetTexture
         }
 
         [Hotfix]
-        [DoNotToLua]
+        [DoNotGen]
         private class FlagObject
         {
             public bool Enabled;
