@@ -1,7 +1,8 @@
 // Stand-in of xLua's core (over KeraLua's Lua 5.4): moves values between C# and Lua. A C# object reaches Lua as a
 // userdata holding its id here, with the metatable of its type: the one that the type's generated wrapper builds
 // (its __Register, handed over with DelayWrapLoader, runs the first time the type is needed), else its base type's.
-// Enums go over as integers, byte[] as strings; tables come back as LuaTable, arrays or structs filled by field name.
+// Enums go over as integers, byte[] as strings, delegates as callable userdata; tables come back as LuaTable, arrays or
+// structs filled by field name.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -100,6 +101,7 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
         private readonly lua_CSFunction m_toString;
         private readonly lua_CSFunction m_importType;
         private readonly lua_CSFunction m_setHotfix;
+        private readonly lua_CSFunction m_callDelegate;
         private int m_wrapRef, m_objIndexRef, m_objNewIndexRef, m_clsIndexRef, m_clsNewIndexRef, m_cacheRef;
         internal int getInPathRef;
 
@@ -110,6 +112,7 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
             m_toString = ToStringMeta;
             m_importType = ImportType;
             m_setHotfix = SetHotfix;
+            m_callDelegate = CallDelegate;
         }
 
         /// <summary>Runs the Lua helpers; returns the reference of the error handler for protected calls.</summary>
@@ -275,14 +278,20 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
             {
                 return metaRef;
             }
-            if (type.BaseType != null)
+            if (type.BaseType != null && type != typeof(Delegate))
             {
                 metaRef = TypeMetaRef(L, type.BaseType);
             }
             else
             {
-                Lua.lua_createtable(L, 0, 2);
+                Lua.lua_createtable(L, 0, 3);
                 SetObjectMetamethods(L, Lua.lua_gettop(L));
+                if (type == typeof(Delegate))
+                {
+                    Lua.lua_pushstring(L, "__call");
+                    PushCSFunction(L, m_callDelegate);
+                    Lua.lua_rawset(L, -3);
+                }
                 metaRef = Ref(L);
             }
             m_typeMetaRefs[type] = metaRef;
@@ -369,6 +378,25 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
                 return Lua.luaL_error(L, "can not find method " + method + " in " + type + " for hotfix");
             }
             return 0;
+        }
+
+        /// <summary>Calls a C# delegate from Lua: d(args...) converts the arguments to its parameter types.</summary>
+        private int CallDelegate(IntPtr L)
+        {
+            Delegate d = (Delegate)FastGetCSObj(L, 1);
+            ParameterInfo[] parameters = d.Method.GetParameters();
+            object[] args = new object[parameters.Length];
+            for (int i = 0; i < args.Length; i++)
+            {
+                args[i] = GetObject(L, i + 2, parameters[i].ParameterType);
+            }
+            object result = d.DynamicInvoke(args);
+            if (d.Method.ReturnType == typeof(void))
+            {
+                return 0;
+            }
+            PushAny(L, result);
+            return 1;
         }
 
         private int Gc(IntPtr L)

@@ -1,0 +1,41 @@
+#if USE_UNI_LUA
+using LuaAPI = UniLua.Lua;
+using RealStatePtr = UniLua.ILuaState;
+#else
+using LuaAPI = XLua.LuaDLL.Lua;
+using RealStatePtr = System.IntPtr;
+#endif
+
+namespace XLua.CSObjectWrap
+{
+    using System;
+    using XLua;
+    using Assets.Plugins.Resource;
+    using Assets.Scripts.Framework.AssetService;
+    using Assets.Scripts.Framework.UI;
+
+    /// <summary>
+    /// Hands each generated wrapper's __Register to the translator of every new LuaEnv, for the type it wraps; the
+    /// translator runs it the first time Lua needs that type. Wrappers whose class is not yet in the build have no
+    /// line here yet (see README).
+    /// </summary>
+    public class XLua_Gen_Initer_Register__
+    {
+        static void wrapInit0(LuaEnv luaenv, ObjectTranslator translator)
+        {
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.Network.DateTimeService), AssetsScriptsFrameworkNetworkDateTimeServiceWrap.__Register);
+        }
+
+        static void Init(LuaEnv luaenv, ObjectTranslator translator)
+        {
+            wrapInit0(luaenv, translator);
+        }
+
+        // Runs when this assembly is loaded, before any of its code can create a LuaEnv.
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Register()
+        {
+            LuaEnv.AddIniter(Init);
+        }
+    }
+}
