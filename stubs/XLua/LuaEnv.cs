@@ -17,6 +17,7 @@ namespace XLua
         public readonly object luaEnvLock = new object();
         public int errorFuncRef;
         public LuaTable Global;
+        private int m_initersApplied;
 
         public static void AddIniter(Action<LuaEnv, ObjectTranslator> initer)
         {
@@ -35,12 +36,24 @@ namespace XLua
             errorFuncRef = translator.Init(L);
             Lua.lua_rawgeti(L, Lua.LUA_REGISTRYINDEX, Lua.LUA_RIDX_GLOBALS);
             Global = new LuaTable(Lua.luaL_ref(L, Lua.LUA_REGISTRYINDEX), this);
-            lock (s_initers)
+            ApplyIniters();
+        }
+
+        /// <summary>Runs the initializers added since the last call on this state's translator.</summary>
+        internal void ApplyIniters()
+        {
+            while (true)
             {
-                foreach (Action<LuaEnv, ObjectTranslator> initer in s_initers)
+                Action<LuaEnv, ObjectTranslator> initer;
+                lock (s_initers)
                 {
-                    initer(this, translator);
+                    if (m_initersApplied == s_initers.Count)
+                    {
+                        return;
+                    }
+                    initer = s_initers[m_initersApplied++];
                 }
+                initer(this, translator);
             }
         }
 

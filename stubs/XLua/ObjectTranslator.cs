@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using XLua.LuaDLL;
@@ -259,6 +260,9 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
 
         private void LoadWrapper(IntPtr L, Type type)
         {
+            // Generated code adds its initializer from a module initializer, which has run once its assembly is used.
+            RuntimeHelpers.RunModuleConstructor(type.Module.ModuleHandle);
+            m_luaEnv.ApplyIniters();
             Action<IntPtr> loader;
             if (m_loaders.TryGetValue(type, out loader) && m_loaded.Add(type))
             {

@@ -10,9 +10,6 @@ namespace XLua.CSObjectWrap
 {
     using System;
     using XLua;
-    using Assets.Plugins.Resource;
-    using Assets.Scripts.Framework.AssetService;
-    using Assets.Scripts.Framework.UI;
 
     /// <summary>
     /// Hands each generated wrapper's __Register to the translator of every new LuaEnv, for the type it wraps; the
@@ -23,7 +20,8 @@ namespace XLua.CSObjectWrap
     {
         static void wrapInit0(LuaEnv luaenv, ObjectTranslator translator)
         {
-            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.Network.DateTimeService), AssetsScriptsFrameworkNetworkDateTimeServiceWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.MoveSync.MoveToEvent), AssetsScriptsLogicMoveSyncMoveToEventWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.MoveSync.MoveToEventCache), AssetsScriptsLogicMoveSyncMoveToEventCacheWrap.__Register);
         }
 
         static void Init(LuaEnv luaenv, ObjectTranslator translator)
