@@ -2,7 +2,6 @@
 // Numbers are in network byte order unless the buffer is switched to host order (TResHeadAll does
 // that for the table header); enableEndian switches back.
 using System;
-using System.Buffers.Binary;
 using Assets.Plugins.Common;
 
 namespace tsf4g_tdr_csharp
@@ -49,12 +48,6 @@ namespace tsf4g_tdr_csharp
             isNetEndian = false;
         }
 
-        internal TdrError.ErrorType skip(int size)
-        {
-            ReadOnlySpan<byte> d;
-            return Read(size, position, true, out d);
-        }
-
         public int getUsedSize()
         {
             return position;
@@ -65,20 +58,19 @@ namespace tsf4g_tdr_csharp
             return length - position;
         }
 
-        // Checks that size bytes can be read at pos.
-        private bool CanRead(int pos, int size)
+        // Reads a size-byte unsigned number at pos, in the buffer's byte order.
+        private TdrError.ErrorType ReadNumber(int size, int pos, bool advance, out ulong value)
         {
-            return pos >= 0 && size >= 0 && pos + size <= length;
-        }
-
-        private TdrError.ErrorType Read(int size, int pos, bool advance, out ReadOnlySpan<byte> data)
-        {
-            if (!CanRead(pos, size))
+            value = 0;
+            if (pos < 0 || pos + size > length)
             {
-                data = default(ReadOnlySpan<byte>);
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            data = new ReadOnlySpan<byte>(beginPtr, pos, size);
+            for (int i = 0; i < size; i++)
+            {
+                int shift = isNetEndian ? (size - 1 - i) * 8 : i * 8;
+                value |= (ulong)beginPtr[pos + i] << shift;
+            }
             if (advance)
             {
                 position += size;
@@ -86,25 +78,29 @@ namespace tsf4g_tdr_csharp
             return TdrError.ErrorType.TDR_NO_ERROR;
         }
 
+        internal TdrError.ErrorType skip(int size)
+        {
+            if (size < 0 || position + size > length)
+            {
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
+            }
+            position += size;
+            return TdrError.ErrorType.TDR_NO_ERROR;
+        }
+
         public TdrError.ErrorType readUInt8(ref byte dest)
         {
-            ReadOnlySpan<byte> d;
-            TdrError.ErrorType ret = Read(1, position, true, out d);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                dest = d[0];
-            }
+            ulong v;
+            TdrError.ErrorType ret = ReadNumber(1, position, true, out v);
+            dest = ret == TdrError.ErrorType.TDR_NO_ERROR ? (byte)v : dest;
             return ret;
         }
 
         public TdrError.ErrorType readInt16(ref short dest)
         {
-            ushort v = 0;
-            TdrError.ErrorType ret = readUInt16(ref v);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                dest = (short)v;
-            }
+            ulong v;
+            TdrError.ErrorType ret = ReadNumber(2, position, true, out v);
+            dest = ret == TdrError.ErrorType.TDR_NO_ERROR ? (short)v : dest;
             return ret;
         }
 
@@ -121,23 +117,17 @@ namespace tsf4g_tdr_csharp
 
         private TdrError.ErrorType readUInt16(ref ushort dest, int pos, bool advance)
         {
-            ReadOnlySpan<byte> d;
-            TdrError.ErrorType ret = Read(2, pos, advance, out d);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                dest = isNetEndian ? BinaryPrimitives.ReadUInt16BigEndian(d) : BinaryPrimitives.ReadUInt16LittleEndian(d);
-            }
+            ulong v;
+            TdrError.ErrorType ret = ReadNumber(2, pos, advance, out v);
+            dest = ret == TdrError.ErrorType.TDR_NO_ERROR ? (ushort)v : dest;
             return ret;
         }
 
         public TdrError.ErrorType readInt32(ref int dest)
         {
-            uint v = 0;
-            TdrError.ErrorType ret = readUInt32(ref v);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                dest = (int)v;
-            }
+            ulong v;
+            TdrError.ErrorType ret = ReadNumber(4, position, true, out v);
+            dest = ret == TdrError.ErrorType.TDR_NO_ERROR ? (int)v : dest;
             return ret;
         }
 
@@ -154,45 +144,33 @@ namespace tsf4g_tdr_csharp
 
         private TdrError.ErrorType readUInt32(ref uint dest, int pos, bool advance)
         {
-            ReadOnlySpan<byte> d;
-            TdrError.ErrorType ret = Read(4, pos, advance, out d);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                dest = isNetEndian ? BinaryPrimitives.ReadUInt32BigEndian(d) : BinaryPrimitives.ReadUInt32LittleEndian(d);
-            }
+            ulong v;
+            TdrError.ErrorType ret = ReadNumber(4, pos, advance, out v);
+            dest = ret == TdrError.ErrorType.TDR_NO_ERROR ? (uint)v : dest;
             return ret;
         }
 
         public TdrError.ErrorType readInt64(ref long dest)
         {
-            ulong v = 0;
-            TdrError.ErrorType ret = readUInt64(ref v);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                dest = (long)v;
-            }
+            ulong v;
+            TdrError.ErrorType ret = ReadNumber(8, position, true, out v);
+            dest = ret == TdrError.ErrorType.TDR_NO_ERROR ? (long)v : dest;
             return ret;
         }
 
         public TdrError.ErrorType readUInt64(ref ulong dest)
         {
-            ReadOnlySpan<byte> d;
-            TdrError.ErrorType ret = Read(8, position, true, out d);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                dest = isNetEndian ? BinaryPrimitives.ReadUInt64BigEndian(d) : BinaryPrimitives.ReadUInt64LittleEndian(d);
-            }
+            ulong v;
+            TdrError.ErrorType ret = ReadNumber(8, position, true, out v);
+            dest = ret == TdrError.ErrorType.TDR_NO_ERROR ? v : dest;
             return ret;
         }
 
         public TdrError.ErrorType readFloat(ref float dest)
         {
-            uint v = 0;
-            TdrError.ErrorType ret = readUInt32(ref v);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                dest = BitConverter.Int32BitsToSingle((int)v);
-            }
+            ulong v;
+            TdrError.ErrorType ret = ReadNumber(4, position, true, out v);
+            dest = ret == TdrError.ErrorType.TDR_NO_ERROR ? BitConverter.Int32BitsToSingle((int)v) : dest;
             return ret;
         }
 
@@ -203,13 +181,13 @@ namespace tsf4g_tdr_csharp
             {
                 return TdrError.ErrorType.TDR_ERR_STR_LEN_TOO_BIG;
             }
-            ReadOnlySpan<byte> d;
-            TdrError.ErrorType ret = Read(count, position, true, out d);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
+            if (count < 0 || position + count > length)
             {
-                d.CopyTo(dest);
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
             }
-            return ret;
+            Array.Copy(beginPtr, position, dest, 0, count);
+            position += count;
+            return TdrError.ErrorType.TDR_NO_ERROR;
         }
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in of the TDR runtime (tsf4g_tdr_csharp): writes the TDR binary format into a byte array,
 // numbers in network byte order.
 using System;
-using System.Buffers.Binary;
 using Assets.Plugins.Common;
 
 namespace tsf4g_tdr_csharp
@@ -41,15 +40,17 @@ namespace tsf4g_tdr_csharp
             return position;
         }
 
-        // Returns the span of size bytes at pos, or a short-buffer error.
-        private TdrError.ErrorType Slot(int size, int pos, bool advance, out Span<byte> slot)
+        // Writes the low size bytes of value at pos, most significant first.
+        private TdrError.ErrorType WriteNumber(ulong value, int size, int pos, bool advance)
         {
             if (pos < 0 || pos + size > length)
             {
-                slot = default(Span<byte>);
                 return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_WRITE;
             }
-            slot = new Span<byte>(beginPtr, pos, size);
+            for (int i = 0; i < size; i++)
+            {
+                beginPtr[pos + i] = (byte)(value >> ((size - 1 - i) * 8));
+            }
             if (advance)
             {
                 position += size;
@@ -60,89 +61,59 @@ namespace tsf4g_tdr_csharp
         /// <summary>Skips size bytes, to be filled in later by a write at an absolute offset.</summary>
         public TdrError.ErrorType reserve(int size)
         {
-            Span<byte> s;
-            return Slot(size, position, true, out s);
+            if (size < 0 || position + size > length)
+            {
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_WRITE;
+            }
+            position += size;
+            return TdrError.ErrorType.TDR_NO_ERROR;
         }
 
         public TdrError.ErrorType writeUInt8(byte src)
         {
-            Span<byte> s;
-            TdrError.ErrorType ret = Slot(1, position, true, out s);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                s[0] = src;
-            }
-            return ret;
+            return WriteNumber(src, 1, position, true);
         }
 
         public TdrError.ErrorType writeUInt16(ushort src)
         {
-            return writeUInt16(src, position, true);
+            return WriteNumber(src, 2, position, true);
         }
 
         /// <summary>Writes at the absolute offset pos without moving the write position.</summary>
         public TdrError.ErrorType writeUInt16(ushort src, int pos)
         {
-            return writeUInt16(src, pos, false);
-        }
-
-        private TdrError.ErrorType writeUInt16(ushort src, int pos, bool advance)
-        {
-            Span<byte> s;
-            TdrError.ErrorType ret = Slot(2, pos, advance, out s);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                BinaryPrimitives.WriteUInt16BigEndian(s, src);
-            }
-            return ret;
+            return WriteNumber(src, 2, pos, false);
         }
 
         public TdrError.ErrorType writeInt32(int src)
         {
-            return writeUInt32((uint)src, position, true);
+            return WriteNumber((uint)src, 4, position, true);
         }
 
         public TdrError.ErrorType writeUInt32(uint src)
         {
-            return writeUInt32(src, position, true);
+            return WriteNumber(src, 4, position, true);
         }
 
         /// <summary>Writes at the absolute offset pos without moving the write position.</summary>
         public TdrError.ErrorType writeUInt32(uint src, int pos)
         {
-            return writeUInt32(src, pos, false);
-        }
-
-        private TdrError.ErrorType writeUInt32(uint src, int pos, bool advance)
-        {
-            Span<byte> s;
-            TdrError.ErrorType ret = Slot(4, pos, advance, out s);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                BinaryPrimitives.WriteUInt32BigEndian(s, src);
-            }
-            return ret;
+            return WriteNumber(src, 4, pos, false);
         }
 
         public TdrError.ErrorType writeInt64(long src)
         {
-            return writeUInt64((ulong)src);
+            return WriteNumber((ulong)src, 8, position, true);
         }
 
         public TdrError.ErrorType writeUInt64(ulong src)
         {
-            Span<byte> s;
-            TdrError.ErrorType ret = Slot(8, position, true, out s);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
-            {
-                BinaryPrimitives.WriteUInt64BigEndian(s, src);
-            }
-            return ret;
+            return WriteNumber(src, 8, position, true);
         }
 
         public TdrError.ErrorType writeFloat(float src)
         {
-            return writeUInt32((uint)BitConverter.SingleToInt32Bits(src));
+            return WriteNumber((uint)BitConverter.SingleToInt32Bits(src), 4, position, true);
         }
 
         /// <summary>Writes the first count bytes of src; the terminator is the caller's to write.</summary>
@@ -152,13 +123,13 @@ namespace tsf4g_tdr_csharp
             {
                 return TdrError.ErrorType.TDR_ERR_ARG_IS_NULL;
             }
-            Span<byte> s;
-            TdrError.ErrorType ret = Slot(count, position, true, out s);
-            if (ret == TdrError.ErrorType.TDR_NO_ERROR)
+            if (position + count > length)
             {
-                new ReadOnlySpan<byte>(src, 0, count).CopyTo(s);
+                return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_WRITE;
             }
-            return ret;
+            Array.Copy(src, 0, beginPtr, position, count);
+            position += count;
+            return TdrError.ErrorType.TDR_NO_ERROR;
         }
     }
 }
