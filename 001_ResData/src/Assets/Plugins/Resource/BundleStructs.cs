@@ -23,7 +23,7 @@ namespace Assets.Plugins.Resource
 
     public enum EBundleLife
     {
-        Cache,
+        Normal,
         Immediate,
         Resident
     }

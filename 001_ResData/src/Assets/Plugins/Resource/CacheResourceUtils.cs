@@ -40,12 +40,12 @@ namespace Assets.Plugins.Resource
         /// <summary>
         /// Prints the bundle, then each cached bundle that depends on it one level deeper
         /// (recursively), then the cached resources this bundle lists. RefCount is printed only for
-        /// Persist bundles.
+        /// Normal bundles.
         /// </summary>
         public static void DumpBundle(StringBuilder sb, Bundle bundle, int indent)
         {
             Indent(sb, indent);
-            sb.AppendLine(bundle.info.Life == EBundleLife.Persist
+            sb.AppendLine(bundle.info.Life == EBundleLife.Normal
                 ? string.Format("[Bundle]{0}\t{1}\tRefCount:{2}", bundle.info.Path, bundle.info.Life, bundle.refcount)
                 : string.Format("[Bundle]{0}\t{1}", bundle.info.Path, bundle.info.Life));
             ResourceService.GetInstance().IterateBundleCache(b =>

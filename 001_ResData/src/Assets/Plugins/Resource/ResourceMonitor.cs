@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Diagnostics;
+using Assets.Plugins.Common;
 
 namespace Assets.Plugins.Resource
 {

@@ -1,0 +1,53 @@
+// Part of the stand-in of the Unity engine: a download; file:// addresses are read from disk at once, others fail.
+using System;
+using System.IO;
+using System.Text;
+
+namespace UnityEngine
+{
+    public class WWW : CustomYieldInstruction, IDisposable
+    {
+        private byte[] m_Bytes;
+        private AssetBundle m_AssetBundle;
+
+        public WWW(string url)
+        {
+            this.url = url;
+            try
+            {
+                if (url == null || !url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
+                    error = "unsupported URL: " + url;
+                else
+                    m_Bytes = File.ReadAllBytes(Uri.UnescapeDataString(url.Substring("file://".Length)));
+            }
+            catch (Exception e)
+            {
+                error = e.Message;
+            }
+        }
+
+        /// <summary>No cache is kept: the address is read as by new WWW(url).</summary>
+        public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
+
+        public string url { get; private set; }
+        public bool isDone { get { return true; } }
+        public float progress { get { return 1f; } }
+        public string error { get; private set; }
+        public override bool keepWaiting { get { return !isDone; } }
+
+        public byte[] bytes { get { return m_Bytes ?? new byte[0]; } }
+        public string text { get { return Encoding.UTF8.GetString(bytes); } }
+
+        /// <summary>The downloaded bytes read as a bundle; null when they are not one.</summary>
+        public AssetBundle assetBundle
+        {
+            get
+            {
+                if (m_AssetBundle == null && m_Bytes != null) m_AssetBundle = AssetBundle.CreateFromMemoryImmediate(m_Bytes);
+                return m_AssetBundle;
+            }
+        }
+
+        public void Dispose() { m_Bytes = null; }
+    }
+}
