@@ -3,3 +3,6 @@ namespace tsf4g_csharp { }
 namespace tsf4g_csharp_interface { }
 namespace ResDefine { }
 namespace Assets.Scripts.Common { }
+namespace Assets.Plugins.PlatformService.VersionUpdate { }
+namespace BrivaNix.HttpDNS { }
+namespace Midas.Comm { }

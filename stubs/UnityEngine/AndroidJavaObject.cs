@@ -1,0 +1,31 @@
+// Part of the stand-in of the Unity engine: a handle to a Java object. There is no Java VM here, so it keeps nothing,
+// calls nothing, and every call that returns a value returns the default of its type.
+using System;
+
+namespace UnityEngine
+{
+    public class AndroidJavaObject : IDisposable
+    {
+        protected AndroidJavaObject() { }
+
+        public AndroidJavaObject(string className, params object[] args) { }
+
+        public void Call(string methodName, params object[] args) { }
+
+        public ReturnType Call<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
+
+        public void CallStatic(string methodName, params object[] args) { }
+
+        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
+
+        public FieldType Get<FieldType>(string fieldName) { return default(FieldType); }
+
+        public void Set<FieldType>(string fieldName, FieldType val) { }
+
+        public FieldType GetStatic<FieldType>(string fieldName) { return default(FieldType); }
+
+        public void SetStatic<FieldType>(string fieldName, FieldType val) { }
+
+        public void Dispose() { }
+    }
+}
