@@ -4,3 +4,6 @@ namespace tsf4g_csharp_interface { }
 namespace ResDefine { }
 namespace Assets.Scripts.Common { }
 namespace databin { }
+namespace Assets.Plugins.PlatformService.VersionUpdate { }
+namespace BrivaNix.HttpDNS { }
+namespace Midas.Comm { }
