@@ -3,3 +3,5 @@ namespace tsf4g_csharp { }
 namespace tsf4g_csharp_interface { }
 namespace ResDefine { }
 namespace Assets.Scripts.Common { }
+namespace Base.Async { }
+namespace Game { }

@@ -13,6 +13,9 @@ namespace AutoTest
     {
         Queue<Parser.IParser> parserQuene = new Queue<Parser.IParser>();
         List<Parser.IParser> daemonList = new List<Parser.IParser>();
+        // The first and the last parser of each test case, to raise BEGIN_TEST_CASE and END_TEST_CASE.
+        HashSet<Parser.IParser> caseBegins = new HashSet<Parser.IParser>();
+        HashSet<Parser.IParser> caseEnds = new HashSet<Parser.IParser>();
 
         private float nextRunTime;
         private bool testEnabled;
@@ -64,6 +67,7 @@ namespace AutoTest
             var testUnit = FileTool.GetTestUnitByDes(dest);
             if (testUnit != null)
             {
+                Parser.IParser lastParser = null;
                 for (int i = 0; i < testUnit.OperationUnitHashs.Count; i++)
                 {
                     var operationUnitHash = testUnit.OperationUnitHashs[i];
@@ -75,7 +79,16 @@ namespace AutoTest
                         var parser = Parser.ParserFactory.CreateParser(opnData.Type);
                         parser.Iniatialize(opnData, param);
                         parserQuene.Enqueue(parser);
+                        if (lastParser == null)
+                        {
+                            caseBegins.Add(parser);
+                        }
+                        lastParser = parser;
                     }
+                }
+                if (lastParser != null)
+                {
+                    caseEnds.Add(lastParser);
                 }
             }
         }
@@ -133,6 +146,10 @@ namespace AutoTest
                     return;
                 }
                 curParser = parserQuene.Dequeue();
+                if (caseBegins.Contains(curParser))
+                {
+                    EventService.dispatchEvent(EventEnum.BEGIN_TEST_CASE);
+                }
 
                 parserIndex++;
                 // Fires once, when the second parser is dequeued.
@@ -167,6 +184,10 @@ namespace AutoTest
             if (Data.RuntimeData.Self.TestInfo.parserStatus == ParserStatus.Complete)
             {
                 curParser.UnIniatialize();
+                if (caseEnds.Contains(curParser))
+                {
+                    EventService.dispatchEvent(EventEnum.END_TEST_CASE);
+                }
                 curParser = null;
             }
         }

@@ -12,6 +12,8 @@ namespace AutoTest
         RunOnceTime, //每个点都运行一次
         FirstEnterHall,
         AllParserComplete, //消息链完全解析完毕
+        BEGIN_TEST_CASE, //一个测试用例开始
+        END_TEST_CASE, //一个测试用例完成
     }
 
     /// <summary>

@@ -13,6 +13,11 @@ namespace AutoTest.Hierarchy
 
         public static INode TakeNode()
         {
+            // Destroy drops the pool when the service stops; a restarted service starts a new one.
+            if (nodeQueue == null)
+            {
+                nodeQueue = new Queue<INode>();
+            }
             if (nodeQueue.Count < 1)
             {
                 nodeQueue.Enqueue(new HierarchyNode());

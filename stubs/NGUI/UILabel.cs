@@ -1,0 +1,57 @@
+// Stands in for NGUI: UILabel, a widget showing text; it keeps the text and its style (no glyphs are drawn).
+using UnityEngine;
+
+public class UILabel : UIWidget
+{
+    public enum Effect
+    {
+        None,
+        Shadow,
+        Outline,
+        Outline8,
+    }
+
+    public enum Overflow
+    {
+        ShrinkContent,
+        ClampContent,
+        ResizeFreely,
+        ResizeHeight,
+    }
+
+    [SerializeField] string mText = "";
+    [SerializeField] UIFont mFont;
+    [SerializeField] int mFontSize = 16;
+    [SerializeField] Overflow mOverflow = Overflow.ShrinkContent;
+    [SerializeField] Effect mEffectStyle = Effect.None;
+    [SerializeField] Color mEffectColor = Color.black;
+    [SerializeField] bool mApplyGradient = false;
+    [SerializeField] Color mGradientTop = Color.white;
+    [SerializeField] Color mGradientBottom = new Color(0.7f, 0.7f, 0.7f);
+    [SerializeField] int mGradientExtNum = 0;
+
+    public string text
+    {
+        get { return mText; }
+        set { if (value == null) value = ""; if (mText != value) { mText = value; MarkAsChanged(); } }
+    }
+
+    public UIFont bitmapFont
+    {
+        get { return mFont; }
+        set { if (mFont != value) { mFont = value; MarkAsChanged(); } }
+    }
+
+    public int fontSize { get { return mFontSize; } set { if (mFontSize != value) { mFontSize = value; MarkAsChanged(); } } }
+    public Overflow overflowMethod { get { return mOverflow; } set { if (mOverflow != value) { mOverflow = value; MarkAsChanged(); } } }
+    public Effect effectStyle { get { return mEffectStyle; } set { if (mEffectStyle != value) { mEffectStyle = value; MarkAsChanged(); } } }
+    public Color effectColor { get { return mEffectColor; } set { if (mEffectColor != value) { mEffectColor = value; MarkAsChanged(); } } }
+    public bool applyGradient { get { return mApplyGradient; } set { if (mApplyGradient != value) { mApplyGradient = value; MarkAsChanged(); } } }
+    public Color gradientTop { get { return mGradientTop; } set { if (mGradientTop != value) { mGradientTop = value; MarkAsChanged(); } } }
+    public Color gradientBottom { get { return mGradientBottom; } set { if (mGradientBottom != value) { mGradientBottom = value; MarkAsChanged(); } } }
+
+    /// <summary>The game's count of extra gradient colours.</summary>
+    public int GradientExtNum { get { return mGradientExtNum; } set { if (mGradientExtNum != value) { mGradientExtNum = value; MarkAsChanged(); } } }
+
+    public override Material material { get { return mFont != null ? mFont.material : null; } }
+}

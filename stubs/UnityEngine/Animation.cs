@@ -1,0 +1,31 @@
+// Part of the stand-in of the Unity engine: the legacy Animation component keeps its clips by name; nothing is animated.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public sealed class Animation : Behaviour
+    {
+        private readonly Dictionary<string, AnimationState> m_States = new Dictionary<string, AnimationState>();
+
+        /// <summary>The state of the clip added under name, or null.</summary>
+        public AnimationState this[string name]
+        {
+            get
+            {
+                AnimationState state;
+                return name != null && m_States.TryGetValue(name, out state) ? state : null;
+            }
+        }
+
+        public void AddClip(AnimationClip clip, string newName)
+        {
+            m_States[newName] = new AnimationState { clip = clip, name = newName };
+        }
+
+        public AnimationClip GetClip(string name)
+        {
+            AnimationState state = this[name];
+            return state == null ? null : state.clip;
+        }
+    }
+}

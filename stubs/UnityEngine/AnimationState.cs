@@ -1,0 +1,9 @@
+// Part of the stand-in of the Unity engine: the state of one clip in an Animation component.
+namespace UnityEngine
+{
+    public sealed class AnimationState
+    {
+        public AnimationClip clip { get; internal set; }
+        public string name { get; set; }
+    }
+}

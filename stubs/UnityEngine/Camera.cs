@@ -1,0 +1,81 @@
+// Part of the stand-in of the Unity engine: a camera keeps its settings and maps points between world, viewport and
+// screen space (perspective or orthographic, looking along its transform's forward); it renders nothing.
+namespace UnityEngine
+{
+    public class Camera : Behaviour
+    {
+        public float fieldOfView { get; set; } = 60f;
+        public bool orthographic { get; set; }
+        public float orthographicSize { get; set; } = 5f;
+        public float nearClipPlane { get; set; } = 0.3f;
+        public float farClipPlane { get; set; } = 1000f;
+        public int cullingMask { get; set; } = -1;
+        public float depth { get; set; }
+        /// <summary>The viewport on the screen, in fractions of the screen's size.</summary>
+        public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
+
+        /// <summary>The first enabled camera tagged MainCamera on an active object.</summary>
+        public static Camera main
+        {
+            get
+            {
+                foreach (GameObject go in PlayerLoop.GameObjects)
+                {
+                    if (go.tag != "MainCamera" || !go.activeInHierarchy) continue;
+                    Camera c = go.GetComponent<Camera>();
+                    if ((object)c != null && c.enabled) return c;
+                }
+                return null;
+            }
+        }
+
+        public Rect pixelRect
+        {
+            get { Rect r = rect; return new Rect(r.x * Screen.width, r.y * Screen.height, r.width * Screen.width, r.height * Screen.height); }
+        }
+        public int pixelWidth { get { return (int)pixelRect.width; } }
+        public int pixelHeight { get { return (int)pixelRect.height; } }
+        public float aspect { get { Rect r = pixelRect; return r.height == 0f ? 1f : r.width / r.height; } }
+
+        // Half the height of the view at the given distance in front of the camera.
+        private float HalfHeight(float distance)
+        {
+            return orthographic ? orthographicSize : Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * distance;
+        }
+
+        /// <summary>(0,0) is the bottom left of the viewport, (1,1) the top right; z is the distance in front of the camera.</summary>
+        public Vector3 WorldToViewportPoint(Vector3 position)
+        {
+            Vector3 local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+            float h = HalfHeight(local.z);
+            if (h == 0f) return new Vector3(0.5f, 0.5f, local.z);
+            return new Vector3(0.5f + local.x / (h * aspect) * 0.5f, 0.5f + local.y / h * 0.5f, local.z);
+        }
+
+        public Vector3 ViewportToWorldPoint(Vector3 position)
+        {
+            float h = HalfHeight(position.z);
+            Vector3 local = new Vector3((position.x - 0.5f) * 2f * h * aspect, (position.y - 0.5f) * 2f * h, position.z);
+            return transform.position + transform.rotation * local;
+        }
+
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            Vector3 v = WorldToViewportPoint(position);
+            Rect r = pixelRect;
+            return new Vector3(r.x + v.x * r.width, r.y + v.y * r.height, v.z);
+        }
+
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            Rect r = pixelRect;
+            return ViewportToWorldPoint(new Vector3(r.width == 0f ? 0f : (position.x - r.x) / r.width, r.height == 0f ? 0f : (position.y - r.y) / r.height, position.z));
+        }
+
+        public Vector3 ScreenToViewportPoint(Vector3 position)
+        {
+            Rect r = pixelRect;
+            return new Vector3(r.width == 0f ? 0f : (position.x - r.x) / r.width, r.height == 0f ? 0f : (position.y - r.y) / r.height, position.z);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+// Part of the stand-in of the Unity engine: editor gizmos; there is no scene view, so nothing is drawn.
+namespace UnityEngine
+{
+    public static class Gizmos
+    {
+        public static void DrawLine(Vector3 from, Vector3 to) { }
+    }
+}
