@@ -7,3 +7,5 @@ namespace databin { }
 namespace Assets.Plugins.PlatformService.VersionUpdate { }
 namespace BrivaNix.HttpDNS { }
 namespace Midas.Comm { }
+namespace Base.Async { }
+namespace Game { }
