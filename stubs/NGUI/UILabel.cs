@@ -54,4 +54,43 @@ public class UILabel : UIWidget
     public int GradientExtNum { get { return mGradientExtNum; } set { if (mGradientExtNum != value) { mGradientExtNum = value; MarkAsChanged(); } } }
 
     public override Material material { get { return mFont != null ? mFont.material : null; } }
+
+    [SerializeField] float mSpacingY = 0f;
+    [SerializeField] int mMaxLineCount = 0;
+    public float spacingY { get { return mSpacingY; } set { if (mSpacingY != value) { mSpacingY = value; MarkAsChanged(); } } }
+    public int maxLineCount { get { return mMaxLineCount; } set { if (mMaxLineCount != value) { mMaxLineCount = value; MarkAsChanged(); } } }
+
+    // The layout the label had before a language's layout was applied.
+    LanguagesLabelConfig.LanguagesLabelData? mDefaultLanguagesData;
+
+    /// <summary>Lays the label out as the current language's data says (LanguagesLabelConfig).</summary>
+    public void ApplyLanguagesData(LanguagesLabelConfig.LanguagesLabelData data)
+    {
+        if (mDefaultLanguagesData == null)
+        {
+            LanguagesLabelConfig.LanguagesLabelData current = new LanguagesLabelConfig.LanguagesLabelData(new Vector2(width, height));
+            current.EnOverflow = (int)overflowMethod;
+            current.EnPivot = (int)pivot;
+            current.EnFontSize = fontSize;
+            current.EnSpacingY = spacingY;
+            current.EnMaxLine = maxLineCount;
+            current.EnLocalPosition = cachedTransform.localPosition;
+            current.EnValid = true;
+            mDefaultLanguagesData = current;
+        }
+        if (!data.EnValid) return;
+        overflowMethod = (Overflow)data.EnOverflow;
+        pivot = (Pivot)data.EnPivot;
+        fontSize = data.EnFontSize;
+        spacingY = data.EnSpacingY;
+        maxLineCount = data.EnMaxLine;
+        SetDimensions((int)data.ShrinkSizeX, (int)data.ShrinkSizeY);
+        cachedTransform.localPosition = data.EnLocalPosition;
+    }
+
+    /// <summary>No layout for the current language: the label goes back to its own.</summary>
+    public void ApplyLanguagesNoData()
+    {
+        if (mDefaultLanguagesData != null) ApplyLanguagesData(mDefaultLanguagesData.Value);
+    }
 }

@@ -1,18 +1,63 @@
-// Part of the stand-in of the Unity engine: a material keeps the textures set on it; nothing is drawn.
+// Part of the stand-in of the Unity engine: a material keeps its shader, render queue, keywords and the properties set
+// on it; nothing is drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
     public class Material : Object
     {
-        private readonly Dictionary<string, Texture> m_Textures = new Dictionary<string, Texture>();
+        private readonly Dictionary<string, object> m_Properties = new Dictionary<string, object>();
+        private readonly List<string> m_Keywords = new List<string>();
+        private int m_RenderQueue = -1;
 
-        public void SetTexture(string name, Texture value) { m_Textures[name] = value; }
-
-        public Texture GetTexture(string name)
+        public Material()
         {
-            Texture t;
-            return m_Textures.TryGetValue(name, out t) ? t : null;
+        }
+
+        public Material(Shader shader)
+        {
+            this.shader = shader;
+        }
+
+        public Material(Material source)
+        {
+            shader = source.shader;
+            m_RenderQueue = source.m_RenderQueue;
+            foreach (KeyValuePair<string, object> pair in source.m_Properties) m_Properties[pair.Key] = pair.Value;
+            m_Keywords.AddRange(source.m_Keywords);
+        }
+
+        public Shader shader { get; set; }
+
+        /// <summary>-1 until set: the shader's own queue.</summary>
+        public int renderQueue { get { return m_RenderQueue; } set { m_RenderQueue = value; } }
+
+        public string[] shaderKeywords
+        {
+            get { return m_Keywords.ToArray(); }
+            set { m_Keywords.Clear(); if (value != null) m_Keywords.AddRange(value); }
+        }
+
+        public void EnableKeyword(string keyword) { if (!m_Keywords.Contains(keyword)) m_Keywords.Add(keyword); }
+        public void DisableKeyword(string keyword) { m_Keywords.Remove(keyword); }
+
+        public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
+        public Color color { get { return GetValue("_Color", Color.white); } set { SetColor("_Color", value); } }
+
+        public bool HasProperty(string name) { return m_Properties.ContainsKey(name); }
+        public void SetTexture(string name, Texture value) { m_Properties[name] = value; }
+        public void SetVector(string name, Vector4 value) { m_Properties[name] = value; }
+        public void SetFloat(string name, float value) { m_Properties[name] = value; }
+        public void SetInt(string name, int value) { m_Properties[name] = (float)value; }
+        public void SetColor(string name, Color value) { m_Properties[name] = value; }
+        public void SetMatrix(string name, Matrix4x4 value) { m_Properties[name] = value; }
+        public Texture GetTexture(string name) { return GetValue<Texture>(name, null); }
+        public float GetFloat(string name) { return GetValue(name, 0f); }
+
+        private T GetValue<T>(string name, T fallback)
+        {
+            object value;
+            return m_Properties.TryGetValue(name, out value) && value is T ? (T)value : fallback;
         }
     }
 }

@@ -3,5 +3,6 @@ namespace UnityEngine
 {
     public class Texture : Object
     {
+        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
     }
 }

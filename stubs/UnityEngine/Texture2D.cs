@@ -3,5 +3,9 @@ namespace UnityEngine
 {
     public class Texture2D : Texture
     {
+        private static Texture2D s_WhiteTexture;
+
+        /// <summary>The engine's plain white texture.</summary>
+        public static Texture2D whiteTexture { get { return s_WhiteTexture ?? (s_WhiteTexture = new Texture2D()); } }
     }
 }
