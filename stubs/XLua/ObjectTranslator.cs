@@ -497,7 +497,7 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
             }
             else if (o is byte[])
             {
-                Lua.lua_pushbytes(L, (byte[])o);
+                Lua.lua_pushstring(L, (byte[])o);
             }
             else if (o is LuaBase)
             {

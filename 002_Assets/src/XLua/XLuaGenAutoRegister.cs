@@ -20,6 +20,13 @@ namespace XLua.CSObjectWrap
     {
         static void wrapInit0(LuaEnv luaenv, ObjectTranslator translator)
         {
+            translator.DelayWrapLoader(typeof(Assets.Plugins.Resource.ResourcePackInfo), AssetsPluginsResourceResourcePackInfoWrap.__Register);
+            translator.DelayWrapLoader(typeof(CMTabGroup), CMTabGroupWrap.__Register);
+            translator.DelayWrapLoader(typeof(CMTitleSort), CMTitleSortWrap.__Register);
+            translator.DelayWrapLoader(typeof(CMTitleSortGroup), CMTitleSortGroupWrap.__Register);
+            translator.DelayWrapLoader(typeof(CMTweener), CMTweenerWrap.__Register);
+            translator.DelayWrapLoader(typeof(FileManager), FileManagerWrap.__Register);
+            translator.DelayWrapLoader(typeof(UIFollowTarget), UIFollowTargetWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.MoveSync.MoveToEvent), AssetsScriptsLogicMoveSyncMoveToEventWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.MoveSync.MoveToEventCache), AssetsScriptsLogicMoveSyncMoveToEventCacheWrap.__Register);
         }

@@ -192,8 +192,13 @@ namespace XLua.LuaDLL
             lua_pushlstring(L, bytes, (UIntPtr)bytes.Length);
         }
 
-        public static void lua_pushbytes(IntPtr L, byte[] bytes)
+        public static void lua_pushstring(IntPtr L, byte[] bytes)
         {
+            if (bytes == null)
+            {
+                lua_pushnil(L);
+                return;
+            }
             lua_pushlstring(L, bytes, (UIntPtr)bytes.Length);
         }
 

@@ -1,5 +1,6 @@
 using System;
-using Assets.Scripts.Logic.MoveSync;
+using System.Runtime.CompilerServices;
+using UnityEngine;
 using XLua;
 using Xunit;
 
@@ -8,7 +9,15 @@ namespace Game.Tests.Lua
     /// <summary>Lua and C# calling each other through the generated xLua wrappers, over a real Lua 5.4.</summary>
     public class XLuaTests : IDisposable
     {
-        private readonly LuaEnv _lua = new LuaEnv();
+        private readonly LuaEnv _lua;
+
+        public XLuaTests()
+        {
+            // The game's assembly hands its wrappers to each new LuaEnv once it is loaded, as it is when LuaService
+            // (which lives there) creates the LuaEnv.
+            RuntimeHelpers.RunModuleConstructor(typeof(XLua.CSObjectWrap.CMTabGroupWrap).Module.ModuleHandle);
+            _lua = new LuaEnv();
+        }
 
         public void Dispose()
         {
@@ -18,18 +27,18 @@ namespace Game.Tests.Lua
         [Fact]
         public void LuaCallsCSharpThroughTheWrappers()
         {
+            CMTabGroup group = new GameObject("tabs").AddComponent<CMTabGroup>();
+            group.Tabs = new CMTab[0];
+            _lua.Global.Set("group", group);
             object[] r = _lua.DoString(@"
+                group.SelectBgOffset = { x = 1, y = 2, z = 3 }
                 local cache = CS.Assets.Scripts.Logic.MoveSync.MoveToEventCache()
-                cache.Id = 7
                 cache.Frame = 12
-                cache.Evt = CS.Assets.Scripts.Logic.MoveSync.MoveToEvent()
-                local before = cache.Frame
                 cache:Reset()
-                return cache, before, cache.Frame, cache.Evt");
-            Assert.IsType<MoveToEventCache>(r[0]);
-            Assert.Equal(12L, r[1]);
-            Assert.Equal(0L, r[2]);
-            Assert.Null(r[3]);
+                return CS.FileManager.IFSExtractFolder, CS.FileManager.CombinePath('a/', 'b'), group:GetSelected(),
+                    group.SelectBgOffset, cache.Frame, group");
+            Assert.Equal(new object[] { "Resources", "a/b", -1L, new Vector3(1, 2, 3), 0L, group }, r);
+            Assert.Equal(new Vector3(1, 2, 3), group.SelectBgOffset);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using Assets.Plugins.Resource;
+using Assets.Plugins.Common;
 using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;
 using LuaCSFunction = XLua.LuaDLL.lua_CSFunction;
