@@ -1,9 +1,76 @@
-// Stand-in for the GameJoy recording SDK: its entry point. The notifications from the native recorder (On*, which
-// GameJoyUnityNotify and GameJoyAndroid call) go to the game's handlers through EventRouter.
+// Stand-in for the GameJoy recording SDK: its entry point. This machine has no recorder: a feature check answers that
+// there is no feature (SDKFeature.None) and a permission check that there is no permission, at once; recording calls do
+// nothing and nothing is ever recording. The notifications from the native recorder (On*, which GameJoyUnityNotify and
+// GameJoyAndroid call) go to the game's handlers through EventRouter.
+using System;
+using System.Collections.Generic;
 using GameJoyAPI;
 
 public class GameJoy : Singleton<GameJoy>
 {
+    public static long getSystemCurrentTimeMillis
+    {
+        get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); }
+    }
+
+    public static void CheckSDKFeature()
+    {
+        OnCheckSDKFeature((int)SDKFeature.None);
+    }
+
+    public static void CheckSDKPermission()
+    {
+        OnFinishCheckSDKPremission(false);
+    }
+
+    public static void RefreshMSDKTicket(string appId, string openId, LoginPlatform platform, string accessToken)
+    {
+    }
+
+    public bool isRecording { get { return false; } }
+
+    public bool isRecordingMoments { get { return false; } }
+
+    public void SetVideoQuality(VideoQuality quality)
+    {
+    }
+
+    public void StartRecorder()
+    {
+    }
+
+    public void StopRecorder()
+    {
+    }
+
+    public void StartMomentsRecording()
+    {
+    }
+
+    public void EndMomentsRecording()
+    {
+    }
+
+    public void GenerateMomentsVideo(List<TimeStamp> timeStampList, string title, Dictionary<string, string> extraInfo)
+    {
+    }
+
+    public void GenerateMomentsVideo(List<TimeStamp> shortVideosTimeStampList, List<TimeStamp> largeVideosTimeStampList, string title, Dictionary<string, string> extraInfo)
+    {
+    }
+
+    public void SetDefaultUploadShareDialogPosition(float x, float y)
+    {
+    }
+
+    public void ShowVideoListDialog()
+    {
+    }
+
+    public void CloseVideoListDialog()
+    {
+    }
+
     public static void OnCheckSDKFeature(int feature)
     {
         Singleton<EventRouter>.instance.BroadCastEvent<SDKFeature>(EventID.GAMEJOY_SDK_FEATURE_CHECK_RESULT, (SDKFeature)feature);

@@ -1,5 +1,5 @@
-// Stand-in for the MSDK (ITOP) SDK: sharing and messages to friends. Plain: QQ and WeChat answer "need install app",
-// a share while signed out answers "need login", any other channel answers success. Answers come one frame later
+// Stand-in for the MSDK (ITOP) SDK: sharing and messages to friends. Plain: QQ and WeChat answer "need install app";
+// on another channel, a share while signed out answers "need login", else success. Answers come one frame later
 // through FriendRetEvent.
 namespace BrivaNix.MSDK
 {
@@ -22,15 +22,15 @@ namespace BrivaNix.MSDK
             MSDKBaseRet ret = new MSDKBaseRet();
             ret.MethodNameId = methodNameId;
             ret.ExtraJson = reqInfo == null ? string.Empty : reqInfo.ExtraJson;
-            if (MSDKLogin.GetLoginRet() == null)
-            {
-                ret.RetCode = MSDK.RetNeedLogin;
-                ret.RetMsg = "not signed in";
-            }
-            else if (MSDK.NeedsApp(channel))
+            if (MSDK.NeedsApp(channel))
             {
                 ret.RetCode = MSDK.RetNeedInstallApp;
                 ret.RetMsg = channel + " app is not installed";
+            }
+            else if (MSDKLogin.GetLoginRet() == null)
+            {
+                ret.RetCode = MSDK.RetNeedLogin;
+                ret.RetMsg = "not signed in";
             }
             else
             {

@@ -75,6 +75,7 @@ namespace GameJoyAPI
     [Flags]
     public enum SDKFeature
     {
+        None = 0,
         Moment = 1,
         Manual = 2,
         InGameAudio = 4,
