@@ -10,6 +10,43 @@ namespace Game.Tests.Common
 {
     public class CommonUtilityTests
     {
+        private class Counter : Singleton<Counter>
+        {
+            public static bool Refuse;
+            public static int Releases;
+            public override bool Initialize() { return !Refuse; }
+            public override void Uninitialize() { Releases++; }
+        }
+
+        private class MonoCounter : MonoSingleton<MonoCounter>
+        {
+            public override bool Initialize() { return true; }
+            public override void Uninitialize() { }
+        }
+
+        [Fact]
+        public void SingletonsAreCreatedOnceAndReleasedByTheManager()
+        {
+            Counter.Refuse = true;
+            Assert.Null(Counter.GetInstance());
+            Counter.Refuse = false;
+            Counter first = Counter.GetInstance();
+            Assert.Equal(2, first.SingletonState);
+            Assert.Same(first, Counter.GetInstance());
+            Counter.DestroyInstance();
+            Assert.Equal(1, Counter.Releases);
+            Assert.False(Counter.IsValidate());
+            Assert.NotSame(first, Counter.GetInstance());
+
+            MonoCounter mono = MonoCounter.GetInstance();
+            Assert.Same(SingletonManager.MonoSingletonGo, mono.gameObject);
+            SingletonManager.Clear();
+            Assert.Equal(2, Counter.Releases);
+            Assert.False(MonoCounter.IsValidate());
+            PlayerLoop.RunFrame();
+            Assert.True(mono == null);
+        }
+
         [Fact]
         public void TreeWalksPreorderAndPostorderAndReusesDeletedNodes()
         {
