@@ -155,7 +155,7 @@ namespace BrivaNix
         public bool Write(byte[] data, int len)
         {
             int count = len < 0 ? (data == null ? 0 : data.Length) : len;
-            if (data == null || count == 0 || count > data.Length || count > m_Info.MaxBufferSize)
+            if (data == null || count == 0 || count > data.Length)
             {
                 return false;
             }
@@ -163,7 +163,7 @@ namespace BrivaNix
             int generation;
             lock (m_Lock)
             {
-                if (!m_Connected) return false;
+                if (!m_Connected || count > m_Info.MaxBufferSize) return false;
                 socket = m_Socket;
                 generation = m_Generation;
             }
