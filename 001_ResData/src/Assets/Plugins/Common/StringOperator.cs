@@ -168,7 +168,7 @@ namespace Assets.Plugins.Common
             }
         }
 
-        public static void StringSplit(string str, char separator, CMList<string> result)
+        public static void StringSplit(this string str, char separator, CMList<string> result)
         {
             // Same rules as the List overload.
             result.Clear();

@@ -8,7 +8,7 @@ using Assets.Scripts.Logic;
 using Assets.Scripts.Logic.AssetLoadService;
 using Assets.Scripts.Logic.Battle;
 using Assets.Scripts.Logic.Common.MachineQuery;
-using Assets.Scripts.Logic.LuaMessageTransfer;
+using static Assets.Scripts.Logic.LuaMessageTransfer;
 using Assets.Scripts.Logic.NewbieGuide;
 using Assets.Scripts.Logic.PopupShow;
 using UnityEngine;

@@ -489,7 +489,7 @@ namespace Assets.Scripts.Framework.AssetService.Asset
             // Level 3 is used in low-energy mode and for any device level not listed below.
             int lodLevel = 3;
 
-            if (!Framework.SystemSetting.IsLowEnergyMode)
+            if (!SystemSetting.IsLowEnergyMode)
             {
                 switch (SimpleSingleton<SystemSetting>.GetInstance().AutoDeviceLevel)
                 {

@@ -611,7 +611,7 @@ namespace Assets.Scripts.Framework.AssetService.Loader
                     string assetName = node.Value.Data.Name;
                     IAssetLoadCallback callback = node.Value.Data.Callback;
                     int callbackID = node.Value.Data.CallbackID;
-                    int assetStatus = node.Value.LoadState == LoadStateCompletedBundleFailed ? AssetStatus.Failed : AssetStatus.ConnotFound;
+                    int assetStatus = node.Value.LoadState == LoadStateCompletedBundleFailed ? AssetLoadResult.BundleFail : AssetLoadResult.ResourceFail;
                     _data.Delete(node);
 
                     if (callback != null)
@@ -637,7 +637,7 @@ namespace Assets.Scripts.Framework.AssetService.Loader
                     if (asset != null)
                     {
                         associateAssetData.Clear();
-                        AssetProcessor.ProcessAssociateResource(asset, ref associateAssetData);
+                        AssetProcessor.ProcessAssociateResource(asset, ref associateAssetData, _assetManager);
                         if (associateAssetData.Count > 0)
                         {
                             for (int j = 0; j < associateAssetData.Count; ++j)
@@ -666,11 +666,11 @@ namespace Assets.Scripts.Framework.AssetService.Loader
                     _data.Delete(node);
 
                     if (callback != null)
-                        callback.OnLoadAssetCompleted(assetName, AssetStatus.Successed);
+                        callback.OnLoadAssetCompleted(assetName, AssetLoadResult.Success);
 
                     if (callbackID != 0 && MonoSingleton<LuaService>.IsValidate() && MonoSingleton<LuaService>.GetInstance().LuaFramework != null)
                     {
-                        MonoSingleton<LuaService>.GetInstance().LuaFramework.OnLoadAssetCompleted(callbackID, assetName, AssetStatus.Successed);
+                        MonoSingleton<LuaService>.GetInstance().LuaFramework.OnLoadAssetCompleted(callbackID, assetName, AssetLoadResult.Success);
                     }
 
                     return true;

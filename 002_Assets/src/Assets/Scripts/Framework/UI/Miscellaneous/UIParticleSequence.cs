@@ -34,7 +34,7 @@ namespace Assets.Scripts.Framework.UI.Miscellaneous
         {
             // Playback is blocked only when low-energy mode is on and this instance opted in
             // through _mShutInLowEnergy.
-            get => !Plugins.Common.Runtime.Cpp.SystemSetting.IsLowEnergyMode || !_mShutInLowEnergy;
+            get => !SystemSetting.IsLowEnergyMode || !_mShutInLowEnergy;
         }
         
         private System.Collections.Generic.List<UIParticleSequence.Data> CurLodDatas
