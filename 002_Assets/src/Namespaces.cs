@@ -1,0 +1,4 @@
+// Namespaces that files import and that hold nothing the build has: declared here so the imports resolve.
+namespace GameClient { }
+namespace Common { }
+namespace ProtoTable { }
