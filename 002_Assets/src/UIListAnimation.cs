@@ -29,7 +29,7 @@ public class UIListAnimation : MonoBehaviour
             Transform trans = transform.GetChild(i);
             if (trans != null)
             {
-                _tweener.AddMove(trans, i * PerItemDelayTime, IsPreset ? 101 : 200, PresetName, Curve, StartOffset, Function);
+                _tweener.AddMove(trans, i * PerItemDelayTime, IsPreset ? 101 : 200, PresetName, Curve, StartOffset, Function, 0f);
             }
         }
         _tweener.Play();
