@@ -26,7 +26,7 @@ namespace XLua.CSObjectWrap
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
 			System.Type type = typeof(Assets.Scripts.Logic.MoveSync.MoveSyncDebugConfig);
             Utils.BeginObjectRegister(type, L, translator, 0, 1, 58, 58);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Reset", _m_Reset);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Reset", _m_Reset);
 			Utils.RegisterFunc(L, Utils.GETTER_IDX, "UseKeyborad", _g_get_UseKeyborad);
             Utils.RegisterFunc(L, Utils.GETTER_IDX, "MaxDirectionCount", _g_get_MaxDirectionCount);
             Utils.RegisterFunc(L, Utils.GETTER_IDX, "ReportOnChange", _g_get_ReportOnChange);
