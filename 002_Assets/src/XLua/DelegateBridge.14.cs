@@ -5,7 +5,6 @@ using Assets.Plugins.PlatformService.VersionUpdateSubService;
 using Assets.Plugins.PlatformService.NoticeSubService;
 using BrivaNix.MSDK;
 using MidasUnityPay;
-using Midas.Comm;
 using Midas.UnityPay;
 using LuaAPI = XLua.LuaDLL.Lua;
 
@@ -165,6 +164,23 @@ namespace XLua
                 LuaAPI.lua_getref(L, luaReference);
                 LuaAPI.xlua_pushinteger(L, p0);
                 translator_.PushAny(L, p1);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+
+        public void __Gen_Delegate_Imp47(int p0, string p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                LuaAPI.xlua_pushinteger(L, p0);
+                LuaAPI.lua_pushstring(L, p1);
                 int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
