@@ -11,7 +11,7 @@ namespace Assets.Scripts.Framework.Lua
     /// <summary>
     /// Owns the game's Lua state and the LuaFramework that binds C# to the Lua services. Lua scripts are loaded with
     /// require from StreamingAssets/LuaScripts ("a.b" reads a/b.lua); Md5 lists each script loaded and the MD5 of its
-    /// text as "name;md5;name;md5...", which ResourcesVerifyService checks against the shipped hashes.
+    /// file as "a/b;md5;...", which ResourcesVerifyService checks against the shipped hashes.
     /// </summary>
     public class LuaService : MonoSingleton<LuaService>
     {
@@ -118,7 +118,8 @@ namespace Assets.Scripts.Framework.Lua
 
         private string LoadScript(string name)
         {
-            string path = Path.Combine(LuaScriptsPath, name.Replace('.', '/') + ".lua");
+            string file = name.Replace('.', '/');
+            string path = Path.Combine(LuaScriptsPath, file + ".lua");
             if (!File.Exists(path))
             {
                 return null;
@@ -126,7 +127,7 @@ namespace Assets.Scripts.Framework.Lua
             byte[] bytes = File.ReadAllBytes(path);
             using (MD5 md5 = MD5.Create())
             {
-                _md5.Append(name).Append(';').Append(BitConverter.ToString(md5.ComputeHash(bytes)).Replace("-", "").ToLower()).Append(';');
+                _md5.Append(file).Append(';').Append(BitConverter.ToString(md5.ComputeHash(bytes)).Replace("-", "").ToLower()).Append(';');
             }
             return Encoding.UTF8.GetString(bytes);
         }
