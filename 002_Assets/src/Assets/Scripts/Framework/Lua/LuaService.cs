@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Security.Cryptography;
 using System.Text;
 using Assets.Plugins.Common;
 using UnityEngine;
@@ -124,11 +123,8 @@ namespace Assets.Scripts.Framework.Lua
             {
                 return null;
             }
-            byte[] bytes = File.ReadAllBytes(path);
-            using (MD5 md5 = MD5.Create())
-            {
-                _md5.Append(file).Append(';').Append(BitConverter.ToString(md5.ComputeHash(bytes)).Replace("-", "").ToLower()).Append(';');
-            }
+            byte[] bytes = FileManager.ReadFile(path);
+            _md5.Append(file).Append(';').Append(FileManager.GetMd5(bytes)).Append(';');
             return Encoding.UTF8.GetString(bytes);
         }
     }
