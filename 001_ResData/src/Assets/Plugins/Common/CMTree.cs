@@ -15,10 +15,7 @@ namespace Assets.Plugins.Common
         {
             public Node Parent;
             public T Value;
-            /// <summary>
-            /// Children are stored as object and cast to Node when read.
-            /// </summary>
-            public CMList<object> Child = new CMList<object>(8, 0);
+            public CMList<Node> Child = new CMList<Node>(8, 0);
 
             public int ChildCout
             {

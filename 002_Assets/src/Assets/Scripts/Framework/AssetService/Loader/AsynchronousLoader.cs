@@ -158,7 +158,7 @@ namespace Assets.Scripts.Framework.AssetService.Loader
             {
                 CMTree<LoadData>.Node node = _data.DummyRoot.Child[i];
                 if (node.Value.Data.Life == 2 && !string.IsNullOrEmpty(node.Value.Data.StateName) &&
-                    uiStateName.IndexOf(node.Value.Data.StateName, StringComparer.OrdinalIgnoreCase) == uiStateName.InvalidIndex)
+                    uiStateName.IndexOf(node.Value.Data.StateName, StringComparer.OrdinalIgnoreCase) == CMList<string>.InvalidIndex)
                     uiStateName.Add(node.Value.Data.StateName);
             }
         }
