@@ -65,4 +65,12 @@ public abstract class UIBasicSprite : UIWidget
         Color32 c = color;
         for (int i = 0; i < 4; ++i) cols.Add(c);
     }
+
+    /// <summary>Packs two values of 0..1 into one float (12 bits each), as the game's shaders read them.</summary>
+    public static float PackCharUV(Vector2 uv)
+    {
+        int x = Mathf.RoundToInt(Mathf.Clamp01(uv.x) * 4095f);
+        int y = Mathf.RoundToInt(Mathf.Clamp01(uv.y) * 4095f);
+        return x * 4096 + y;
+    }
 }

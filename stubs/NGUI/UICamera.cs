@@ -1,6 +1,7 @@
 // Stands in for NGUI: UICamera, which turns touches into events sent to the UI object touched (OnPress, OnClick, ...).
 // There is no touch screen and no ray cast: Click, the stand-in's own entry point, is a touch that lands on an object.
 // As a ray cast would, it reaches only an object that is active and has an enabled collider.
+using System.Collections.Generic;
 using UnityEngine;
 
 public class UICamera : MonoBehaviour
@@ -66,8 +67,43 @@ public class UICamera : MonoBehaviour
         touch.pressed = null;
         Notify(go, "OnPress", false);
         Notify(go, "OnClick", null);
+        selectedObject = go;
         currentTouch = null;
         currentTouchID = -100;
         return true;
     }
+
+    public delegate void OnScreenResize();
+
+    public static List<UICamera> list = new List<UICamera>();
+    public static OnScreenResize onScreenResize;
+    /// <summary>The object the last touch selected.</summary>
+    public static GameObject selectedObject;
+
+    /// <summary>The layers whose objects take events.</summary>
+    public LayerMask eventReceiverMask = -1;
+
+    public Camera cachedCamera { get { return GetComponent<Camera>(); } }
+
+    /// <summary>The first event camera.</summary>
+    public static UICamera first { get { return list.Count > 0 ? list[0] : null; } }
+
+    /// <summary>The camera of the first event camera.</summary>
+    public static Camera mainCamera { get { UICamera c = first; return c != null ? c.cachedCamera : null; } }
+
+    /// <summary>The event camera whose camera sees layer.</summary>
+    public static UICamera FindCameraForLayer(int layer)
+    {
+        int mask = 1 << layer;
+        foreach (UICamera c in list)
+        {
+            Camera cam = c.cachedCamera;
+            if (cam != null && (cam.cullingMask & mask) != 0) return c;
+        }
+        return null;
+    }
+
+    void OnEnable() { list.Add(this); }
+
+    void OnDisable() { list.Remove(this); }
 }

@@ -39,4 +39,9 @@ public class UIEventTrigger : MonoBehaviour
     void OnDragOver(GameObject go) { Run(onDragOver); }
     void OnDragOut(GameObject go) { Run(onDragOut); }
     void OnDrag(Vector2 delta) { Run(onDrag); }
+
+    /// <summary>The game's long press: run while a touch has been held on the object.</summary>
+    public List<EventDelegate> onLongPress = new List<EventDelegate>();
+
+    void OnLongPress() { Run(onLongPress); }
 }

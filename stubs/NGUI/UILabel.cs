@@ -54,4 +54,51 @@ public class UILabel : UIWidget
     public int GradientExtNum { get { return mGradientExtNum; } set { if (mGradientExtNum != value) { mGradientExtNum = value; MarkAsChanged(); } } }
 
     public override Material material { get { return mFont != null ? mFont.material : null; } }
+
+    public delegate void ClickThroughHandler(string content, Vector2 touchRelativePos, Vector2 labelTgPixelPos, Vector2 labelSize, UIWidget.Pivot pivot);
+    public delegate string ModifierFunc(string s);
+
+    /// <summary>The game's click-through: told when a label lets a click on its text pass on (the stand-in has no
+    /// label click-through, so it is not raised).</summary>
+    public static event ClickThroughHandler sendClickThroughEvent;
+
+    [SerializeField] Font mTrueTypeFont;
+    [SerializeField] Object mAmbigiousFont;
+    [SerializeField] NGUIText.Alignment mAlignment = NGUIText.Alignment.Automatic;
+    [SerializeField] Vector2 mEffectDistance = Vector2.one;
+    [SerializeField] int mSpacingY = 0;
+    [SerializeField] int mMaxLineCount = 0;
+
+    public Font trueTypeFont { get { return mTrueTypeFont; } set { if (mTrueTypeFont != value) { mTrueTypeFont = value; MarkAsChanged(); } } }
+    /// <summary>The font, bitmap (a UIFont) or dynamic (a Font).</summary>
+    public Object ambigiousFont
+    {
+        get { return mFont != null ? (Object)mFont : (mTrueTypeFont != null ? (Object)mTrueTypeFont : mAmbigiousFont); }
+        set { bitmapFont = value as UIFont; trueTypeFont = value as Font; mAmbigiousFont = value; }
+    }
+    public NGUIText.Alignment alignment { get { return mAlignment; } set { if (mAlignment != value) { mAlignment = value; MarkAsChanged(); } } }
+    public Vector2 effectDistance { get { return mEffectDistance; } set { if (mEffectDistance != value) { mEffectDistance = value; MarkAsChanged(); } } }
+    public int spacingY { get { return mSpacingY; } set { if (mSpacingY != value) { mSpacingY = value; MarkAsChanged(); } } }
+    public int maxLineCount { get { return mMaxLineCount; } set { if (mMaxLineCount != value) { mMaxLineCount = value; MarkAsChanged(); } } }
+
+    /// <summary>Anchors would move the label to its anchor targets; the stand-in's labels have none.</summary>
+    public void UpdateAnchors() { }
+
+    /// <summary>Takes the layout this language gives the label (overflow, pivot, size, spacing, lines, position) when
+    /// the data is valid.</summary>
+    public void ApplyLanguagesData(LanguagesLabelConfig.LanguagesLabelData data)
+    {
+        if (!data.EnValid) return;
+        overflowMethod = (Overflow)data.EnOverflow;
+        pivot = (Pivot)data.EnPivot;
+        if (data.EnFontSize > 0) fontSize = data.EnFontSize;
+        spacingY = Mathf.RoundToInt(data.EnSpacingY);
+        maxLineCount = data.EnMaxLine;
+        if (data.ShrinkSizeX > 0f && data.ShrinkSizeY > 0f) SetDimensions(Mathf.RoundToInt(data.ShrinkSizeX), Mathf.RoundToInt(data.ShrinkSizeY));
+        cachedTransform.localPosition = data.EnLocalPosition;
+    }
+
+    /// <summary>This language has no layout for the label: it keeps its own.</summary>
+    public void ApplyLanguagesNoData() { }
+
 }

@@ -148,4 +148,20 @@ public class UIPanel : UIRect
         if (panel == null && createIfMissing && trans != null) panel = trans.root.gameObject.AddComponent<UIPanel>();
         return panel;
     }
+
+    /// <summary>Set by the game while its draw calls are hidden under a full screen layer.</summary>
+    [System.NonSerialized] public bool drawcallHided = false;
+
+    public float width { get { return finalClipRegion.z; } }
+    public float height { get { return finalClipRegion.w; } }
+
+    public Matrix4x4 worldToLocal { get { return cachedTransform.worldToLocalMatrix; } }
+
+    /// <summary>Has every widget fill its geometry again on the next update.</summary>
+    public void SetDirty()
+    {
+        foreach (UIWidget w in widgets) w.MarkAsChanged();
+    }
+
+    public void RebuildAllDrawCalls() { SetDirty(); }
 }

@@ -9,6 +9,8 @@ public class UIPopupList : UIWidgetContainer
 
     public List<string> items = new List<string>();
     public List<object> itemData = new List<object>();
+
+    public Font trueTypeFont;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
     [SerializeField] string mSelectedItem;

@@ -57,4 +57,13 @@ public abstract class UIRect : MonoBehaviour
     protected virtual void OnStart() { }
 
     protected virtual void OnUpdate() { }
+
+    /// <summary>The alpha shown: this one's times its parents'.</summary>
+    public virtual float finalAlpha
+    {
+        get { UIRect p = parent; return p != null ? alpha * p.finalAlpha : alpha; }
+    }
+
+    /// <summary>Its panel may have changed (it moved in the hierarchy): looked up again.</summary>
+    public virtual void PanelHasChanged() { OnInit(); }
 }

@@ -54,4 +54,96 @@ public class UIScrollView : MonoBehaviour
         else if (movement == Movement.Vertical) delta.x = 0f;
         MoveRelative(new Vector3(delta.x, delta.y, 0f));
     }
+
+    public delegate void OnDragNotification();
+    public delegate void OnDragToBound(Vector3 constraint);
+
+    public OnDragNotification onDragStarted;
+    public OnDragNotification onDragFinished;
+    public OnDragNotification onMomentumMove;
+    /// <summary>Told how far the content lay past its bounds when it was pulled back.</summary>
+    public OnDragToBound onDragToBound;
+    public bool smoothDragStart = true;
+    public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
+
+    [System.NonSerialized] bool mPressed = false;
+    [System.NonSerialized] bool mDragStarted = false;
+
+    public bool isDragging { get { return mPressed && mDragStarted; } }
+
+    /// <summary>Where the content's pivot sits in its bounds: (0,0) bottom left .. (1,1) top right, as NGUIMath gives it.</summary>
+    public Vector2 contentPivotOffset { get { return NGUIMath.GetPivotOffset(contentPivot); } }
+
+    /// <summary>The bounds of the content (the widgets below the panel), in the panel's space.</summary>
+    public Bounds bounds { get { return NGUIMath.CalculateRelativeWidgetBounds(transform); } }
+
+    /// <summary>A touch pressed (true) or released the content; a release ends the drag and pulls the content back.</summary>
+    public void Press(bool pressed)
+    {
+        if (mPressed == pressed) return;
+        mPressed = pressed;
+        if (pressed)
+        {
+            mDragStarted = false;
+            return;
+        }
+        RestrictWithinBounds(false, movement != Movement.Vertical, movement != Movement.Horizontal);
+        if (mDragStarted && onDragFinished != null) onDragFinished();
+        mDragStarted = false;
+    }
+
+    /// <summary>A drag of delta while pressed moves the content.</summary>
+    public void Drag(Vector2 delta)
+    {
+        if (!mPressed) return;
+        if (!mDragStarted)
+        {
+            mDragStarted = true;
+            if (onDragStarted != null) onDragStarted();
+        }
+        Scroll(delta);
+    }
+
+    /// <summary>Moves the content back so it covers the view where it can (along the axes asked for); true when it
+    /// moved.</summary>
+    public bool RestrictWithinBounds(bool instant, bool horizontal, bool vertical)
+    {
+        if (mPanel == null) Awake();
+        Bounds b = bounds;
+        Vector4 r = mPanel.finalClipRegion;
+        Vector3 offset = Vector3.zero;
+        if (horizontal) offset.x = Constrain(b.min.x, b.max.x, r.x - r.z * 0.5f, r.x + r.z * 0.5f);
+        if (vertical) offset.y = Constrain(b.min.y, b.max.y, r.y - r.w * 0.5f, r.y + r.w * 0.5f);
+        if (offset.sqrMagnitude < 0.0001f) return false;
+        if (onDragToBound != null) onDragToBound(offset);
+        MoveRelative(offset);
+        return true;
+    }
+
+    // How far content spanning min..max must move to cover the view viewMin..viewMax (or, when smaller, to sit at its
+    // start).
+    static float Constrain(float min, float max, float viewMin, float viewMax)
+    {
+        if (max - min < viewMax - viewMin) return viewMax - max;
+        if (max < viewMax) return viewMax - max;
+        if (min > viewMin) return viewMin - min;
+        return 0f;
+    }
+
+    /// <summary>Puts the content back at its start (the panel at its first place).</summary>
+    public void ResetPosition()
+    {
+        if (mPanel == null) Awake();
+        MoveRelative(new Vector3(mPanel.clipOffset.x, mPanel.clipOffset.y, 0f));
+    }
+
+    /// <summary>Keeps the scroll position after the content changed (there is no scroll bar to follow it).</summary>
+    public void UpdatePosition() { }
+
+    /// <summary>The scroll bars would follow the content; the stand-in has none.</summary>
+    public void UpdateScrollbars() { }
+
+    public void UpdateScrollbars(bool recalculateBounds) { }
+
+    public bool RestrictWithinBounds(bool instant) { return RestrictWithinBounds(instant, true, true); }
 }

@@ -3,7 +3,6 @@
 // disables itself and runs onFinished.
 using System.Collections.Generic;
 using UnityEngine;
-using AnimationOrTween;
 
 public abstract class UITweener : MonoBehaviour
 {
@@ -58,7 +57,7 @@ public abstract class UITweener : MonoBehaviour
 
     public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); } }
 
-    public Direction direction { get { return amountPerDelta < 0f ? Direction.Reverse : Direction.Forward; } }
+    public AnimationOrTween.Direction direction { get { return amountPerDelta < 0f ? AnimationOrTween.Direction.Reverse : AnimationOrTween.Direction.Forward; } }
 
     protected virtual void Start() { }
 

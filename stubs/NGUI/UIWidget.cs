@@ -133,7 +133,7 @@ public class UIWidget : UIRect
     /// <summary>Shown: active, enabled and not fully transparent.</summary>
     public bool isVisible { get { return enabled && cachedGameObject.activeInHierarchy && mColor.a > 0.001f; } }
 
-    public bool hasVertices { get { return geometry != null && geometry.hasVertices; } }
+    public virtual bool hasVertices { get { return geometry != null && geometry.hasVertices; } }
 
     public void SetDimensions(int w, int h)
     {
@@ -202,4 +202,18 @@ public class UIWidget : UIRect
         Vector3 pos = cachedTransform.localPosition;
         cachedTransform.localPosition = new Vector3(Mathf.Round(pos.x), Mathf.Round(pos.y), Mathf.Round(pos.z));
     }
+
+    /// <summary>The part of the rectangle drawn, as fractions (left, bottom, right, top).</summary>
+    public Vector4 drawRegion
+    {
+        get { return mDrawRegion; }
+        set { if (!mDrawRegion.Equals(value)) { mDrawRegion = value; MarkAsChanged(); } }
+    }
+
+    [SerializeField] protected Vector4 mDrawRegion = new Vector4(0f, 0f, 1f, 1f);
+
+    /// <summary>Its object moved to another layer.</summary>
+    public virtual void OnChangeLayer(int layer) { }
+
+    protected virtual void OnDestroy() { RemoveFromPanel(); }
 }

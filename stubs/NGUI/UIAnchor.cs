@@ -1,0 +1,20 @@
+// Stands in for NGUI: UIAnchor, which pins its object to a side of the screen (the game's files only name the type).
+using UnityEngine;
+
+public class UIAnchor : MonoBehaviour
+{
+    public enum Side
+    {
+        BottomLeft,
+        Left,
+        TopLeft,
+        Top,
+        TopRight,
+        Right,
+        BottomRight,
+        Bottom,
+        Center,
+    }
+
+    public Side side = Side.Center;
+}

@@ -1,0 +1,7 @@
+// Stands in for NGUI: UIDragDropContainer, where dragged items are dropped (the game's files only name the type).
+using UnityEngine;
+
+public class UIDragDropContainer : MonoBehaviour
+{
+    public Transform reparentTarget;
+}
