@@ -55,6 +55,45 @@ public class UILabel : UIWidget
 
     public override Material material { get { return mFont != null ? mFont.material : null; } }
 
+    [SerializeField] float mSpacingY = 0f;
+    [SerializeField] int mMaxLineCount = 0;
+    public float spacingY { get { return mSpacingY; } set { if (mSpacingY != value) { mSpacingY = value; MarkAsChanged(); } } }
+    public int maxLineCount { get { return mMaxLineCount; } set { if (mMaxLineCount != value) { mMaxLineCount = value; MarkAsChanged(); } } }
+
+    // The layout the label had before a language's layout was applied.
+    LanguagesLabelConfig.LanguagesLabelData? mDefaultLanguagesData;
+
+    /// <summary>Lays the label out as the current language's data says (LanguagesLabelConfig).</summary>
+    public void ApplyLanguagesData(LanguagesLabelConfig.LanguagesLabelData data)
+    {
+        if (mDefaultLanguagesData == null)
+        {
+            LanguagesLabelConfig.LanguagesLabelData current = new LanguagesLabelConfig.LanguagesLabelData(new Vector2(width, height));
+            current.EnOverflow = (int)overflowMethod;
+            current.EnPivot = (int)pivot;
+            current.EnFontSize = fontSize;
+            current.EnSpacingY = spacingY;
+            current.EnMaxLine = maxLineCount;
+            current.EnLocalPosition = cachedTransform.localPosition;
+            current.EnValid = true;
+            mDefaultLanguagesData = current;
+        }
+        if (!data.EnValid) return;
+        overflowMethod = (Overflow)data.EnOverflow;
+        pivot = (Pivot)data.EnPivot;
+        fontSize = data.EnFontSize;
+        spacingY = data.EnSpacingY;
+        maxLineCount = data.EnMaxLine;
+        SetDimensions((int)data.ShrinkSizeX, (int)data.ShrinkSizeY);
+        cachedTransform.localPosition = data.EnLocalPosition;
+    }
+
+    /// <summary>No layout for the current language: the label goes back to its own.</summary>
+    public void ApplyLanguagesNoData()
+    {
+        if (mDefaultLanguagesData != null) ApplyLanguagesData(mDefaultLanguagesData.Value);
+    }
+
     public delegate void ClickThroughHandler(string content, Vector2 touchRelativePos, Vector2 labelTgPixelPos, Vector2 labelSize, UIWidget.Pivot pivot);
     public delegate string ModifierFunc(string s);
 
@@ -66,8 +105,6 @@ public class UILabel : UIWidget
     [SerializeField] Object mAmbigiousFont;
     [SerializeField] NGUIText.Alignment mAlignment = NGUIText.Alignment.Automatic;
     [SerializeField] Vector2 mEffectDistance = Vector2.one;
-    [SerializeField] int mSpacingY = 0;
-    [SerializeField] int mMaxLineCount = 0;
 
     public Font trueTypeFont { get { return mTrueTypeFont; } set { if (mTrueTypeFont != value) { mTrueTypeFont = value; MarkAsChanged(); } } }
     /// <summary>The font, bitmap (a UIFont) or dynamic (a Font).</summary>
@@ -78,27 +115,7 @@ public class UILabel : UIWidget
     }
     public NGUIText.Alignment alignment { get { return mAlignment; } set { if (mAlignment != value) { mAlignment = value; MarkAsChanged(); } } }
     public Vector2 effectDistance { get { return mEffectDistance; } set { if (mEffectDistance != value) { mEffectDistance = value; MarkAsChanged(); } } }
-    public int spacingY { get { return mSpacingY; } set { if (mSpacingY != value) { mSpacingY = value; MarkAsChanged(); } } }
-    public int maxLineCount { get { return mMaxLineCount; } set { if (mMaxLineCount != value) { mMaxLineCount = value; MarkAsChanged(); } } }
 
     /// <summary>Anchors would move the label to its anchor targets; the stand-in's labels have none.</summary>
     public void UpdateAnchors() { }
-
-    /// <summary>Takes the layout this language gives the label (overflow, pivot, size, spacing, lines, position) when
-    /// the data is valid.</summary>
-    public void ApplyLanguagesData(LanguagesLabelConfig.LanguagesLabelData data)
-    {
-        if (!data.EnValid) return;
-        overflowMethod = (Overflow)data.EnOverflow;
-        pivot = (Pivot)data.EnPivot;
-        if (data.EnFontSize > 0) fontSize = data.EnFontSize;
-        spacingY = Mathf.RoundToInt(data.EnSpacingY);
-        maxLineCount = data.EnMaxLine;
-        if (data.ShrinkSizeX > 0f && data.ShrinkSizeY > 0f) SetDimensions(Mathf.RoundToInt(data.ShrinkSizeX), Mathf.RoundToInt(data.ShrinkSizeY));
-        cachedTransform.localPosition = data.EnLocalPosition;
-    }
-
-    /// <summary>This language has no layout for the label: it keeps its own.</summary>
-    public void ApplyLanguagesNoData() { }
-
 }

@@ -1,17 +1,17 @@
-// Part of the stand-in of the Unity engine: a shader is known by its name; nothing is compiled or drawn.
+// Part of the stand-in of the Unity engine: a shader is a plain named object; nothing is drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public sealed class Shader : Object
+    public class Shader : Object
     {
         private static readonly Dictionary<string, Shader> s_Shaders = new Dictionary<string, Shader>();
 
-        /// <summary>The shader of that name (every name stands for a shader; the same name gives the same one).</summary>
+        /// <summary>The engine's shader of that name: the same object for the same name.</summary>
         public static Shader Find(string name)
         {
+            if (string.IsNullOrEmpty(name)) return null;
             Shader shader;
-            if (name == null) return null;
             if (!s_Shaders.TryGetValue(name, out shader) || !shader)
             {
                 shader = new Shader();

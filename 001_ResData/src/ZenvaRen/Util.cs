@@ -5,19 +5,19 @@ namespace ZenvaRen
     public static class Util
     {
         /// <summary>
-        /// 0xAARRGGBB to a Color: 0xff008080 gives (0, 0.502, 0.502, 1).
+        /// 0xAARRGGBB to a color: 0xff00ffff is opaque cyan.
         /// </summary>
         public static Color HexToColor(uint argb)
         {
-            return new Color(((argb >> 16) & 0xff) / 255.0f, ((argb >> 8) & 0xff) / 255.0f, (argb & 0xff) / 255.0f, ((argb >> 24) & 0xff) / 255.0f);
+            return new Color(((argb >> 16) & 0xff) / 255f, ((argb >> 8) & 0xff) / 255f, (argb & 0xff) / 255f, ((argb >> 24) & 0xff) / 255f);
         }
 
         /// <summary>
-        /// The first T on go or below it, inactive children included; null when go is null.
+        /// The first T on the object or below it; null for a null object.
         /// </summary>
         public static T FindComponent<T>(GameObject go) where T : Component
         {
-            return go != null ? go.GetComponentInChildren<T>(true) : null;
+            return go == null ? null : go.GetComponentInChildren<T>(true);
         }
     }
 }
