@@ -9,6 +9,8 @@ namespace UnityEngine
         internal readonly List<Component> m_Components = new List<Component>();
         private readonly Transform m_Transform;
         internal bool m_ActiveSelf = true;
+        // A prefab asset (Resources): never active in the scene; its instances are.
+        internal bool m_IsAsset;
 
         public GameObject() : this("New Game Object") { }
 
@@ -33,7 +35,7 @@ namespace UnityEngine
         {
             get
             {
-                if (!m_ActiveSelf || m_Destroyed) return false;
+                if (!m_ActiveSelf || m_Destroyed || m_IsAsset) return false;
                 Transform p = m_Transform.m_Parent;
                 return (object)p == null || p.m_GameObject.activeInHierarchy;
             }

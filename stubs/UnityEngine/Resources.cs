@@ -5,8 +5,8 @@ using System.IO;
 
 namespace UnityEngine
 {
-    /// <summary>A file found by its path without extension is loaded as a TextAsset (its bytes); the same path gives
-    /// the same object until it is unloaded.</summary>
+    /// <summary>A file found by its path without extension is loaded as a TextAsset (its bytes), or as a prefab (a
+    /// GameObject, see Prefab) when it ends in .prefab; the same path gives the same object until it is unloaded.</summary>
     public static class Resources
     {
         private static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
@@ -25,7 +25,7 @@ namespace UnityEngine
                 string[] files = Directory.Exists(dir) ? Directory.GetFiles(dir, Path.GetFileName(full) + ".*") : new string[0];
                 if (files.Length == 0) return null;
                 Array.Sort(files, StringComparer.Ordinal);
-                asset = new TextAsset(File.ReadAllBytes(files[0]));
+                asset = files[0].EndsWith(".prefab") ? (Object)Prefab.Read(files[0]) : new TextAsset(File.ReadAllBytes(files[0]));
                 asset.name = Path.GetFileName(path);
                 s_Loaded[path] = asset;
             }

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.CompilerServices;
+using AutoTest;
+using AutoTest.Data;
+using AutoTest.Parser;
+using Game.Tests.Widgets;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.AutoTest
+{
+    public class AutoTestTests : WidgetWorld
+    {
+        static readonly string Library = Path.Combine(Application.streamingAssetsPath, "AutoTest");
+        static readonly string CaseFile = Path.Combine(Application.persistentDataPath, "profileData", "testUnitCase.txt");
+
+        // UIRoot / Bag(Clone) / Open (a button labelled "Open") and an inactive Hidden child.
+        static UIButton BuildUI()
+        {
+            GameObject root = new GameObject(Define.UIRootName);
+            root.AddComponent<UIRoot>();
+            GameObject panel = Child("Bag(Clone)", root.transform);
+            UIButton button = Child("Open", panel.transform).AddComponent<UIButton>();
+            button.gameObject.AddComponent<BoxCollider>();
+            button.TargetLabel = Child("Label", button.transform).AddComponent<UILabel>();
+            button.TargetLabel.text = "Open";
+            Child("Hidden", panel.transform).AddComponent<UIButton>().gameObject.SetActive(false);
+            return button;
+        }
+
+        // The placeholder hand cursor the game ships in 002_Assets/Resources.
+        static string ShippedCursor([CallerFilePath] string here = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "../../../002_Assets/Resources/UIHandClick.prefab"));
+        }
+
+        static void WriteLibrary(string testUnits, string operationUnits)
+        {
+            Directory.CreateDirectory(Library);
+            File.WriteAllText(Path.Combine(Library, "TestUnit.txt"), testUnits);
+            File.WriteAllText(Path.Combine(Library, "OperationUnit.txt"), operationUnits);
+        }
+
+        [Fact]
+        public void DumperFindsActiveWidgetNodesByPrefabKeyAndText()
+        {
+            BuildUI();
+            global::AutoTest.EventService.Initialize();
+            Type dumperType = typeof(AutoTestService).Assembly.GetType("AutoTest.Hierarchy.HierarchyDumper");
+            object dumper = dumperType.GetProperty("Instance").GetValue(null);
+            Func<string, string, object> find = (key, text) => dumperType.GetMethod("GetHierarchyNode").Invoke(dumper, new object[] { new OperationNode { NodeKey = key, Type = "UIButton" }, text });
+
+            Assert.True((bool)dumperType.GetMethod("DumpHierachy").Invoke(dumper, null));
+            Assert.Equal("Open", ((global::AutoTest.Hierarchy.INode)find("Bag.Open", "Open")).NodeName);
+            Assert.Null(find("Bag.Open", "Close"));
+            Assert.Null(find("Bag.Hidden", ""));
+            dumperType.GetMethod("Uninitialize").Invoke(dumper, null);
+            global::AutoTest.EventService.Uninitialize();
+        }
+
+        [Fact]
+        public void AnOperationLineBecomesAParserOfItsNodes()
+        {
+            WriteLibrary("", "h1\tCertainOperationParser\tpick\tShop.Item\tUIButton\tShop.Next\tUIEventTrigger\nh2\tUnCertainOperationParser\tloop\n");
+            OperationUnit unit = FileTool.GetOperationUnitByHash("h1");
+            Assert.Equal("pick", unit.Des);
+            Assert.Equal(new[] { "Shop.Item", "Shop.Next" }, unit.OperationNodes.ConvertAll(n => n.NodeKey));
+            Assert.Equal("UIEventTrigger", unit.OperationNodes[1].Type);
+
+            IParser parser = ParserFactory.CreateParser(unit.Type);
+            parser.Iniatialize(unit, "");
+            Assert.Equal("pick", parser.GetDes());
+            AutoTestInfo info = parser.RunOnceTime();
+            Assert.Equal(ParserStatus.Wait, info.parserStatus);
+            Assert.Equal("Shop.Item", info.operationNode.NodeKey);
+            Assert.Null(FileTool.GetOperationUnitByHash("h3"));
+            Assert.Throws<NotSupportedException>(() => ParserFactory.CreateParser(FileTool.GetOperationUnitByHash("h2").Type));
+        }
+
+        [Fact]
+        public void ServiceRunsTheCaseFromItsFileAndClicksTheTarget()
+        {
+            WriteLibrary("Open bag\th1\n", "h1\tCertainOperationParser\topen\tBag.Open\tUIButton\n");
+            Directory.CreateDirectory(Path.GetDirectoryName(CaseFile));
+            File.WriteAllText(CaseFile, "Open bag\n");
+            Directory.CreateDirectory(Path.Combine(Application.dataPath, "Resources"));
+            File.Copy(ShippedCursor(), Path.Combine(Application.dataPath, "Resources", "UIHandClick.prefab"), true);
+
+            UIButton button = BuildUI();
+            int clicks = 0;
+            EventDelegate.Add(button.onClick, () => clicks++);
+            new GameObject("AutoTest").AddComponent<AutoTestService>();
+            List<string> events = new List<string>();
+            global::AutoTest.EventService.addEventListener(EventEnum.BEGIN_TEST_CASE, arg => events.Add("begin"));
+            global::AutoTest.EventService.addEventListener(EventEnum.END_TEST_CASE, arg => events.Add("end:" + clicks));
+            global::AutoTest.EventService.addEventListener(EventEnum.AllParserComplete, arg => events.Add("all"));
+
+            RunFrames(150);
+            Assert.Equal(1, clicks);
+            Assert.Equal(new[] { "begin", "end:1", "all" }, events);
+            Assert.False(File.Exists(CaseFile));
+        }
+    }
+}
