@@ -1,5 +1,4 @@
-// Stands in for NGUI: UIButton, a button state that also runs its onClick delegates when clicked while enabled, and
-// shows its state's sprite on a sprite target.
+// Stands in for NGUI: UIButton, a button state that also runs its onClick delegates when clicked while enabled.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -8,10 +7,6 @@ public class UIButton : UIButtonColor
     /// <summary>The button whose onClick delegates are running.</summary>
     public static UIButton current;
 
-    public bool dragHighlight = false;
-    public string hoverSprite;
-    public string pressedSprite;
-    public string disabledSprite;
     /// <summary>The label showing the button's text (read by the testing tool).</summary>
     public UILabel TargetLabel;
     public List<EventDelegate> onClick = new List<EventDelegate>();
@@ -45,16 +40,5 @@ public class UIButton : UIButtonColor
             try { EventDelegate.Execute(onClick); }
             finally { current = null; }
         }
-    }
-
-    public override void SetState(State state, bool instant)
-    {
-        base.SetState(state, instant);
-        if (mSprite == null) return;
-        string sprite = mNormalSprite;
-        if (state == State.Hover && !string.IsNullOrEmpty(hoverSprite)) sprite = hoverSprite;
-        else if (state == State.Pressed && !string.IsNullOrEmpty(pressedSprite)) sprite = pressedSprite;
-        else if (state == State.Disabled && !string.IsNullOrEmpty(disabledSprite)) sprite = disabledSprite;
-        mSprite.spriteName = sprite;
     }
 }

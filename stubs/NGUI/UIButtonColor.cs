@@ -26,12 +26,6 @@ public class UIButtonColor : UIWidgetContainer
 
     public State state { get { return mState; } set { SetState(value, false); } }
 
-    public Color defaultColor
-    {
-        get { if (!mInitDone) OnInit(); return mDefaultColor; }
-        set { if (!mInitDone) OnInit(); mDefaultColor = value; }
-    }
-
     /// <summary>Enabled, and its collider (if any) enabled: a touch can reach it. Setting it switches the collider
     /// (or, without one, the script) and shows the Disabled state.</summary>
     public virtual bool isEnabled

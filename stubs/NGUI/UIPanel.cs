@@ -21,7 +21,6 @@ public class UIPanel : UIRect
 
     public RenderQueue renderQueue = RenderQueue.Automatic;
     public int startingRenderQueue = 3000;
-    public int sortingOrder = 0;
     /// <summary>The game's grey style: widgets that follow their panel (GrayWidget) grey out while it is set.</summary>
     public bool grayStyle = false;
 
@@ -31,7 +30,6 @@ public class UIPanel : UIRect
     [SerializeField] int mDepth = 0;
     [SerializeField] UIDrawCall.Clipping mClipping = UIDrawCall.Clipping.None;
     [SerializeField] Vector4 mClipRange = new Vector4(0f, 0f, 300f, 200f);
-    [SerializeField] Vector2 mClipSoftness = new Vector2(4f, 4f);
     [SerializeField] Vector2 mClipOffset = Vector2.zero;
 
     public override float alpha
@@ -58,16 +56,12 @@ public class UIPanel : UIRect
         set { mClipping = value; }
     }
 
-    public bool hasClipping { get { return mClipping == UIDrawCall.Clipping.SoftClip || mClipping == UIDrawCall.Clipping.TextureMask; } }
-
     /// <summary>The clipping rectangle as (centre x, centre y, width, height), before the clip offset.</summary>
     public Vector4 baseClipRegion
     {
         get { return mClipRange; }
         set { mClipRange = value; }
     }
-
-    public Vector2 clipSoftness { get { return mClipSoftness; } set { mClipSoftness = value; } }
 
     /// <summary>How far the clipped view has moved; moving it tells onClipMove.</summary>
     public Vector2 clipOffset

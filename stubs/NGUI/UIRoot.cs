@@ -14,12 +14,9 @@ public class UIRoot : MonoBehaviour
     public static List<UIRoot> list = new List<UIRoot>();
 
     public Scaling scalingStyle = Scaling.Flexible;
-    public int manualWidth = 1280;
     public int manualHeight = 720;
     public int minimumHeight = 320;
     public int maximumHeight = 1536;
-    public bool fitWidth = false;
-    public bool fitHeight = true;
 
     /// <summary>The height the UI is laid out for: the screen's when flexible, else manualHeight.</summary>
     public int activeHeight

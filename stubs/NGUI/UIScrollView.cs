@@ -13,17 +13,7 @@ public class UIScrollView : MonoBehaviour
         Custom,
     }
 
-    public enum DragEffect
-    {
-        None,
-        Momentum,
-        MomentumAndSpring,
-    }
-
     public Movement movement = Movement.Horizontal;
-    public DragEffect dragEffect = DragEffect.MomentumAndSpring;
-    public bool restrictWithinPanel = true;
-    public bool disableDragIfFits = false;
 
     protected Transform mTrans;
     protected UIPanel mPanel;

@@ -14,7 +14,6 @@ public class UIToggle : UIWidgetContainer
     public int group = 0;
     public UIWidget activeSprite;
     public bool startsActive = false;
-    public bool optionCanBeNone = false;
     public Validate validator;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
@@ -27,7 +26,7 @@ public class UIToggle : UIWidgetContainer
         set
         {
             if (!mStarted) startsActive = value;
-            else if (group == 0 || value || optionCanBeNone) Set(value);
+            else if (group == 0 || value) Set(value);
         }
     }
 

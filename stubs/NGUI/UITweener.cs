@@ -32,7 +32,6 @@ public abstract class UITweener : MonoBehaviour
     [HideInInspector] public bool ignoreTimeScale = true;
     [HideInInspector] public float delay = 0f;
     [HideInInspector] public float duration = 1f;
-    [HideInInspector] public int tweenGroup = 0;
     [HideInInspector] public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     bool mStarted = false;
@@ -133,8 +132,6 @@ public abstract class UITweener : MonoBehaviour
 
     public void PlayForward() { Play(true); }
 
-    public void PlayReverse() { Play(false); }
-
     /// <summary>Plays on from where the factor is, forward or in reverse.</summary>
     public void Play(bool forward)
     {
@@ -151,18 +148,8 @@ public abstract class UITweener : MonoBehaviour
         Sample(mFactor, false);
     }
 
-    public void Toggle()
-    {
-        if (mFactor > 0f) mAmountPerDelta = -amountPerDelta;
-        else mAmountPerDelta = Mathf.Abs(amountPerDelta);
-        enabled = true;
-    }
-
     public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
     public void SetOnFinished(EventDelegate del) { EventDelegate.Set(onFinished, del); }
-    public void AddOnFinished(EventDelegate.Callback del) { EventDelegate.Add(onFinished, del); }
-    public void AddOnFinished(EventDelegate del) { EventDelegate.Add(onFinished, del); }
-    public void RemoveOnFinished(EventDelegate del) { if (onFinished != null) onFinished.Remove(del); }
 
     protected abstract void OnUpdate(float factor, bool isFinished);
 
