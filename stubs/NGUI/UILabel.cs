@@ -93,4 +93,29 @@ public class UILabel : UIWidget
     {
         if (mDefaultLanguagesData != null) ApplyLanguagesData(mDefaultLanguagesData.Value);
     }
+
+    public delegate void ClickThroughHandler(string content, Vector2 touchRelativePos, Vector2 labelTgPixelPos, Vector2 labelSize, UIWidget.Pivot pivot);
+    public delegate string ModifierFunc(string s);
+
+    /// <summary>The game's click-through: told when a label lets a click on its text pass on (the stand-in has no
+    /// label click-through, so it is not raised).</summary>
+    public static event ClickThroughHandler sendClickThroughEvent;
+
+    [SerializeField] Font mTrueTypeFont;
+    [SerializeField] Object mAmbigiousFont;
+    [SerializeField] NGUIText.Alignment mAlignment = NGUIText.Alignment.Automatic;
+    [SerializeField] Vector2 mEffectDistance = Vector2.one;
+
+    public Font trueTypeFont { get { return mTrueTypeFont; } set { if (mTrueTypeFont != value) { mTrueTypeFont = value; MarkAsChanged(); } } }
+    /// <summary>The font, bitmap (a UIFont) or dynamic (a Font).</summary>
+    public Object ambigiousFont
+    {
+        get { return mFont != null ? (Object)mFont : (mTrueTypeFont != null ? (Object)mTrueTypeFont : mAmbigiousFont); }
+        set { bitmapFont = value as UIFont; trueTypeFont = value as Font; mAmbigiousFont = value; }
+    }
+    public NGUIText.Alignment alignment { get { return mAlignment; } set { if (mAlignment != value) { mAlignment = value; MarkAsChanged(); } } }
+    public Vector2 effectDistance { get { return mEffectDistance; } set { if (mEffectDistance != value) { mEffectDistance = value; MarkAsChanged(); } } }
+
+    /// <summary>Anchors would move the label to its anchor targets; the stand-in's labels have none.</summary>
+    public void UpdateAnchors() { }
 }

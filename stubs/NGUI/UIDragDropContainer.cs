@@ -1,0 +1,6 @@
+// Stands in for NGUI: UIDragDropContainer, where dragged items are dropped (the game's files only name the type).
+using UnityEngine;
+
+public class UIDragDropContainer : MonoBehaviour
+{
+}
