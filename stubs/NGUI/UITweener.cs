@@ -3,7 +3,6 @@
 // disables itself and runs onFinished.
 using System.Collections.Generic;
 using UnityEngine;
-using AnimationOrTween;
 
 public abstract class UITweener : MonoBehaviour
 {
@@ -33,7 +32,6 @@ public abstract class UITweener : MonoBehaviour
     [HideInInspector] public bool ignoreTimeScale = true;
     [HideInInspector] public float delay = 0f;
     [HideInInspector] public float duration = 1f;
-    [HideInInspector] public int tweenGroup = 0;
     [HideInInspector] public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     bool mStarted = false;
@@ -58,7 +56,7 @@ public abstract class UITweener : MonoBehaviour
 
     public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); } }
 
-    public Direction direction { get { return amountPerDelta < 0f ? Direction.Reverse : Direction.Forward; } }
+    public AnimationOrTween.Direction direction { get { return amountPerDelta < 0f ? AnimationOrTween.Direction.Reverse : AnimationOrTween.Direction.Forward; } }
 
     protected virtual void Start() { }
 
@@ -134,8 +132,6 @@ public abstract class UITweener : MonoBehaviour
 
     public void PlayForward() { Play(true); }
 
-    public void PlayReverse() { Play(false); }
-
     /// <summary>Plays on from where the factor is, forward or in reverse.</summary>
     public void Play(bool forward)
     {
@@ -152,18 +148,8 @@ public abstract class UITweener : MonoBehaviour
         Sample(mFactor, false);
     }
 
-    public void Toggle()
-    {
-        if (mFactor > 0f) mAmountPerDelta = -amountPerDelta;
-        else mAmountPerDelta = Mathf.Abs(amountPerDelta);
-        enabled = true;
-    }
-
     public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
     public void SetOnFinished(EventDelegate del) { EventDelegate.Set(onFinished, del); }
-    public void AddOnFinished(EventDelegate.Callback del) { EventDelegate.Add(onFinished, del); }
-    public void AddOnFinished(EventDelegate del) { EventDelegate.Add(onFinished, del); }
-    public void RemoveOnFinished(EventDelegate del) { if (onFinished != null) onFinished.Remove(del); }
 
     protected abstract void OnUpdate(float factor, bool isFinished);
 
