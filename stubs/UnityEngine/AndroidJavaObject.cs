@@ -1,5 +1,6 @@
 // Part of the stand-in of the Unity engine: a handle to a Java object. There is no Java VM here, so it keeps nothing,
-// calls nothing, and every call that returns a value returns the default of its type.
+// calls nothing, and every call that returns a value returns the default of its type (a Java object asked for is
+// another such plain handle, so chained calls go through).
 using System;
 
 namespace UnityEngine
@@ -12,20 +13,25 @@ namespace UnityEngine
 
         public void Call(string methodName, params object[] args) { }
 
-        public ReturnType Call<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
+        public ReturnType Call<ReturnType>(string methodName, params object[] args) { return Plain<ReturnType>(); }
 
         public void CallStatic(string methodName, params object[] args) { }
 
-        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return default(ReturnType); }
+        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return Plain<ReturnType>(); }
 
-        public FieldType Get<FieldType>(string fieldName) { return default(FieldType); }
+        public FieldType Get<FieldType>(string fieldName) { return Plain<FieldType>(); }
 
         public void Set<FieldType>(string fieldName, FieldType val) { }
 
-        public FieldType GetStatic<FieldType>(string fieldName) { return default(FieldType); }
+        public FieldType GetStatic<FieldType>(string fieldName) { return Plain<FieldType>(); }
 
         public void SetStatic<FieldType>(string fieldName, FieldType val) { }
 
         public void Dispose() { }
+
+        private static T Plain<T>()
+        {
+            return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject() : default(T);
+        }
     }
 }

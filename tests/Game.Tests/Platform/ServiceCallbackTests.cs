@@ -77,8 +77,6 @@ namespace Game.Tests.Platform
         [Fact]
         public void VoiceJoinIsAnswered()
         {
-            // There is no Java VM here: the first call fails in the engine's Java start, after the engine is made.
-            Assert.Throws<NullReferenceException>(() => BrivaNixVoice.GetEngine());
             IGCloudVoiceEngine engine = BrivaNixVoice.GetEngine();
             string joined = null;
             engine.OnJoinRoomComplete += (code, room, member) => joined = code == CompleteCode.JoinRoomSucc ? room : null;
