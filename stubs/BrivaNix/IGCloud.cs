@@ -1,5 +1,5 @@
-// Stand-in for the BrivaNix (GCloud) SDK: its entry point. It keeps the game's id and key and makes the connectors
-// (see stubs/Connector).
+// Stand-in for the BrivaNix (GCloud) SDK: its entry point. It is started with the game's id and key, which nothing here
+// needs, and makes the connectors (see stubs/Connector).
 using System.Collections.Generic;
 
 namespace BrivaNix
@@ -11,15 +11,12 @@ namespace BrivaNix
 
         public static IGCloud Instance { get { return s_Instance; } }
 
-        public InitializeInfo InitInfo { get; private set; }
-
         public Result Initialize(InitializeInfo info)
         {
             if (info == null)
             {
                 return new Result(1, "no initialize info");
             }
-            InitInfo = info;
             return new Result(0, string.Empty);
         }
 

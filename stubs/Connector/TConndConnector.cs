@@ -28,13 +28,6 @@ namespace BrivaNix
         // Bumped by Disconnect, so answers of an older connection are dropped.
         private int m_Generation;
 
-        public string AppId { get; private set; }
-        public ChannelType Channel { get; private set; }
-        public string OpenId { get; private set; }
-        public string Token { get; private set; }
-        public int HeadVersion { get; private set; }
-        public int BodyVersion { get; private set; }
-
         public ConnectorResult Initialize(ConnectorInitInfo info)
         {
             if (info == null || info.MaxBufferSize <= 0)
@@ -45,18 +38,13 @@ namespace BrivaNix
             return new ConnectorResult(ConnectorErrorCode.Success);
         }
 
+        /// <summary>The stand-in's wire carries no account or protocol version.</summary>
         public void SetUserInfo(string appId, ChannelType channel, string openId, string token)
         {
-            AppId = appId;
-            Channel = channel;
-            OpenId = openId;
-            Token = token;
         }
 
         public void SetProtocolVersion(int headVersion, int bodyVersion)
         {
-            HeadVersion = headVersion;
-            BodyVersion = bodyVersion;
         }
 
         /// <summary>Starts connecting and returns at once; ConnectEvent tells the outcome. A failed connect also puts the connector in the Error state.</summary>

@@ -1,14 +1,11 @@
 // Stand-in for the MSDK (ITOP) SDK: the crash reporter's log and user values. Nothing is uploaded: log lines go to the
-// engine's console at or above the level, user values are kept.
-using System.Collections.Generic;
+// engine's console at or above the level, user values are dropped.
 using UnityEngine;
 
 namespace BrivaNix.MSDK
 {
     public static class MSDKCrash
     {
-        private static readonly Dictionary<string, string> s_UserValues = new Dictionary<string, string>();
-
         public static event OnMSDKStringRetEventHandler<MSDKBaseRet> CrashBaseRetEvent;
 
         public static void InitCrash()
@@ -28,7 +25,6 @@ namespace BrivaNix.MSDK
 
         public static void SetUserValue(string key, string value)
         {
-            s_UserValues[key] = value;
         }
     }
 }

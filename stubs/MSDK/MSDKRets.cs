@@ -1,6 +1,4 @@
 // Stand-in for the MSDK (ITOP) SDK: the results its callbacks carry.
-using System;
-
 namespace BrivaNix.MSDK
 {
     /// <summary>A result: RetCode 0 is success; MethodNameId tells which call it answers.</summary>

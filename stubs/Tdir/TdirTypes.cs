@@ -17,10 +17,9 @@ namespace BrivaNix
         public List<NodeWrapper> NodeList = new List<NodeWrapper>();
     }
 
-    /// <summary>Every tree of the data.</summary>
+    /// <summary>Every tree of the data, the answer to a query of all trees; the game makes no such query.</summary>
     public class TreeCollection
     {
-        public List<TreeInfo> TreeList = new List<TreeInfo>();
     }
 
     public class NodeWrapper
