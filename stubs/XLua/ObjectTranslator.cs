@@ -598,13 +598,7 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
         /// <summary>A delegate of type that calls the Lua function at index, built by the generated DelegateBridge.</summary>
         private Delegate CreateDelegate(IntPtr L, int index, Type type)
         {
-            if (s_bridgeType == null)
-            {
-                foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-                {
-                    s_bridgeType = s_bridgeType ?? assembly.GetType("XLua.DelegateBridge");
-                }
-            }
+            s_bridgeType = s_bridgeType ?? FindType("XLua.DelegateBridge");
             if (s_bridgeType == null)
             {
                 throw new InvalidCastException("no XLua.DelegateBridge is loaded to call a Lua function as " + type);
