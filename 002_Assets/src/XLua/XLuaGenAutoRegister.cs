@@ -1,16 +1,5 @@
-#if USE_UNI_LUA
-using LuaAPI = UniLua.Lua;
-using RealStatePtr = UniLua.ILuaState;
-#else
-using LuaAPI = XLua.LuaDLL.Lua;
-using RealStatePtr = System.IntPtr;
-#endif
-
 namespace XLua.CSObjectWrap
 {
-    using System;
-    using XLua;
-
     /// <summary>
     /// Hands each generated wrapper's __Register to the translator of every new LuaEnv, for the type it wraps; the
     /// translator runs it the first time Lua needs that type. Wrappers whose class is not yet in the build have no
