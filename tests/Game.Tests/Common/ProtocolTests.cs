@@ -7,7 +7,8 @@ namespace Game.Tests.Common
 {
     public class ProtocolTests
     {
-        private static int Pack(ProtocolObject pkg, byte[] buffer)
+        /// <summary>Packs pkg into buffer through a pooled write buffer; returns the bytes used.</summary>
+        internal static int Pack(ProtocolObject pkg, byte[] buffer)
         {
             TdrWriteBuf writeBuf = ClassObjPool<TdrWriteBuf>.Get();
             writeBuf.set(ref buffer, buffer.Length);

@@ -2,11 +2,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
-using Assets.Plugins.Common;
 using Assets.Plugins.PlatformService;
 using Assets.Plugins.PlatformService.ConnectorSubService;
 using CSProtocol;
-using tsf4g_tdr_csharp;
+using Game.Tests.Common;
 using Xunit;
 using static Game.Tests.Platform.PlatformHarness;
 
@@ -20,11 +19,7 @@ namespace Game.Tests.Platform
             pkg.stPkgHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_HEART_BEAT_REQ;
             ((CSPKG_HEART_BEAT_REQ)pkg.stPkgBody.select(pkg.stPkgHead.wMsgID)).bHeart = 1;
             byte[] buffer = new byte[1024];
-            TdrWriteBuf writeBuf = ClassObjPool<TdrWriteBuf>.Get();
-            writeBuf.set(ref buffer, buffer.Length);
-            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, pkg.pack(ref writeBuf, 0));
-            used = writeBuf.getUsedSize();
-            writeBuf.Release();
+            used = ProtocolTests.Pack(pkg, buffer);
             return buffer;
         }
 
