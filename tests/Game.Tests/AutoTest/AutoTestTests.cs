@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using AutoTest;
 using AutoTest.Data;
 using AutoTest.Parser;
+using Game.Tests.Resource;
 using Game.Tests.Widgets;
 using UnityEngine;
 using Xunit;
@@ -85,8 +86,7 @@ namespace Game.Tests.AutoTest
             WriteLibrary("Open bag\th1\n", "h1\tCertainOperationParser\topen\tBag.Open\tUIButton\n");
             Directory.CreateDirectory(Path.GetDirectoryName(CaseFile));
             File.WriteAllText(CaseFile, "Open bag\n");
-            Directory.CreateDirectory(Path.Combine(Application.dataPath, "Resources"));
-            File.Copy(ShippedCursor(), Path.Combine(Application.dataPath, "Resources", "UIHandClick.prefab"), true);
+            ResourceFiles.WriteResource("UIHandClick.prefab", File.ReadAllBytes(ShippedCursor()));
 
             UIButton button = BuildUI();
             int clicks = 0;
