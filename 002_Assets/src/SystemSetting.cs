@@ -43,8 +43,7 @@ public class SystemSetting : SimpleSingleton<SystemSetting>
             {
                 return ForceDeviceLevel;
             }
-            int physicalMemory = 0, virtualMemory = 0, diskSpace = 0, freeDiskSpace = 0;
-            GetMemoryInfo(ref physicalMemory, ref virtualMemory, ref diskSpace, ref freeDiskSpace);
+            int physicalMemory = PhysicalMemory;
             if (physicalMemory >= 4096)
             {
                 return DeviceLevel.Highend;
@@ -73,6 +72,11 @@ public class SystemSetting : SimpleSingleton<SystemSetting>
         }
     }
 
+    private static int PhysicalMemory
+    {
+        get { return (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / (1024 * 1024)); }
+    }
+
     /// <summary>
     /// Physical memory of the machine, virtual memory of this process, and the size and free
     /// space of the disk that holds the persistent data.
@@ -80,7 +84,7 @@ public class SystemSetting : SimpleSingleton<SystemSetting>
     public void GetMemoryInfo(ref int physicalMemory, ref int virtualMemory, ref int diskSpace, ref int freeDiskSpace)
     {
         const long mb = 1024 * 1024;
-        physicalMemory = (int)(GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / mb);
+        physicalMemory = PhysicalMemory;
         virtualMemory = (int)(Process.GetCurrentProcess().VirtualMemorySize64 / mb);
         try
         {
