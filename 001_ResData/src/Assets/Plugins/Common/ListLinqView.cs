@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace Assets.Plugins.Common
 {
     /// <summary>A List the game names by its own type, where it is queried with Linq.</summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Assets.Plugins.Common;
 using UnityEngine;
 
 namespace Assets.Plugins.Resource
