@@ -13,7 +13,7 @@ namespace UnityEngine
     {
         private const int MaxDepth = 10;
 
-        internal static Object Instantiate(Object original, Transform parent, bool worldPositionStays, bool posed, Vector3 position, Quaternion rotation)
+        internal static Object Instantiate(Object original, bool posed, Vector3 position, Quaternion rotation)
         {
             if (!original) throw new ArgumentException("The Object you want to instantiate is null.");
             Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
@@ -41,13 +41,12 @@ namespace UnityEngine
                 t.localPosition = position;
                 t.localRotation = rotation;
             }
-            else if ((object)parent == null || worldPositionStays)
+            else
             {
                 t.localPosition = source.transform.position;
                 t.localRotation = source.transform.rotation;
                 t.localScale = source.transform.lossyScale;
             }
-            if ((object)parent != null) t.SetParent(parent, posed || worldPositionStays);
             foreach (KeyValuePair<GameObject, bool> state in activeStates) state.Key.m_ActiveSelf = state.Value;
             if (root.activeInHierarchy) root.OnHierarchyActiveChanged(true);
             return (Object)map[original];
