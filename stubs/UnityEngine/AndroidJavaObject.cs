@@ -19,13 +19,7 @@ namespace UnityEngine
 
         public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return Plain<ReturnType>(); }
 
-        public FieldType Get<FieldType>(string fieldName) { return Plain<FieldType>(); }
-
-        public void Set<FieldType>(string fieldName, FieldType val) { }
-
         public FieldType GetStatic<FieldType>(string fieldName) { return Plain<FieldType>(); }
-
-        public void SetStatic<FieldType>(string fieldName, FieldType val) { }
 
         public void Dispose() { }
 

@@ -58,8 +58,6 @@ namespace UnityEngine
 
         public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
 
-        public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
-
         /// <summary>Found by its full name or its file name, with or without extension, ignoring case; the same name gives
         /// the same object until the bundle is unloaded.</summary>
         public Object LoadAsset(string name, Type type)

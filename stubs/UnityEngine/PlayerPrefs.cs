@@ -11,7 +11,7 @@ namespace UnityEngine
     {
         private const string FileName = "PlayerPrefs.json";
 
-        // key -> [kind ("int", "float" or "string"), value]
+        // key -> [kind ("int" or "string"), value]
         private static Dictionary<string, string[]> s_Values;
         private static string s_LoadedFrom;
 
@@ -42,10 +42,7 @@ namespace UnityEngine
         private static void Set(string key, string kind, string value) { Values[key] = new[] { kind, value }; }
 
         public static void SetInt(string key, int value) { Set(key, "int", value.ToString(CultureInfo.InvariantCulture)); }
-        public static void SetFloat(string key, float value) { Set(key, "float", value.ToString("R", CultureInfo.InvariantCulture)); }
         public static void SetString(string key, string value) { Set(key, "string", value); }
-
-        public static int GetInt(string key) { return GetInt(key, 0); }
 
         public static int GetInt(string key, int defaultValue)
         {
@@ -53,20 +50,11 @@ namespace UnityEngine
             return s == null ? defaultValue : int.Parse(s, CultureInfo.InvariantCulture);
         }
 
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-
-        public static float GetFloat(string key, float defaultValue)
-        {
-            string s = Get(key, "float");
-            return s == null ? defaultValue : float.Parse(s, CultureInfo.InvariantCulture);
-        }
-
         public static string GetString(string key) { return GetString(key, string.Empty); }
         public static string GetString(string key, string defaultValue) { return Get(key, "string") ?? defaultValue; }
 
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
         public static void DeleteKey(string key) { Values.Remove(key); }
-        public static void DeleteAll() { Values.Clear(); }
 
         public static void Save() { File.WriteAllText(FilePath, JsonSerializer.Serialize(Values)); }
     }
