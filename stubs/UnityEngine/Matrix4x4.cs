@@ -58,17 +58,17 @@ namespace UnityEngine
 
 
 
-        public Matrix4x4 inverse { get { float det; return Invert(out det); } }
+        public Matrix4x4 inverse { get { return Invert(); } }
 
 
         // Inverse by the 2x2 sub-determinants of the upper and lower row pairs; zero when singular.
-        private Matrix4x4 Invert(out float det)
+        private Matrix4x4 Invert()
         {
             float s0 = m00 * m11 - m10 * m01, s1 = m00 * m12 - m10 * m02, s2 = m00 * m13 - m10 * m03;
             float s3 = m01 * m12 - m11 * m02, s4 = m01 * m13 - m11 * m03, s5 = m02 * m13 - m12 * m03;
             float c5 = m22 * m33 - m32 * m23, c4 = m21 * m33 - m31 * m23, c3 = m21 * m32 - m31 * m22;
             float c2 = m20 * m33 - m30 * m23, c1 = m20 * m32 - m30 * m22, c0 = m20 * m31 - m30 * m21;
-            det = s0 * c5 - s1 * c4 + s2 * c3 + s3 * c2 - s4 * c1 + s5 * c0;
+            float det = s0 * c5 - s1 * c4 + s2 * c3 + s3 * c2 - s4 * c1 + s5 * c0;
             if (det == 0f) return zero;
             float k = 1f / det;
             Matrix4x4 r = new Matrix4x4();
