@@ -1,5 +1,5 @@
 // Part of the stand-in of the Unity engine: the frame loop, the stand-in's own entry point for the host and the tests.
-//   PlayerLoop.RunFrame()           runs one frame of PlayerLoop.FrameDeltaTime seconds (default 1/30 s, settable)
+//   PlayerLoop.RunFrame()           runs one frame of 1/30 s
 //   PlayerLoop.RunFrame(deltaTime)  runs one frame of the given length
 //   PlayerLoop.Quit()               sends OnApplicationQuit and saves PlayerPrefs (after Application.Quit, the frame does it)
 //   PlayerLoop.ResetWorld()         destroys every GameObject, drops coroutines and pending destroys, sets Time back to zero
@@ -19,12 +19,10 @@ namespace UnityEngine
         private static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         private static readonly List<KeyValuePair<Object, float>> s_PendingDestroys = new List<KeyValuePair<Object, float>>();
         internal static bool s_QuitRequested;
+        private static bool s_HasQuit;
 
         /// <summary>Length of a frame run by RunFrame().</summary>
-        public static float FrameDeltaTime { get; set; } = 1f / 30f;
-
-        /// <summary>True once Quit has run.</summary>
-        public static bool HasQuit { get; private set; }
+        private const float FrameDeltaTime = 1f / 30f;
 
         internal static void Register(GameObject go) { GameObjects.Add(go); }
         internal static void Register(MonoBehaviour mb) { s_Behaviours.Add(mb); }
@@ -163,8 +161,8 @@ namespace UnityEngine
         /// <summary>Sends OnApplicationQuit to the active scripts and saves PlayerPrefs; once.</summary>
         public static void Quit()
         {
-            if (HasQuit) return;
-            HasQuit = true;
+            if (s_HasQuit) return;
+            s_HasQuit = true;
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
                 if (mb.m_Awoken && !mb.m_Destroyed && mb.gameObject.activeInHierarchy) Messages.Send(mb, "OnApplicationQuit", null);
             PlayerPrefs.Save();
@@ -182,7 +180,7 @@ namespace UnityEngine
             s_Behaviours.Clear();
             Time.Reset();
             s_QuitRequested = false;
-            HasQuit = false;
+            s_HasQuit = false;
         }
     }
 }
