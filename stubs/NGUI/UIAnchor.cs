@@ -3,18 +3,4 @@ using UnityEngine;
 
 public class UIAnchor : MonoBehaviour
 {
-    public enum Side
-    {
-        BottomLeft,
-        Left,
-        TopLeft,
-        Top,
-        TopRight,
-        Right,
-        BottomRight,
-        Bottom,
-        Center,
-    }
-
-    public Side side = Side.Center;
 }
