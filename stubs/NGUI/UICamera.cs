@@ -16,20 +16,13 @@ public class UICamera : MonoBehaviour
     /// <summary>One touch (or the mouse): the object under it and the one it pressed.</summary>
     public class MouseOrTouch
     {
-        public Vector2 pos;
-        public Vector2 delta;
         public GameObject current;
         public GameObject pressed;
-        public GameObject dragged;
-        public float pressTime = 0f;
-        public bool dragStarted = false;
     }
 
     public static MouseOrTouch currentTouch = null;
-    public static int currentTouchID = -100;
     public static ControlScheme currentScheme = ControlScheme.Touch;
     public static GameObject hoveredObject;
-    public static UICamera current = null;
     public static Camera currentCamera = null;
 
     /// <summary>True while go is held down by a touch.</summary>
@@ -59,9 +52,7 @@ public class UICamera : MonoBehaviour
         MouseOrTouch touch = new MouseOrTouch();
         touch.current = go;
         touch.pressed = go;
-        touch.pressTime = RealTime.time;
         currentTouch = touch;
-        currentTouchID = 0;
         currentScheme = ControlScheme.Touch;
         Notify(go, "OnPress", true);
         touch.pressed = null;
@@ -69,7 +60,6 @@ public class UICamera : MonoBehaviour
         Notify(go, "OnClick", null);
         selectedObject = go;
         currentTouch = null;
-        currentTouchID = -100;
         return true;
     }
 
