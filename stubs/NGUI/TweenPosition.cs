@@ -1,17 +1,12 @@
-// Stands in for NGUI: TweenPosition, a tween of the (local or world) position from one point to another.
+// Stands in for NGUI: TweenPosition, a tween of the local position from one point to another.
 using UnityEngine;
 
 public class TweenPosition : UITweener
 {
     public Vector3 from;
     public Vector3 to;
-    [HideInInspector] public bool worldSpace = false;
 
-    public Vector3 value
-    {
-        get { return worldSpace ? transform.position : transform.localPosition; }
-        set { if (worldSpace) transform.position = value; else transform.localPosition = value; }
-    }
+    public Vector3 value { get { return transform.localPosition; } set { transform.localPosition = value; } }
 
     protected override void OnUpdate(float factor, bool isFinished) { value = from * (1f - factor) + to * factor; }
 

@@ -11,7 +11,6 @@ public class UIEventListener : MonoBehaviour
     public object parameter;
 
     public VoidDelegate onClick;
-    public BoolDelegate onHover;
     public BoolDelegate onPress;
     public BoolDelegate onSelect;
     public VoidDelegate onDragStart;
@@ -19,10 +18,8 @@ public class UIEventListener : MonoBehaviour
     public VoidDelegate onDragOver;
     public VoidDelegate onDragOut;
     public VoidDelegate onDragEnd;
-    public ObjectDelegate onDrop;
 
     void OnClick() { if (onClick != null) onClick(gameObject); }
-    void OnHover(bool isOver) { if (onHover != null) onHover(gameObject, isOver); }
     void OnPress(bool isPressed) { if (onPress != null) onPress(gameObject, isPressed); }
     void OnSelect(bool selected) { if (onSelect != null) onSelect(gameObject, selected); }
     void OnDragStart() { if (onDragStart != null) onDragStart(gameObject); }
@@ -30,7 +27,6 @@ public class UIEventListener : MonoBehaviour
     void OnDragOver() { if (onDragOver != null) onDragOver(gameObject); }
     void OnDragOut() { if (onDragOut != null) onDragOut(gameObject); }
     void OnDragEnd() { if (onDragEnd != null) onDragEnd(gameObject); }
-    void OnDrop(GameObject go) { if (onDrop != null) onDrop(gameObject, go); }
 
     /// <summary>The listener of go, added when it has none.</summary>
     public static UIEventListener Get(GameObject go)

@@ -18,8 +18,6 @@ public class UIProgressBar : UIWidgetContainer
     /// <summary>The bar whose onChange delegates are running.</summary>
     public static UIProgressBar current;
 
-    public OnDragFinished onDragFinished;
-    public Transform thumb;
     public int numberOfSteps = 0;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
@@ -31,7 +29,6 @@ public class UIProgressBar : UIWidgetContainer
     [System.NonSerialized] int mFullWidth = -1;
 
     public UIWidget foregroundWidget { get { return mFG; } set { if (mFG != value) { mFG = value; mFullWidth = -1; ForceUpdate(); } } }
-    public UIWidget backgroundWidget { get { return mBG; } set { mBG = value; } }
     public FillDirection fillDirection { get { return mFill; } set { if (mFill != value) { mFill = value; ForceUpdate(); } } }
 
     public bool isHorizontal { get { return mFill == FillDirection.LeftToRight || mFill == FillDirection.RightToLeft; } }

@@ -14,7 +14,6 @@ public class UIToggle : UIWidgetContainer
     public int group = 0;
     public UIWidget activeSprite;
     public bool startsActive = false;
-    public Validate validator;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
     [System.NonSerialized] bool mIsActive = true;
@@ -48,7 +47,6 @@ public class UIToggle : UIWidgetContainer
 
     void Set(bool state)
     {
-        if (validator != null && !validator(state)) return;
         if (!mStarted)
         {
             startsActive = state;
