@@ -22,10 +22,6 @@ public class EventDelegate
 
     public EventDelegate() { }
     public EventDelegate(Callback call) { Set(call); }
-    public EventDelegate(MonoBehaviour target, string methodName) { Set(target, methodName); }
-
-    public MonoBehaviour target { get { return mTarget; } set { mTarget = value; mCachedCallback = null; } }
-    public string methodName { get { return mMethodName; } set { mMethodName = value; mCachedCallback = null; } }
 
     public bool isValid
     {
@@ -45,13 +41,6 @@ public class EventDelegate
         mMethodName = call != null ? call.Method.Name : null;
     }
 
-    public void Set(MonoBehaviour target, string methodName)
-    {
-        mTarget = target;
-        mMethodName = methodName;
-        mCachedCallback = null;
-    }
-
     /// <summary>Runs the callback; a target and method name are bound on first use. False when there is nothing to run.</summary>
     public bool Execute()
     {
@@ -63,18 +52,6 @@ public class EventDelegate
         if (mCachedCallback == null) return false;
         mCachedCallback();
         return true;
-    }
-
-    public void Clear()
-    {
-        mTarget = null;
-        mMethodName = null;
-        mCachedCallback = null;
-    }
-
-    public override string ToString()
-    {
-        return mTarget != null ? mTarget.GetType() + "/" + mMethodName : mMethodName;
     }
 
     /// <summary>Where exceptions thrown by callbacks are reported (besides the log).</summary>
@@ -122,13 +99,6 @@ public class EventDelegate
         return del;
     }
 
-    public static void Set(List<EventDelegate> list, EventDelegate del)
-    {
-        if (list == null) return;
-        list.Clear();
-        list.Add(del);
-    }
-
     public static EventDelegate Add(List<EventDelegate> list, Callback callback) { return Add(list, callback, false); }
 
     /// <summary>Adds callback unless the list holds it already (then that delegate is returned).</summary>
@@ -141,15 +111,6 @@ public class EventDelegate
         del.oneShot = oneShot;
         list.Add(del);
         return del;
-    }
-
-    public static void Add(List<EventDelegate> list, EventDelegate ev) { Add(list, ev, ev.oneShot); }
-
-    public static void Add(List<EventDelegate> list, EventDelegate ev, bool oneShot)
-    {
-        if (list == null || ev == null || list.Contains(ev)) return;
-        ev.oneShot = oneShot;
-        list.Add(ev);
     }
 
     public static bool Remove(List<EventDelegate> list, Callback callback)
@@ -165,6 +126,4 @@ public class EventDelegate
         }
         return false;
     }
-
-    public static bool Remove(List<EventDelegate> list, EventDelegate ev) { return list != null && list.Remove(ev); }
 }
