@@ -7,7 +7,6 @@ public class EasyJoystick : MonoBehaviour
     public delegate void JoystickMoveHandler(MovingJoystick move);
 
     public static event JoystickMoveHandler On_JoystickMove;
-    public static event JoystickMoveHandler On_JoystickMoveEnd;
 
     public string JoystickName = "New joystick";
     /// <summary>Radius of the joystick's zone in pixels: a drag this far gives a full axis.</summary>
@@ -15,30 +14,20 @@ public class EasyJoystick : MonoBehaviour
     /// <summary>Value per axis at full deflection.</summary>
     public Vector2 Speed = Vector2.one;
 
-    public Vector2 JoystickAxis { get; private set; }
-
     /// <summary>The touch has moved offset pixels from the joystick's centre.</summary>
     public void Drag(Vector2 offset)
     {
         Vector2 axis = offset / ZoneRadius;
         if (axis.magnitude > 1f) axis = axis.normalized;
-        JoystickAxis = axis;
-        if (On_JoystickMove != null) On_JoystickMove(CreateEvent());
+        if (On_JoystickMove != null) On_JoystickMove(CreateEvent(axis));
     }
 
-    /// <summary>The touch has left the screen: the thumb springs back to the centre.</summary>
-    public void Release()
-    {
-        JoystickAxis = Vector2.zero;
-        if (On_JoystickMoveEnd != null) On_JoystickMoveEnd(CreateEvent());
-    }
-
-    private MovingJoystick CreateEvent()
+    private MovingJoystick CreateEvent(Vector2 axis)
     {
         MovingJoystick move = new MovingJoystick();
         move.joystickName = JoystickName;
-        move.joystickAxis = JoystickAxis;
-        move.joystickValue = new Vector2(JoystickAxis.x * Speed.x, JoystickAxis.y * Speed.y);
+        move.joystickAxis = axis;
+        move.joystickValue = new Vector2(axis.x * Speed.x, axis.y * Speed.y);
         move.joystick = this;
         return move;
     }
