@@ -1,5 +1,4 @@
 using UnityEngine;
-using System;
 
 /// <summary>
 /// Fixed point vector with three decimals, as VInt: each component holds the value times 1000.
@@ -12,5 +11,5 @@ public struct VInt3
 
 	public VInt3(int x, int y, int z){this.x = x; this.y = y; this.z = z;}
 
-	public static explicit operator VInt3(Vector3 v){return new VInt3((int)Math.Round(v.x * 1000), (int)Math.Round(v.y * 1000), (int)Math.Round(v.z * 1000));}
+	public static explicit operator VInt3(Vector3 v){return new VInt3(((VInt)v.x).i_, ((VInt)v.y).i_, ((VInt)v.z).i_);}
 }
