@@ -40,7 +40,7 @@ public class UIPanel : UIRect
             float a = Mathf.Clamp01(value);
             if (mAlpha == a) return;
             mAlpha = a;
-            foreach (UIWidget w in widgets) w.MarkAsChanged();
+            SetDirty();
         }
     }
 
@@ -138,7 +138,7 @@ public class UIPanel : UIRect
     /// <summary>The panel on trans or above it; when there is none and createIfMissing, one is added to the root.</summary>
     public static UIPanel Find(Transform trans, bool createIfMissing, int layer)
     {
-        UIPanel panel = trans != null ? NGUITools.FindInParents<UIPanel>(trans.gameObject) : null;
+        UIPanel panel = NGUITools.FindInParents<UIPanel>(trans);
         if (panel == null && createIfMissing && trans != null) panel = trans.root.gameObject.AddComponent<UIPanel>();
         return panel;
     }

@@ -14,7 +14,7 @@ public abstract class UIRect : MonoBehaviour
     /// <summary>The nearest UIRect above this one.</summary>
     public UIRect parent
     {
-        get { Transform p = cachedTransform.parent; return p != null ? NGUITools.FindInParents<UIRect>(p.gameObject) : null; }
+        get { return NGUITools.FindInParents<UIRect>(cachedTransform.parent); }
     }
 
     /// <summary>The UIRoot this lies under, or null.</summary>
