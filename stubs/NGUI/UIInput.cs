@@ -13,7 +13,6 @@ public class UIInput : MonoBehaviour
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
-
     public delegate char OnValidate(string text, int charIndex, char addedChar);
 
     /// <summary>Asked for each character typed; the character it gives back is added (0 drops it).</summary>

@@ -19,6 +19,5 @@ namespace UnityEngine
                 else mb.Deactivate(false);
             }
         }
-
     }
 }

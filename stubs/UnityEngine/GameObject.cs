@@ -44,7 +44,6 @@ namespace UnityEngine
         [Obsolete("GameObject.active is obsolete. Use GameObject.SetActive(), GameObject.activeSelf or GameObject.activeInHierarchy.")]
         public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
-
         /// <summary>Activating runs Awake/OnEnable down the tree; deactivating runs OnDisable and stops the coroutines.</summary>
         public void SetActive(bool value)
         {
@@ -209,7 +208,6 @@ namespace UnityEngine
         {
             return PlayerLoop.GameObjects.Find(go => go.tag == tag && go.activeInHierarchy);
         }
-
 
         /// <summary>Calls methodName on every MonoBehaviour of this object.</summary>
         public void SendMessage(string methodName, object value, SendMessageOptions options)

@@ -90,7 +90,5 @@ namespace UnityEngine
         {
             return SmoothDamp(current, current + DeltaAngle(current, target), ref currentVelocity, smoothTime, maxSpeed, deltaTime);
         }
-
-
     }
 }

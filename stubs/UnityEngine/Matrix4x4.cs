@@ -55,11 +55,7 @@ namespace UnityEngine
         public void SetColumn(int i, Vector4 v) { this[0, i] = v.x; this[1, i] = v.y; this[2, i] = v.z; this[3, i] = v.w; }
         public void SetRow(int i, Vector4 v) { this[i, 0] = v.x; this[i, 1] = v.y; this[i, 2] = v.z; this[i, 3] = v.w; }
 
-
-
-
         public Matrix4x4 inverse { get { return Invert(); } }
-
 
         // Inverse by the 2x2 sub-determinants of the upper and lower row pairs; zero when singular.
         private Matrix4x4 Invert()
@@ -123,8 +119,6 @@ namespace UnityEngine
             }
         }
 
-
-
         public static Matrix4x4 Scale(Vector3 v)
         {
             Matrix4x4 m = identity;
@@ -169,7 +163,6 @@ namespace UnityEngine
             m.m32 = -1f;
             return m;
         }
-
 
         public Vector3 MultiplyPoint3x4(Vector3 p)
         {

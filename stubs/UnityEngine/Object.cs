@@ -108,7 +108,6 @@ namespace UnityEngine
             return typed;
         }
 
-
         public static Object FindObjectOfType(Type type)
         {
             Object[] found = FindObjectsOfType(type);

@@ -15,10 +15,7 @@ namespace UnityEngine
 
         public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
 
-
-
         public Quaternion normalized { get { return Normalize(this); } }
-
 
         public static Quaternion Normalize(Quaternion q)
         {
@@ -41,7 +38,6 @@ namespace UnityEngine
             float s = Mathf.Sin(h);
             return new Quaternion(axis.x * s, axis.y * s, axis.z * s, Mathf.Cos(h));
         }
-
 
         /// <summary>Rotates z degrees around z, then x around x, then y around y.</summary>
         public static Quaternion Euler(float x, float y, float z)

@@ -5,7 +5,6 @@ namespace UnityEngine
     {
         private static System.Random s_Random = new System.Random();
 
-
         /// <summary>Float in [0, 1).</summary>
         public static float value { get { return (float)s_Random.NextDouble(); } }
 

@@ -64,15 +64,6 @@ namespace UnityEngine
         public Vector3 InverseTransformPoint(Vector3 position) { return worldToLocalMatrix.MultiplyPoint3x4(position); }
         public Vector3 TransformVector(Vector3 vector) { return localToWorldMatrix.MultiplyVector(vector); }
 
-
-
-
-
-
-
-
-
-
         public void LookAt(Transform target) { LookAt(target.position, Vector3.up); }
         public void LookAt(Transform target, Vector3 worldUp) { LookAt(target.position, worldUp); }
         public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
@@ -158,10 +149,6 @@ namespace UnityEngine
                 if ((object)t == (object)parent) return true;
             return false;
         }
-
-
-
-
 
         /// <summary>Enumerates the direct children by index, as Unity does.</summary>
         public IEnumerator GetEnumerator()

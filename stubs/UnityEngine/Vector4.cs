@@ -14,12 +14,9 @@ namespace UnityEngine
         public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public Vector4(float x, float y) { this.x = x; this.y = y; z = 0f; w = 0f; }
 
-
         public static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } }
 
         public float sqrMagnitude { get { return Dot(this, this); } }
-
-
 
         public static float Dot(Vector4 a, Vector4 b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
 
