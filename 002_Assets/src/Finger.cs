@@ -144,6 +144,7 @@ public class Finger
             }
             else
             {
+                _prevPos = Position;
                 if (newPhase == FingerGesture.FingerPhase.Began)
                 {
                     _down = true;
@@ -152,7 +153,6 @@ public class Finger
                     _startTime = Time.time;
                 }
 
-                _prevPos = Position;
                 _pos = newPos;
 
                 _deltaPos = _pos - _prevPos;

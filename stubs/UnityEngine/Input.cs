@@ -1,0 +1,15 @@
+// Part of the stand-in of the Unity engine: the input devices. There is no touch screen: the touches of this frame
+// are handed in through SetTouches (the stand-in's own entry point) and read back as Unity reports them.
+namespace UnityEngine
+{
+    public static class Input
+    {
+        private static Touch[] s_Touches = new Touch[0];
+
+        public static int touchCount { get { return s_Touches.Length; } }
+
+        public static Touch GetTouch(int index) { return s_Touches[index]; }
+
+        public static void SetTouches(params Touch[] touches) { s_Touches = touches ?? new Touch[0]; }
+    }
+}
