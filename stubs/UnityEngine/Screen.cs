@@ -6,5 +6,11 @@ namespace UnityEngine
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
         public static int sleepTimeout { get; set; }
+        public static bool autorotateToLandscapeLeft { get; set; }
+        public static bool autorotateToLandscapeRight { get; set; }
+        public static bool autorotateToPortrait { get; set; }
+        public static bool autorotateToPortraitUpsideDown { get; set; }
+        public static ScreenOrientation orientation { get; set; }
+        public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
     }
 }

@@ -1,5 +1,6 @@
 namespace Assets.Scripts.Logic.LevelEditor
 {
+    using Assets.Plugins.Common;
     using System;
     using UnityEngine;
 

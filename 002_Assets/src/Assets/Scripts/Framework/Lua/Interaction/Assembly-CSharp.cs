@@ -1,3 +1,4 @@
+using Assets.Plugins.Common;
 namespace Assets.Scripts.Framework.Lua.Interaction
 {
     using Assets.Plugins.Common;
