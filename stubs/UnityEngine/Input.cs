@@ -1,5 +1,6 @@
-// Part of the stand-in of the Unity engine: the input devices. There is no touch screen: the touches of this frame
-// are handed in through SetTouches (the stand-in's own entry point) and read back as Unity reports them.
+// Part of the stand-in of the Unity engine: the input devices. There is no touch screen and no keyboard: the touches of
+// this frame are handed in through SetTouches (the stand-in's own entry point) and read back as Unity reports them; no key
+// is ever down.
 namespace UnityEngine
 {
     public static class Input
@@ -11,5 +12,10 @@ namespace UnityEngine
         public static Touch GetTouch(int index) { return s_Touches[index]; }
 
         public static void SetTouches(params Touch[] touches) { s_Touches = touches ?? new Touch[0]; }
+
+        public static bool GetKeyDown(KeyCode key)
+        {
+            return false;
+        }
     }
 }
