@@ -7,6 +7,7 @@ namespace UnityEngine
 
         public Material[] sharedMaterials { get; set; } = new Material[0];
         public bool enabled { get; set; } = true;
+        public Material[] materials { get { return sharedMaterials; } set { sharedMaterials = value; m_Instanced = true; } }
 
         public Material sharedMaterial
         {

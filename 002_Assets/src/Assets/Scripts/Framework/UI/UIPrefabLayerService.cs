@@ -447,7 +447,7 @@ namespace Assets.Scripts.Framework.UI
                 return;
             }
 
-            if (prefab.ViewLayer != UIPrefab.ViewLayerEnum.Window)
+            if (prefab.ViewLayer != UIPrefab.ViewLayerEnum.Ground)
             {
                 // 后续所有Popup都在UI窗口之上
                 prefab.FinalDepth = 98301 + prefab.Depth;
@@ -607,7 +607,7 @@ namespace Assets.Scripts.Framework.UI
                 // 黑色遮罩在Modal的UIPrefab(非全屏激活)中，且有相应层级
                 if (prefab.IsModal)
                 {
-                    if (prefab.ViewLayer == UIPrefab.ViewLayerEnum.Window || prefab.ViewLayer == UIPrefab.ViewLayerEnum.PopUpMiddle)
+                    if (prefab.ViewLayer == UIPrefab.ViewLayerEnum.Ground || prefab.ViewLayer == UIPrefab.ViewLayerEnum.PopUpMiddle)
                     {
                         if (blurModalDepth == int.MinValue)
                         {

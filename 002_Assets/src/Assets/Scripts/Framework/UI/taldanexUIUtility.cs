@@ -363,15 +363,15 @@ namespace Assets.Scripts.Framework.UI
         // 战友类型 小图标
         public static string GetHeroStyleSpriteName(ResData.HeroType heroType)
         {
-            if (heroType == HeroType.HT_ATTACK)
+            if (heroType == HeroType.HEROTYPE_ATTACK)
             {
                 return "TY_li_icon";
             }
-            else if (heroType == HeroType.HT_DEFENSE)
+            else if (heroType == HeroType.HEROTYPE_DEFENCE)
             {
                 return "TY_shou_icon";
             }
-            else if (heroType == HeroType.HT_TECHNOLOGY)
+            else if (heroType == HeroType.HEROTYPE_SKILL)
             {
                 return "TY_ji_icon";
             }
@@ -386,15 +386,15 @@ namespace Assets.Scripts.Framework.UI
         /// <returns></returns>
         public static string GetHeroStyleMiddleGround(ResData.HeroType heroType)
         {
-            if (heroType == HeroType.HT_ATTACK)
+            if (heroType == HeroType.HEROTYPE_ATTACK)
             {
                 return "hero_card_mg_attack";
             }
-            else if (heroType == HeroType.HT_DEFENSE)
+            else if (heroType == HeroType.HEROTYPE_DEFENCE)
             {
                 return "hero_card_mg_defense";
             }
-            else if (heroType == HeroType.HT_TECHNOLOGY)
+            else if (heroType == HeroType.HEROTYPE_SKILL)
             {
                 return "hero_card_mg_tech";
             }
@@ -408,15 +408,15 @@ namespace Assets.Scripts.Framework.UI
         /// <returns></returns>
         public static string GetHeroStylePortraitBackground(ResData.HeroType heroType)
         {
-            if (heroType == HeroType.HT_ATTACK)
+            if (heroType == HeroType.HEROTYPE_ATTACK)
             {
                 return "hero_card_portrait_effect_attack";
             }
-            else if (heroType == HeroType.HT_DEFENSE)
+            else if (heroType == HeroType.HEROTYPE_DEFENCE)
             {
                 return "hero_card_portrait_effect_defense";
             }
-            else if (heroType == HeroType.HT_TECHNOLOGY)
+            else if (heroType == HeroType.HEROTYPE_SKILL)
             {
                 return "hero_card_portrait_effect_tech";
             }
@@ -430,15 +430,15 @@ namespace Assets.Scripts.Framework.UI
         /// <returns></returns>
         public static string GetHeroStyleNameByType(ResData.HeroType heroType)
         {
-            if (heroType == HeroType.HT_ATTACK)
+            if (heroType == HeroType.HEROTYPE_ATTACK)
             {
                 return Localize.GetString("HeroStyle_Attack");
             }
-            else if (heroType == HeroType.HT_DEFENSE)
+            else if (heroType == HeroType.HEROTYPE_DEFENCE)
             {
                 return Localize.GetString("HeroStyle_Defense");
             }
-            else if (heroType == HeroType.HT_TECHNOLOGY)
+            else if (heroType == HeroType.HEROTYPE_SKILL)
             {
                 return Localize.GetString("HeroStyle_Tech");
             }
@@ -452,15 +452,15 @@ namespace Assets.Scripts.Framework.UI
         /// <returns></returns>
         public static string GetBattleHeroJobIconByType(HeroType heroType)
         {
-            if (heroType == HeroType.HT_ATTACK)
+            if (heroType == HeroType.HEROTYPE_ATTACK)
             {
                 return "TY_li_icon";
             }
-            else if (heroType == HeroType.HT_DEFENSE)
+            else if (heroType == HeroType.HEROTYPE_DEFENCE)
             {
                 return "TY_shou_icon";
             }
-            else if (heroType == HeroType.HT_TECHNOLOGY)
+            else if (heroType == HeroType.HEROTYPE_SKILL)
             {
                 return "TY_ji_icon";
             }

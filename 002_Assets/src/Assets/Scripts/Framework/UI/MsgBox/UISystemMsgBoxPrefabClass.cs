@@ -182,7 +182,7 @@ namespace Assets.Scripts.Framework.UI.MsgBox
                     this._closeBtnGo.ExtSetActive(false);
                 }
             }
-            else if (style == UIMsgBoxStyle.ConformOnly)
+            else if (style == UIMsgBoxStyle.JustConfirm)
             {
                 if (((this._confirmBtnGo && this._cancelBtnGo) && this._closeBtnGo))
                 {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Assets.Plugins.Common;
 using System;
 namespace Assets.Scripts.Framework.UI.NGUIExtend
 {

@@ -78,7 +78,7 @@ namespace Assets.Scripts.Framework.UI.NetTexture
             // The entry is already in the cache before the file request, so an immediate
             // OnFileLoaded callback can still find it by key.
             result.State = _fileCache.ReqCacheFile(result.Key)
-                ? NetTextureResState.Loading : NetTextureResState.None;         // 使用顺序：Retain => ReqCacheFile => AddCacheFileUseCount
+                ? NetTextureResState.Loading : NetTextureResState.Missed;         // 使用顺序：Retain => ReqCacheFile => AddCacheFileUseCount
             _fileCache.AddCacheFileUseCount(md5);
 
             return result;
@@ -131,7 +131,7 @@ namespace Assets.Scripts.Framework.UI.NetTexture
                 {
                     int texWidth    = cacheFileInfo.TextureWidth;
                     int texHeight   = cacheFileInfo.TextureHeight;
-                    ImageType type  = cacheFileInfo.Type;
+                    PictureType type  = cacheFileInfo.Type;
                     DateTime lastModifyTime = cacheFileInfo.LastModifyTime;
                     res.OnFileLoaded(bytes, texWidth, texHeight, type, lastModifyTime);
                 }

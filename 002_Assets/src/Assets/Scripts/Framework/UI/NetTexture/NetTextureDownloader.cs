@@ -9,6 +9,7 @@ using UnityEngine;
 
 namespace Assets.Scripts.Framework.UI.NetTexture
 {
+    using CoroutinesService = Assets.Scripts.Framework.CoroutinesService.CoroutinesService;
     /// <summary>
     /// Queues picture downloads, runs at most MAX_DOWNLOAD_NUM at once, retries failures and
     /// reports the outcome through _onCompleted. Timeouts and queue draining are driven by
@@ -184,7 +185,7 @@ namespace Assets.Scripts.Framework.UI.NetTexture
 
             // Only an exact "image/gif" content type, ignoring case, is decoded as a GIF. A
             // missing header falls through to the ordinary texture path.
-            var picType = string.Equals(type, "image/gif", StringComparison.OrdinalIgnoreCase) ? PictureType.Gif : PictureType.OtherType;
+            var picType = string.Equals(type, "image/gif", StringComparison.OrdinalIgnoreCase) ? PictureType.Gif : PictureType.Normal;
             Texture2D texture2D = null;
 
             if (picType == PictureType.Gif)

@@ -10,6 +10,7 @@ namespace Assets.Scripts.Framework.UI.NetTexture
         Downloading     = 1,        //此贴图正在下载
         Loading         = 2,        //贴图正在加载中
         Ready           = 3,        //贴图可用
+        Missed          = 4,        //不在文件缓存中，需要下载
     }
 
     public enum PictureType

@@ -1,0 +1,32 @@
+// Stand-in of the video-player plugin's full-screen player: keeps the file and play state it is given; there is no
+// decoder, so a movie starts and ends at once and nothing is shown.
+using System;
+using System.Collections;
+using UnityEngine;
+
+public class MediaPlayerFullScreenCtrl : MonoBehaviour
+{
+    private string m_FileName;
+    private bool m_Playing;
+    private bool m_Paused;
+
+    /// <summary>Starts the movie (calls realStartCallBack once it has started) and ends when it has played out.</summary>
+    public IEnumerator PlayCoroutine(string fileName, Action realStartCallBack, bool loop)
+    {
+        m_FileName = fileName;
+        m_Playing = true;
+        m_Paused = false;
+        yield return null;
+        if (realStartCallBack != null)
+        {
+            realStartCallBack();
+        }
+        // No frames to show: the movie is over as soon as it has started.
+        m_Playing = false;
+    }
+
+    public void Pause() { m_Paused = m_Playing; }
+    public void Resume() { m_Paused = false; }
+    public void Stop() { m_Playing = false; m_Paused = false; }
+    public void UnLoad() { Stop(); m_FileName = null; }
+}
