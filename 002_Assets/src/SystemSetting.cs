@@ -22,6 +22,21 @@ public class SystemSetting : SimpleSingleton<SystemSetting>
         Highend,
     }
 
+    /// <summary>
+    /// Render features by number, as IsRenderFeatureEnable takes them (UIModelShowWidget asks for 4, its
+    /// super-sampled buffer).
+    /// </summary>
+    public static class RenderFeatureType
+    {
+        public const int RFT_SHADOW = 1;
+        public const int RFT_REFLECT = 2;
+    }
+
+    public static class RenderFeature
+    {
+        public const int Glow = 3;
+    }
+
     public static bool IsLowEnergyMode = false;
     public static bool IsGmVisible = false;
     public static bool IsForceDeviceLevel = false;
@@ -70,6 +85,59 @@ public class SystemSetting : SimpleSingleton<SystemSetting>
             int limit = MemGcLimits[Math.Min((int)AutoDeviceLevel, MemGcLimits.Length - 1)];
             return limit > 0 && GC.GetTotalMemory(false) / (1024 * 1024) >= limit;
         }
+    }
+
+    private string _profileName;
+    private int _profileStartFrame;
+    private float _profileStartTime;
+
+    /// <summary>
+    /// The render features cost the GPU, so they are on for high-end devices only, and off in the
+    /// low-energy mode unless the caller allows it there.
+    /// </summary>
+    public bool IsRenderFeatureEnable(int feature, bool lowEnergyAllowed = false)
+    {
+        if (IsLowEnergyMode && !lowEnergyAllowed)
+        {
+            return false;
+        }
+        return AutoDeviceLevel == DeviceLevel.Highend;
+    }
+
+    /// <summary>
+    /// Starts a capture named name: the frame and time now. StopCaptureProfileData ends it.
+    /// </summary>
+    public void StartCaptureProfileData(string name)
+    {
+        _profileName = name;
+        _profileStartFrame = Time.frameCount;
+        _profileStartTime = Time.realtimeSinceStartup;
+    }
+
+    /// <summary>
+    /// Ends the capture: adds a line of frames, seconds, frames a second and managed heap (MB) to
+    /// profileData/(name).txt under the persistent data.
+    /// </summary>
+    public void StopCaptureProfileData()
+    {
+        if (_profileName == null)
+        {
+            return;
+        }
+        int frames = Time.frameCount - _profileStartFrame;
+        float seconds = Time.realtimeSinceStartup - _profileStartTime;
+        string folder = Application.persistentDataPath + "/profileData";
+        try
+        {
+            Directory.CreateDirectory(folder);
+            File.AppendAllText(folder + "/" + _profileName + ".txt", string.Format("{0} {1:F3} {2:F1} {3}\n", frames, seconds,
+                seconds > 0 ? frames / seconds : 0f, GC.GetTotalMemory(false) / (1024 * 1024)));
+        }
+        catch (Exception e)
+        {
+            Log.LogE("SystemSetting.StopCaptureProfileData : {0}", e.Message);
+        }
+        _profileName = null;
     }
 
     private static int PhysicalMemory

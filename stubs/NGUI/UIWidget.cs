@@ -47,6 +47,8 @@ public class UIWidget : UIRect
     [System.NonSerialized] public UIPanel panel;
     [System.NonSerialized] public UIDrawCall drawCall;
     [System.NonSerialized] public UIGeometry geometry = new UIGeometry();
+    /// <summary>When false the widget fills no geometry of its own.</summary>
+    [System.NonSerialized] public bool fillGeometry = true;
 
     public Color color
     {
@@ -183,7 +185,7 @@ public class UIWidget : UIRect
         if (!mChanged) return false;
         mChanged = false;
         geometry.Clear();
-        if (isVisible)
+        if (isVisible && fillGeometry)
         {
             OnFill(geometry.verts, geometry.uvs, geometry.uvs2, geometry.cols);
             if (onPostFill != null) onPostFill(this, 0, geometry.verts, geometry.uvs, geometry.cols);

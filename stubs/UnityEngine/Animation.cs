@@ -7,6 +7,10 @@ namespace UnityEngine
     {
         private readonly Dictionary<string, AnimationState> m_States = new Dictionary<string, AnimationState>();
 
+        public AnimationClip clip { get; set; }
+        public bool playAutomatically { get; set; } = true;
+        public AnimationCullingType cullingType { get; set; }
+
         /// <summary>The state of the clip added under name, or null.</summary>
         public AnimationState this[string name]
         {
@@ -20,6 +24,12 @@ namespace UnityEngine
         public void AddClip(AnimationClip clip, string newName)
         {
             m_States[newName] = new AnimationState { clip = clip, name = newName };
+        }
+
+        /// <summary>True when a clip was added under name (nothing is animated).</summary>
+        public bool Play(string animation)
+        {
+            return this[animation] != null;
         }
 
         public AnimationClip GetClip(string name)

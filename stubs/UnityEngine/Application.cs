@@ -51,6 +51,9 @@ namespace UnityEngine
 
         public static void OpenURL(string url) { Debug.Log("Application.OpenURL: " + url); }
 
+        /// <summary>Scenes are not built here: every object stays in the one scene, so this only logs the level named.</summary>
+        public static void LoadLevel(string name) { Debug.Log("Application.LoadLevel: " + name); }
+
         private static string Normalize(string path) { return Path.GetFullPath(path).Replace('\\', '/').TrimEnd('/'); }
 
         private static string CreateDirectory(string path)

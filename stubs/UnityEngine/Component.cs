@@ -7,6 +7,8 @@ namespace UnityEngine
 
         public GameObject gameObject { get { return m_GameObject; } }
         public Transform transform { get { return m_GameObject.transform; } }
+        /// <summary>The older engine's shortcut for GetComponent&lt;Renderer&gt;().</summary>
+        public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
         public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
         public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }
