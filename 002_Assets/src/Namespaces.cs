@@ -3,6 +3,7 @@ namespace Assets.Plugins.BallCommonPlugin { }
 namespace Assets.Plugins.Common.CNS.Leak { }
 namespace Assets.Plugins.Downloader { }
 namespace Assets.Plugins.OneKeyCrash { }
+namespace Assets.Plugins.ResourceLoad { }
 namespace Assets.Scripts.Common { }
 namespace Assets.Scripts.Common.UI { }
 namespace Assets.Scripts.Framework.Audio { }
@@ -15,6 +16,7 @@ namespace Assets.Scripts.Logic.Config { }
 namespace Assets.Scripts.Logic.Core.Battle { }
 namespace Assets.Scripts.Logic.EntityBehavior { }
 namespace Assets.Scripts.Logic.EntityComponentMsg { }
+namespace Assets.Scripts.Logic.Mapeditor { }
 namespace Assets.Scripts.Logic.Msdk { }
 namespace Assets.Scripts.Logic.PK { }
 namespace Assets.Scripts.Logic.Payment { }
@@ -37,3 +39,4 @@ namespace SimpleJson { }
 namespace StageService { }
 namespace UAEventSDKPlugin { }
 namespace UnityEngine.Analytics { }
+namespace common { }
