@@ -2,3 +2,4 @@
 namespace GameClient { }
 namespace Common { }
 namespace ProtoTable { }
+namespace Spine.Unity { }

@@ -3,4 +3,6 @@ using UnityEngine;
 
 public class UICenterOnChild : MonoBehaviour
 {
+    public delegate void OnCenterCallback(GameObject centeredObject);
+
 }

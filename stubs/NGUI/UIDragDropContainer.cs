@@ -3,4 +3,7 @@ using UnityEngine;
 
 public class UIDragDropContainer : MonoBehaviour
 {
+    public delegate void OnDragStartNotification(GameObject go);
+    public delegate void OnDragEndNotification(GameObject go);
+
 }

@@ -4,6 +4,8 @@ using UnityEngine;
 
 public class UIGrid : UIWidgetContainer
 {
+    public delegate void OnReposition();
+
     public enum Arrangement
     {
         Horizontal,

@@ -14,6 +14,7 @@ public class UIInput : MonoBehaviour
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
     public delegate char OnValidate(string text, int charIndex, char addedChar);
+    public delegate void OnCharacterLimit();
 
     /// <summary>Asked for each character typed; the character it gives back is added (0 drops it).</summary>
     public OnValidate onValidate;

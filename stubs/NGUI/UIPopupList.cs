@@ -4,6 +4,8 @@ using UnityEngine;
 
 public class UIPopupList : UIWidgetContainer
 {
+    public delegate void LegacyEvent(string val);
+
     /// <summary>The list whose onChange delegates are running.</summary>
     public static UIPopupList current;
 

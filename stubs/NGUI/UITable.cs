@@ -3,6 +3,8 @@ using UnityEngine;
 
 public class UITable : UIWidgetContainer
 {
+    public delegate void OnReposition();
+
     public Vector2 padding = Vector2.zero;
     public bool hideInactive = true;
     /// <summary>Lays the children out on the next update.</summary>

@@ -545,6 +545,8 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
 
         public void PushUnityEngineColor(IntPtr L, UnityEngine.Color v) { PushObject(L, v); }
 
+        public void PushUnityEngineRay(IntPtr L, UnityEngine.Ray v) { PushObject(L, v); }
+
         /// <summary>Writes v back into the Lua value at index (a boxed Vector3 or a table), for ref and out parameters.</summary>
         public void UpdateUnityEngineVector3(IntPtr L, int index, UnityEngine.Vector3 v)
         {

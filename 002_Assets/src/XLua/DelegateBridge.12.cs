@@ -1,3 +1,4 @@
+using Assets.Plugins.Common;
 using LuaAPI = XLua.LuaDLL.Lua;
 
 

@@ -1,4 +1,5 @@
 using System;
+using Assets.Plugins.Common;
 
 namespace XLua
 {

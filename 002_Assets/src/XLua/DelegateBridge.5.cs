@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Assets.Plugins.Common;
 using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;
 

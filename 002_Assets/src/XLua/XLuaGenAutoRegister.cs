@@ -23,6 +23,28 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.MyDungeon.BattleGlobalConfig), AssetsScriptsLogicMyDungeonBattleGlobalConfigWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.MoveSync.MoveToEvent), AssetsScriptsLogicMoveSyncMoveToEventWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.MoveSync.MoveToEventCache), AssetsScriptsLogicMoveSyncMoveToEventCacheWrap.__Register);
+            translator.DelayWrapLoader(typeof(AGE.BaseEvent), AGEBaseEventWrap.__Register);
+            translator.DelayWrapLoader(typeof(AGE.DurationEvent), AGEDurationEventWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.AssetService.ModelAsset), AssetsScriptsFrameworkAssetServiceModelAssetWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.AssetService.ParticleAsset), AssetsScriptsFrameworkAssetServiceParticleAssetWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.AssetService.SpineAsset), AssetsScriptsFrameworkAssetServiceSpineAssetWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.AssetService.TextureAsset), AssetsScriptsFrameworkAssetServiceTextureAssetWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.AssetService.UIAsset), AssetsScriptsFrameworkAssetServiceUIAssetWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.AssetService.AgeAsset), AssetsScriptsFrameworkAssetServiceAgeAssetWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.AssetService.AssetService), AssetsScriptsFrameworkAssetServiceAssetServiceWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.GFX.GfxService), AssetsScriptsFrameworkGFXGfxServiceWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.Network.DateTimeService), AssetsScriptsFrameworkNetworkDateTimeServiceWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.UI.MixItemSV), AssetsScriptsFrameworkUIMixItemSVWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.UI.UIModelShowWidget), AssetsScriptsFrameworkUIUIModelShowWidgetWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.DataService.HeroResInfo), AssetsScriptsLogicDataServiceHeroResInfoWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.EntityBehaviorHost.MovementBehaviorHost), AssetsScriptsLogicEntityBehaviorHostMovementBehaviorHostWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.EntityBehaviorHost.NormalCameraBehaviorHost), AssetsScriptsLogicEntityBehaviorHostNormalCameraBehaviorHostWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.EntityBehaviorHost.ViewBehaviorHost), AssetsScriptsLogicEntityBehaviorHostViewBehaviorHostWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.LevelEditor.ActionEventScriptableInfo), AssetsScriptsLogicLevelEditorActionEventScriptableInfoWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.SceneHost.SceneRemoteHost), AssetsScriptsLogicSceneHostSceneRemoteHostWrap.__Register);
+            translator.DelayWrapLoader(typeof(LotteryStarSignsPicture), LotteryStarSignsPictureWrap.__Register);
+            translator.DelayWrapLoader(typeof(TweenAlpha), TweenAlphaWrap.__Register);
+            translator.DelayWrapLoader(typeof(UISlider), UISliderWrap.__Register);
         }
 
         static void Init(LuaEnv luaenv, ObjectTranslator translator)

@@ -125,9 +125,9 @@ namespace XLua.CSObjectWrap
 			    Assets.Scripts.Framework.AssetService.SpineAsset gen_to_be_invoked = (Assets.Scripts.Framework.AssetService.SpineAsset)translator.FastGetCSObj(L, 1);
                 
 			    
-				// The value must be a Spine.Unity.SkeletonAnimation or nil, or the failed cast
+				// The value must be a SkeletonAnimation or nil, or the failed cast
 				// becomes a Lua error.
-				gen_to_be_invoked.AnimationCpt = (Spine.Unity.SkeletonAnimation)translator.GetObject(L, 2, typeof(Spine.Unity.SkeletonAnimation));
+				gen_to_be_invoked.AnimationCpt = (SkeletonAnimation)translator.GetObject(L, 2, typeof(SkeletonAnimation));
             
             } catch(Exception gen_e) {
                 return LuaAPI.luaL_error(L, "c# exception:" + gen_e);

@@ -1,3 +1,4 @@
+using Assets.Plugins.Common;
 using Assets.Scripts.Framework.UI;
 using LuaAPI = XLua.LuaDLL.Lua;
 using LuaCSFunction = XLua.LuaDLL.lua_CSFunction;

@@ -2,6 +2,7 @@ using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;
 
 using System;
+using Assets.Plugins.Common;
 using XLua;
 
 namespace XLua.CSObjectWrap
