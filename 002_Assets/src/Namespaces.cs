@@ -36,6 +36,7 @@ namespace ResourcesVerifyExecuter.ResourcesVerifyExecuter.lib { }
 namespace ScriptableObjects { }
 namespace ScrollBank { }
 namespace SimpleJson { }
+namespace Spine.Unity { }
 namespace StageService { }
 namespace UAEventSDKPlugin { }
 namespace UnityEngine.Analytics { }
