@@ -8,7 +8,6 @@ namespace UnityEngine
 
         public Material[] sharedMaterials { get; set; } = new Material[0];
         public bool enabled { get; set; } = true;
-        public Material[] materials { get { return sharedMaterials; } set { sharedMaterials = value; m_Instanced = true; } }
 
         public Material sharedMaterial
         {
@@ -51,6 +50,7 @@ namespace UnityEngine
                 }
                 return (Material[])sharedMaterials.Clone();
             }
+            set { sharedMaterials = value; m_Instanced = m_AllInstanced = true; }
         }
     }
 }
