@@ -1,4 +1,5 @@
 // Part of the stand-in of the Unity engine: the legacy Animation component keeps its clips by name; nothing is animated.
+using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -26,6 +27,17 @@ namespace UnityEngine
         {
             AnimationState state = this[name];
             return state == null ? null : state.clip;
+        }
+
+        /// <summary>Nothing is animated, so no clip is ever playing.</summary>
+        public bool IsPlaying(string name)
+        {
+            return false;
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return m_States.Values.GetEnumerator();
         }
     }
 }

@@ -143,6 +143,13 @@ namespace Assets.Plugins.Common
             _count = 0;
         }
 
+        /// <summary>Empties the list and lets its storage go.</summary>
+        public void Release()
+        {
+            _items = new T[1];
+            _count = 0;
+        }
+
         public T[] ToArray()
         {
             T[] result = new T[_count];

@@ -2,7 +2,7 @@ using Assets.Plugins.Common;
 using XLua;
 using UnityEngine;
 
-using MoveSyncData = Assets.Scripts.Logic.DataService.MoveSyncData;
+using MoveSyncData = global::MoveSyncData;
 
 namespace Assets.Scripts.Logic.EntityBehaviorHost
 {

@@ -16,7 +16,7 @@ namespace Assets.Scripts.Logic.ModuleService
         {
             // Registers this service as a repeating timer handler, so OnScheduleHandle runs every
             // 10000 units of the scheduler's interval until Uninitialize removes it.
-            ScheduleService.ExtIScheduleHandler.AddTimer(this, 10000, true);
+            ExtIScheduleHandler.AddTimer(this, 10000, true);
             
             // The list must exist before any Create call, since Create adds to it; the timer can
             // fire only after this method returns.
@@ -25,7 +25,7 @@ namespace Assets.Scripts.Logic.ModuleService
             Create<VersionUpdate.VersionUpdateLuaModule>();
             // LbsModule is created only when the platform reports the Apollo SDK, so the module
             // count differs between builds.
-            if (Singleton<PlatformService.PlatformService>.GetInstance().IsApolloSDK())
+            if (Singleton<PlatformService>.GetInstance().IsApolloSDK())
             {
                 Create<LbsModule>();
             }
@@ -49,7 +49,7 @@ namespace Assets.Scripts.Logic.ModuleService
             _modules = null;
             
             // The timer is removed last, after the list is already gone.
-            ScheduleService.ExtIScheduleHandler.RemoveTimer(this);
+            ExtIScheduleHandler.RemoveTimer(this);
         }
         
         /// <summary>

@@ -173,7 +173,7 @@ namespace Assets.Scripts.Logic.SceneHost
                 this.MoveToEventCacheList = new CMList<MoveToEventCache>(8);
                 this.CurProcessList = new CMList<MoveToEventCache>(8);
                 // From here on, every move notice from the server lands in MoveNtfHandler.
-                Singleton<NetworkService>.GetInstance().RegisterMsgHandler(MGROUP_CS_MSGID.SCID_MOVE_NTF, new NetMsgDelegate(this.MoveNtfHandler));
+                Singleton<NetworkService>.GetInstance().RegisterMsgHandler(MGROUP_CS_MSGID.SCMSG_MOVE_NTF, new NetMsgDelegate(this.MoveNtfHandler));
             }
         }
 
@@ -191,7 +191,7 @@ namespace Assets.Scripts.Logic.SceneHost
                 // Server-time updates are stopped along with the handler so nothing keeps ticking
                 // once the scene host is torn down.
                 Singleton<MoveSyncTime>.GetInstance().DisableUpdateSvrTime();
-                Singleton<NetworkService>.GetInstance().UnRegisterMsgHandler(MGROUP_CS_MSGID.SCID_MOVE_NTF);
+                Singleton<NetworkService>.GetInstance().UnRegisterMsgHandler(MGROUP_CS_MSGID.SCMSG_MOVE_NTF);
             }
         }
 

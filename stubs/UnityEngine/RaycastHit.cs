@@ -1,0 +1,12 @@
+// Part of the stand-in of the Unity engine: what a ray cast hit (no physics runs, so nothing fills it).
+namespace UnityEngine
+{
+    public struct RaycastHit
+    {
+        public Vector3 point { get; set; }
+        public Vector3 normal { get; set; }
+        public float distance { get; set; }
+        public Collider collider { get; set; }
+        public Transform transform { get { return collider != null ? collider.transform : null; } }
+    }
+}
