@@ -2,3 +2,6 @@
 namespace GameClient { }
 namespace Common { }
 namespace ProtoTable { }
+namespace Assets.ResourcesExt.Prefabs.Buff { }
+namespace Assets.Scripts.GameSystem { }
+namespace base_action { }

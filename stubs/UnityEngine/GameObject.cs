@@ -78,6 +78,20 @@ namespace UnityEngine
             return c;
         }
 
+        /// <summary>The old by-name form: the component class is looked up by its name in the loaded assemblies.</summary>
+        public Component AddComponent(string className)
+        {
+            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type[] types;
+                try { types = a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { types = e.Types; }
+                foreach (Type t in types)
+                    if (t != null && (t.Name == className || t.FullName == className) && typeof(Component).IsAssignableFrom(t)) return AddComponent(t);
+            }
+            Debug.LogError("AddComponent: no component class " + className);
+            return null;
+        }
+
         // Adds the component (after the ones it requires) without sending any message.
         internal Component CreateComponent(Type componentType)
         {

@@ -4,6 +4,7 @@ namespace UnityEngine
     public class Renderer : Component
     {
         private bool m_Instanced;
+        private bool m_AllInstanced;
 
         public Material[] sharedMaterials { get; set; } = new Material[0];
         public bool enabled { get; set; } = true;
@@ -11,7 +12,7 @@ namespace UnityEngine
         public Material sharedMaterial
         {
             get { return sharedMaterials.Length > 0 ? sharedMaterials[0] : null; }
-            set { sharedMaterials = new[] { value }; m_Instanced = false; }
+            set { sharedMaterials = new[] { value }; m_Instanced = false; m_AllInstanced = false; }
         }
 
         /// <summary>The renderer's own copy of its first material, made on first use as Unity does.</summary>
@@ -30,6 +31,22 @@ namespace UnityEngine
                 return sharedMaterial;
             }
             set { sharedMaterial = value; m_Instanced = true; }
+        }
+
+        /// <summary>The renderer's own copies of all its materials, made on first use as Unity does.</summary>
+        public Material[] materials
+        {
+            get
+            {
+                if (!m_AllInstanced && material)
+                {
+                    Material[] all = (Material[])sharedMaterials.Clone();
+                    for (int i = 1; i < all.Length; i++) if (all[i]) all[i] = (Material)Instantiate(all[i]);
+                    sharedMaterials = all;
+                    m_AllInstanced = true;
+                }
+                return (Material[])sharedMaterials.Clone();
+            }
         }
     }
 }

@@ -9,7 +9,7 @@ namespace AGE
     /// Abstract base for timed events; subclasses override only the hooks they need, and each
     /// default here is a neutral no-op or false.
     /// </summary>
-    public abstract class BaseEvent
+    public abstract class BaseEvent : PooledActionClass
     {
         public LuaBase LuaBaseEvent { get; protected set; }
         /// <summary>
@@ -33,12 +33,23 @@ namespace AGE
         public virtual List<string> GetAssociatedAction() { return null; }
         public virtual List<string> GetAssociatedAudio() { return null; }
 
-        public virtual void OnUse(PooledActionClass pac) { }
-        public virtual void OnRelease() { }
+        public virtual void OnUse(PooledActionClass pac)
+        {
+            BaseEvent src = pac as BaseEvent;
+            time = src.time;
+            waitForConditions = new Dictionary<int, bool>(src.waitForConditions);
+            CopyData(src);
+        }
+        public virtual void OnRelease() { ClearData(); }
         /// <summary>
         /// Default cap of 256 unless a subclass overrides it.
         /// </summary>
-        public virtual uint GetMaxInitCount() { return 256; }
+        public virtual uint GetMaxInitCount() { return GetPoolInitCount(); }
+
+        // Each event copies and clears its own fields; OnUse and OnRelease call these.
+        protected abstract void CopyData(BaseEvent src);
+        protected abstract void ClearData();
+        protected virtual uint GetPoolInitCount() { return 256; }
 
         // 事件不处理Action和其他Event的关系
         public virtual void OnActionStart(Action _action) { }

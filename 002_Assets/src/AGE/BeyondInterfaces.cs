@@ -1,4 +1,5 @@
 using CSProtocol;
+using Assets.Plugins.Common;
 using Assets.Scripts.Framework;
 using Assets.Scripts.Framework.AssetService;
 using UnityEngine;

@@ -34,5 +34,20 @@ namespace AGE
         /// </summary>
         public override bool IsDuration() { return true; }
         public override bool IsCondition() { return false; }
+
+        protected override void CopyData(BaseEvent src)
+        {
+            DurationEvent evt = src as DurationEvent;
+            Start = evt.Start;
+            End = evt.End;
+            length = evt.length;
+        }
+
+        protected override void ClearData()
+        {
+            Start = 0f;
+            End = 0f;
+            length = 0.3f;
+        }
     }
 }

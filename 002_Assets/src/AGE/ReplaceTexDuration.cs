@@ -1,4 +1,5 @@
 using System;
+using Assets.Plugins.Common;
 using Assets.ResourcesExt.Prefabs.Buff;
 using Assets.Scripts.GameSystem;
 using Assets.Scripts.Logic;

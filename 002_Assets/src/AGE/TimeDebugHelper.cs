@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using Assets.Plugins.Common;
 
 namespace AGE
 {
