@@ -6,6 +6,7 @@ namespace Assets.Plugins.Downloader { }
 namespace Assets.Plugins.LitJson { }
 namespace Assets.Plugins.OneKeyCrash { }
 namespace Assets.Plugins.ResourceLoad { }
+namespace Assets.ResourcesExt.Prefabs.Buff { }
 namespace Assets.Scripts.Common { }
 namespace Assets.Scripts.Common.CommonUI { }
 namespace Assets.Scripts.Common.Managers { }
@@ -70,4 +71,5 @@ namespace UAEventSDKPlugin { }
 namespace UnityEngine.Analytics { }
 namespace UnityEngine.EventSystems { }
 namespace UnityEngine.UI { }
+namespace base_action { }
 namespace common { }
