@@ -26,6 +26,10 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>A post: the stand-in reads file:// addresses only, where the posted data has no use.</summary>
+        public WWW(string url, byte[] postData) : this(url) { }
+        public WWW(string url, WWWForm form) : this(url) { }
+
         /// <summary>No cache is kept: the address is read as by new WWW(url).</summary>
         public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
 

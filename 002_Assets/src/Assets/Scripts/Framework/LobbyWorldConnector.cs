@@ -7,7 +7,7 @@ using Assets.Scripts.Framework.EventService;
 using Assets.Scripts.Framework.Lua;
 using Assets.Scripts.Framework.Network;
 using Assets.Scripts.Logic.Declare;
-using Assets.Scripts.Logic.Declare.EventDeclare;
+using static Assets.Scripts.Logic.Declare.EventDeclare;
 using CSProtocol;
 using tsf4g_tdr_csharp;
 using UnityEngine;
@@ -161,7 +161,7 @@ namespace Assets.Scripts.Framework
             Log.LogD(string.Format("PlatformResult is {0}", result.ToString()));
             // These two results mean the server is refusing connections. Instead of retrying, they
             // are reported as a busy event for the UI to handle.
-            if (result != PlatformResult.NetworkReachedMaxConCntLmt && result != PlatformResult.MagicBufIllegal)
+            if (result != PlatformResult.SvrIsFull && result != PlatformResult.GcpError)
             {
                 reconPolicy.StartPolicy(result, 10);
             }

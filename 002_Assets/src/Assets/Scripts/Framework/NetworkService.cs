@@ -429,7 +429,7 @@ namespace Assets.Scripts.Framework
 			{
 				// Reconnect is only started in online mode; the timeout status is passed as the
 				// reason.
-				_lobbySvr.StartReconnect(PlatformResult.UPDATE_STATUS_SERVER_CONNECT_TIMEOUT);
+				_lobbySvr.StartReconnect(PlatformResult.Timeout);
 			}
 		}
 
@@ -437,7 +437,7 @@ namespace Assets.Scripts.Framework
 		{
 			if (bOnlineMode)
 			{
-				_proxySvr.StartReconnect(PlatformResult.UPDATE_STATUS_SERVER_CONNECT_TIMEOUT);
+				_proxySvr.StartReconnect(PlatformResult.Timeout);
 			}
 		}
 

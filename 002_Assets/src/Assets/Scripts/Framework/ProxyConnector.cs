@@ -61,7 +61,7 @@ namespace Assets.Scripts.Framework
 
 
         //设置重连信息
-        public void StartReconnect(PlatformResult reason = PlatformResult.CAN_NOT_CONNECT)
+        public void StartReconnect(PlatformResult reason = PlatformResult.NoConnection)
         {
             // Closes the current connector first, so the policy starts from a closed connection.
             _DestroyConnector();
@@ -221,8 +221,8 @@ namespace Assets.Scripts.Framework
             Log.LogD(string.Format("PlatformResult is {0}", result.ToString()));
             // These two results end the attempt without reconnecting and raise
             // ConnectResultTcondBusy instead. Any other failure starts the reconnect policy.
-            if (result != PlatformResult.CAN_NOT_CONNECT &&
-                result != PlatformResult.CONNECT_FAIL)
+            if (result != PlatformResult.NoConnection &&
+                result != PlatformResult.ConnectFailed)
             {
                 reconPolicy.StartPolicy(result, 10);
             }

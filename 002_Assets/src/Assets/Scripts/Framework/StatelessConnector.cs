@@ -8,7 +8,7 @@ using Assets.Plugins.PlatformService.ConnectorSubService;
 using Assets.Scripts.Framework.EventService;
 using Assets.Scripts.Framework.Lua;
 using Assets.Scripts.Logic.Declare;
-using Assets.Scripts.Logic.Declare.EventDeclare;
+using static Assets.Scripts.Logic.Declare.EventDeclare;
 
 namespace Assets.Scripts.Framework
 {
@@ -111,7 +111,7 @@ namespace Assets.Scripts.Framework
             Log.LogE("StatelessConnector - DealConnectFail(): result:{0}", result);
 
             //网络不可用或当前网络繁忙连接失败，不再执行后续重连工作
-            if (result != PlatformResult.NETWORK_NOT_AVAILABLE && result != PlatformResult.NETWORK_BUSY)
+            if (result != PlatformResult.NetworkException && result != PlatformResult.SvrIsFull)
             {
                 _reconnectPolicy.StartPolicy(result, 10);
                 return;

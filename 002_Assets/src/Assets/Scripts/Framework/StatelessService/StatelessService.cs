@@ -3,6 +3,7 @@ using Assets.Plugins.PlatformService;
 using Assets.Plugins.PlatformService.ConnectorSubService;
 using Assets.Scripts.Framework.ScheduleService;
 using System;
+using NetConnectState = Assets.Scripts.Framework.BaseConnector.State;
 
 namespace Assets.Scripts.Framework.StatelessService
 {

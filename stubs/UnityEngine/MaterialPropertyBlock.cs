@@ -1,0 +1,16 @@
+// Part of the stand-in of the Unity engine: per-renderer material values, kept by name; nothing is drawn.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class MaterialPropertyBlock
+    {
+        private readonly Dictionary<string, object> m_Properties = new Dictionary<string, object>();
+
+        public void SetFloat(string name, float value) { m_Properties[name] = value; }
+        public void SetVector(string name, Vector4 value) { m_Properties[name] = value; }
+        public void SetColor(string name, Color value) { m_Properties[name] = value; }
+        public void SetMatrix(string name, Matrix4x4 value) { m_Properties[name] = value; }
+        public void Clear() { m_Properties.Clear(); }
+    }
+}

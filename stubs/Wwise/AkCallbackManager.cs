@@ -1,0 +1,135 @@
+// Stand-in for the Wwise sound engine: the callbacks of posted events. A post registers a package (callback and
+// cookie) under the package's hash code; the engine queues what is due, and PostCallbacks, called each frame by
+// AkInitializer, hands it to the game. A package is dropped after its end-of-event callback.
+using System;
+using System.Collections.Generic;
+
+public static class AkCallbackManager
+{
+    public delegate void EventCallback(object in_cookie, AkCallbackType in_type, object in_info);
+
+    public delegate void BankCallback(uint in_bankID, IntPtr in_InMemoryBankPtr, AKRESULT in_eLoadResult, uint in_memPoolId, object in_Cookie);
+
+    public class AkEventCallbackInfo
+    {
+        public uint playingID;
+        public uint eventID;
+        public uint gameObjID;
+    }
+
+    public class AkDynamicSequenceItemCallbackInfo
+    {
+        public uint playingID;
+        public uint audioNodeID;
+    }
+
+    public class AkMidiEventCallbackInfo
+    {
+        public uint playingID;
+        public uint eventID;
+    }
+
+    public class AkMarkerCallbackInfo
+    {
+        public uint playingID;
+        public uint eventID;
+        public uint uIdentifier;
+        public uint uPosition;
+        public string strLabel;
+    }
+
+    public class AkDurationCallbackInfo
+    {
+        public uint playingID;
+        public uint eventID;
+        public float fDuration;
+    }
+
+    public class AkMusicSyncCallbackInfo
+    {
+        public uint playingID;
+    }
+
+    public class EventCallbackPackage
+    {
+        public object m_Cookie;
+        public EventCallback m_Callback;
+        public uint m_PlayingID;
+
+        /// <summary>A package for callback and cookie; null (and flags 0) when there is no callback or no flag.</summary>
+        public static EventCallbackPackage Create(EventCallback callback, object cookie, ref uint flags)
+        {
+            if (callback == null || flags == 0)
+            {
+                flags = 0;
+                return null;
+            }
+            EventCallbackPackage package = new EventCallbackPackage();
+            package.m_Callback = callback;
+            package.m_Cookie = cookie;
+            s_Packages[package.GetHashCode()] = package;
+            s_LastAdded = package;
+            return package;
+        }
+    }
+
+    private struct Pending
+    {
+        public int Cookie;
+        public AkCallbackType Type;
+        public object Info;
+    }
+
+    private static readonly Dictionary<int, EventCallbackPackage> s_Packages = new Dictionary<int, EventCallbackPackage>();
+    private static readonly List<Pending> s_Pending = new List<Pending>();
+    private static EventCallbackPackage s_LastAdded;
+
+    /// <summary>Ties the package made last to the playing id its post got; a post that failed (0) drops it.</summary>
+    public static void SetLastAddedPlayingID(uint playingID)
+    {
+        if (s_LastAdded == null) return;
+        if (playingID == 0)
+        {
+            s_Packages.Remove(s_LastAdded.GetHashCode());
+        }
+        else
+        {
+            s_LastAdded.m_PlayingID = playingID;
+        }
+        s_LastAdded = null;
+    }
+
+    public static void ClearAllCallback()
+    {
+        s_Packages.Clear();
+        s_Pending.Clear();
+        s_LastAdded = null;
+    }
+
+    internal static void Enqueue(int cookie, AkCallbackType type, object info)
+    {
+        Pending pending = new Pending();
+        pending.Cookie = cookie;
+        pending.Type = type;
+        pending.Info = info;
+        s_Pending.Add(pending);
+    }
+
+    /// <summary>Hands the queued callbacks to their packages, oldest first.</summary>
+    public static void PostCallbacks()
+    {
+        if (s_Pending.Count == 0) return;
+        Pending[] due = s_Pending.ToArray();
+        s_Pending.Clear();
+        foreach (Pending pending in due)
+        {
+            EventCallbackPackage package;
+            if (!s_Packages.TryGetValue(pending.Cookie, out package)) continue;
+            if (pending.Type == AkCallbackType.AK_EndOfEvent)
+            {
+                s_Packages.Remove(pending.Cookie);
+            }
+            package.m_Callback(package.m_Cookie, pending.Type, pending.Info);
+        }
+    }
+}

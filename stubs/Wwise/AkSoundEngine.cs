@@ -1,0 +1,179 @@
+// Stand-in for the Wwise sound engine: the engine's calls. It keeps the banks loaded, the base paths, the language, the
+// RTPC values, the game objects and the listener with their positions, and the events posted. There is no audio device,
+// so a posted event plays nothing and ends at once (its end-of-event callback, when asked for, comes with the next
+// frame's callbacks).
+using System;
+using System.Collections.Generic;
+
+public static class AkSoundEngine
+{
+    private static bool s_Initialized;
+    private static uint s_LastBankID;
+    private static uint s_LastPlayingID;
+    private static string s_Language = string.Empty;
+    private static readonly Dictionary<string, uint> s_Banks = new Dictionary<string, uint>(StringComparer.OrdinalIgnoreCase);
+    private static readonly List<string> s_BasePaths = new List<string>();
+    private static readonly Dictionary<string, float> s_RTPCValues = new Dictionary<string, float>();
+    private static readonly List<string> s_PostedEvents = new List<string>();
+    private static readonly Dictionary<uint, float[]> s_GameObjects = new Dictionary<uint, float[]>();
+    private static readonly float[] s_ListenerPosition = new float[3];
+
+    /// <summary>The names of the events posted since the engine started, oldest first.</summary>
+    public static IList<string> PostedEvents
+    {
+        get { return s_PostedEvents; }
+    }
+
+    public static bool IsInitialized()
+    {
+        return s_Initialized;
+    }
+
+    public static AKRESULT Init()
+    {
+        s_Initialized = true;
+        return AKRESULT.AK_Success;
+    }
+
+    /// <summary>Stops the engine: banks, paths, values and pending callbacks are dropped.</summary>
+    public static void Term()
+    {
+        s_Initialized = false;
+        s_Banks.Clear();
+        s_BasePaths.Clear();
+        s_RTPCValues.Clear();
+        s_PostedEvents.Clear();
+        s_GameObjects.Clear();
+        AkCallbackManager.ClearAllCallback();
+    }
+
+    public static AKRESULT AddBasePath(string basePath)
+    {
+        if (string.IsNullOrEmpty(basePath)) return AKRESULT.AK_InvalidParameter;
+        if (!s_BasePaths.Contains(basePath)) s_BasePaths.Add(basePath);
+        return AKRESULT.AK_Success;
+    }
+
+    public static AKRESULT SetCurrentLanguage(string language)
+    {
+        if (string.IsNullOrEmpty(language)) return AKRESULT.AK_InvalidParameter;
+        s_Language = language;
+        return AKRESULT.AK_Success;
+    }
+
+    public static string GetCurrentLanguage()
+    {
+        return s_Language;
+    }
+
+    /// <summary>Loads a bank by name (a bank loaded already keeps its id); fails before Init.</summary>
+    public static AKRESULT LoadBank(string bankName, int memPoolId, out uint bankID)
+    {
+        bankID = 0;
+        if (!s_Initialized) return AKRESULT.AK_Fail;
+        if (string.IsNullOrEmpty(bankName)) return AKRESULT.AK_InvalidParameter;
+        if (!s_Banks.TryGetValue(bankName, out bankID))
+        {
+            bankID = ++s_LastBankID;
+            s_Banks.Add(bankName, bankID);
+        }
+        return AKRESULT.AK_Success;
+    }
+
+    public static AKRESULT UnloadBank(uint bankID, IntPtr inMemoryBankPtr, AkCallbackManager.BankCallback callback, object cookie)
+    {
+        foreach (KeyValuePair<string, uint> bank in s_Banks)
+        {
+            if (bank.Value == bankID)
+            {
+                s_Banks.Remove(bank.Key);
+                return AKRESULT.AK_Success;
+            }
+        }
+        return AKRESULT.AK_IDNotFound;
+    }
+
+    public static bool IsBankLoaded(string bankName)
+    {
+        return !string.IsNullOrEmpty(bankName) && s_Banks.ContainsKey(bankName);
+    }
+
+    public static AKRESULT SetRTPCValue(string rtpcName, float value)
+    {
+        if (!s_Initialized) return AKRESULT.AK_Fail;
+        if (string.IsNullOrEmpty(rtpcName)) return AKRESULT.AK_InvalidParameter;
+        s_RTPCValues[rtpcName] = value;
+        return AKRESULT.AK_Success;
+    }
+
+    /// <summary>Registers a game object that events can be posted on; it starts at the origin.</summary>
+    public static AKRESULT RegisterGameObj(uint gameObjectID, string name)
+    {
+        if (!s_Initialized) return AKRESULT.AK_Fail;
+        s_GameObjects[gameObjectID] = new float[3];
+        return AKRESULT.AK_Success;
+    }
+
+    public static AKRESULT UnregisterGameObj(uint gameObjectID)
+    {
+        return s_GameObjects.Remove(gameObjectID) ? AKRESULT.AK_Success : AKRESULT.AK_IDNotFound;
+    }
+
+    public static AKRESULT SetObjectPosition(uint gameObjectID, float x, float y, float z)
+    {
+        float[] position;
+        if (!s_GameObjects.TryGetValue(gameObjectID, out position)) return AKRESULT.AK_IDNotFound;
+        position[0] = x;
+        position[1] = y;
+        position[2] = z;
+        return AKRESULT.AK_Success;
+    }
+
+    public static AKRESULT SetListenerPosition(float x, float y, float z)
+    {
+        s_ListenerPosition[0] = x;
+        s_ListenerPosition[1] = y;
+        s_ListenerPosition[2] = z;
+        return AKRESULT.AK_Success;
+    }
+
+    /// <summary>Nothing plays, so there is nothing to stop.</summary>
+    public static void StopPlayingID(uint playingID, int transitionDuration, AkCurveInterpolation fadeCurve)
+    {
+    }
+
+    public static void StopAll()
+    {
+    }
+
+    /// <summary>
+    /// Posts an event: returns its playing id (0 when the engine is not started or the name is empty). With
+    /// AK_EndOfEvent in flags and a cookie, the end of the event is told to the callback manager.
+    /// </summary>
+    internal static uint PostEvent(string eventName, uint gameObjectID, uint flags, int cookie)
+    {
+        if (!s_Initialized || string.IsNullOrEmpty(eventName)) return 0;
+        uint playingID = ++s_LastPlayingID;
+        s_PostedEvents.Add(eventName);
+        if ((flags & (uint)AkCallbackType.AK_EndOfEvent) != 0 && cookie != 0)
+        {
+            AkCallbackManager.AkEventCallbackInfo info = new AkCallbackManager.AkEventCallbackInfo();
+            info.playingID = playingID;
+            info.eventID = GetIDFromString(eventName);
+            info.gameObjID = gameObjectID;
+            AkCallbackManager.Enqueue(cookie, AkCallbackType.AK_EndOfEvent, info);
+        }
+        return playingID;
+    }
+
+    /// <summary>The id of a name: a 32-bit FNV-1 hash of its lower-case UTF-8 bytes.</summary>
+    public static uint GetIDFromString(string name)
+    {
+        uint hash = 2166136261;
+        foreach (byte b in System.Text.Encoding.UTF8.GetBytes(name.ToLowerInvariant()))
+        {
+            hash = (hash * 16777619) ^ b;
+        }
+        return hash;
+    }
+}
