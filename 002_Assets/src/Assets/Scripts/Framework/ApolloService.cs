@@ -117,7 +117,7 @@ namespace Assets.Scripts.Framework
         /// <summary>
         /// 临时修改，为适配原有逻辑，暂时不修改外部调用接口。当前平台的Login接口支持等待，已使用异步设定LoginPlatform。
         /// </summary>
-        public Assets.Plugins.PlatformService.Platform curPlatform = Assets.Plugins.PlatformService.Platform.ePlatform_None;
+        public Assets.Plugins.PlatformService.Platform curPlatform = Assets.Plugins.PlatformService.Platform.None;
 
         public PlatformWakeupInfo _apolloWakeupInfo;
         #endregion
@@ -253,11 +253,11 @@ namespace Assets.Scripts.Framework
         public string GetAppId()
         {
             Platform platform = Singleton<ApolloService>.GetInstance().CurPlatform;
-            if (platform == Platform.Ios_WeChat)
+            if (platform == Platform.Wechat)
             {
                 return AppInfo.WXAppID;
             }
-            else if (platform == Platform.Android_Guest)
+            else if (platform == Platform.Guest)
             {
                 return AppInfo.GuestAppID;
             }
@@ -267,7 +267,7 @@ namespace Assets.Scripts.Framework
         public string GetAppKey()
         {
             Platform platform = Singleton<ApolloService>.GetInstance().CurPlatform;
-            return platform == Platform.Ios_WeChat ? AppInfo.WXAppKey : AppInfo.QQAppKey;
+            return platform == Platform.Wechat ? AppInfo.WXAppKey : AppInfo.QQAppKey;
         }
 
         public int GetRegisterChannelId()
@@ -304,7 +304,7 @@ namespace Assets.Scripts.Framework
             isSwitchToLoginPlatform = false;
             isLoginEventHandlerRegistered = false;
             isLogOutEventHandlerRegistered = false;
-            curPlatform = Platform.Ios_WeChat;
+            curPlatform = Platform.Wechat;
             LoginSubService = Singleton<PlatformService.PlatformService>.GetInstance().GetLoginSubService();
             LoginSubService.RegisterLoginRefreshAccessToken(OnRefreshAccessTokenEvent);
             return true;
@@ -384,7 +384,7 @@ namespace Assets.Scripts.Framework
             if (LoginSubService != null)
             {
                 LoginSubService.RegisterLoginLogin(_OnAutoLoginEvent);
-                LoginSubService.Login(Platform.ePlatform_Guest);
+                LoginSubService.Login(Platform.Guest);
             }
         }
 
@@ -406,11 +406,11 @@ namespace Assets.Scripts.Framework
             }
             else
             {
-                if (loginResult == PlatformResult.PlatformError_Success && loginfo!=null)
+                if (loginResult == PlatformResult.Success && loginfo!=null)
                 {
-                    Token accessToken = loginfo.GetToken(TokenType.E_TOKENTYPE_ACCESS);
-                    Token refreshToken = loginfo.GetToken(TokenType.E_TOKENTYPE_REFRESH);
-                    Token payToken = loginfo.GetToken(TokenType.E_TOKENTYPE_PAY);
+                    Token accessToken = loginfo.GetToken(TokenType.Access);
+                    Token refreshToken = loginfo.GetToken(TokenType.Refresh);
+                    Token payToken = loginfo.GetToken(TokenType.Pay);
 
                     arg.isSuc = false;
                     long curTimeUTC = DateTimeService.GetInstance().CurrentLocalUTCTime;
@@ -421,7 +421,7 @@ namespace Assets.Scripts.Framework
 
                     switch (loginfo.Platform)
                     {
-                        case Platform.Ios_WeChat:
+                        case Platform.Wechat:
                             // access 还有 5分钟过期, refresh 还有一天过期
                             if (accessToken != null
                                 && refreshToken != null
@@ -431,8 +431,8 @@ namespace Assets.Scripts.Framework
                                 arg.isSuc = true;
                             }
                             break;
-                        case Platform.Ios_QQ:
-                        case Platform.Android_Guest:
+                        case Platform.QQ:
+                        case Platform.Guest:
                             // access 还有 5分钟过期, pay 还有一天过期
                             if (accessToken != null
                                 && payToken != null
@@ -480,20 +480,20 @@ namespace Assets.Scripts.Framework
         {
             switch (platform)
             {
-                case Platform.PC_QQ:
+                case Platform.QQ:
                     {
                         Log.LogD("wtlogin not supported on mobile phone! current platform{0}", platform);
                         PlatformLoginFailedEventArg arg;
-                        arg.result = PlatformResult.PlatformError_None;
+                        arg.result = PlatformResult.Empty;
                         Singleton<EventService.EventService>.GetInstance().SendEvent(EventId.PlatformLoginFailed, arg);
                         return;
                     }
-                case Platform.ePlatform_None:
+                case Platform.None:
                 {
                     if(CustomOpenId == null)
                         Log.LogD("Custom OpenId is Empty! current platform{0}", platform);
                     PlatformResult result = LoginSubService.NoneAccountInit(CustomOpenId);
-                    if (result != PlatformResult.PlatformError_Success)
+                    if (result != PlatformResult.Success)
                     {
                         PlatformLoginFailedEventArg arg;
                         arg.result = result;
@@ -517,7 +517,7 @@ namespace Assets.Scripts.Framework
             // 临时逻辑
             curPlatform = platform;
 
-            if (curPlatform == Platform.ePlatform_None)
+            if (curPlatform == Platform.None)
             {
                 PlatformLoginSuccessEventArg arg;
                 arg.LoginInfo = GetAccountInfo();
@@ -582,15 +582,15 @@ namespace Assets.Scripts.Framework
             bool isInstalled = LoginSubService.IsPlatformInstalled(platform);
             if (!isInstalled)
             {
-                if (curPlatform == Platform.Ios_WeChat)
+                if (curPlatform == Platform.Wechat)
                 {
                     Log.LogD("platform{0} is not installed!", platform);
                     isSwitchToLoginPlatform = false;
 
                     Log.LogD("call apollo qr login");
-                    loginPlatform = Platform.PC_WeChat;
+                    loginPlatform = Platform.Wechat;
                 }
-                else if (curPlatform == Platform.Ios_QQ)
+                else if (curPlatform == Platform.QQ)
                 {
                     Log.LogD("platform{0} is not installed! trying to load webview", platform);
                 }
@@ -627,7 +627,7 @@ namespace Assets.Scripts.Framework
             isSwitchToLoginPlatform = false;
             if (LoginSubService != null)
             {
-                if (loginResult != PlatformResult.MSDK_LOGIN_ING)
+                if (loginResult != PlatformResult.MsdkErrorInProgress)
                 {
                     LoginSubService.UnRegisterLoginLogin();
                     isLoginEventHandlerRegistered = false;
@@ -639,7 +639,7 @@ namespace Assets.Scripts.Framework
                 Log.LogD("accountService == null");
             }
             
-            if (loginResult == PlatformResult.PlatformError_Success)
+            if (loginResult == PlatformResult.Success)
             {
                 if(loginfo!=null){
                     PlatformLoginSuccessEventArg arg;
@@ -649,7 +649,7 @@ namespace Assets.Scripts.Framework
                 }
                 
             }
-            else if (loginResult == PlatformResult.PlatformError_UserCancel)
+            else if (loginResult == PlatformResult.UserCancel)
             {
                 Log.LogD("Login Fail. User cancel");
                 Singleton<EventService.EventService>.GetInstance().SendEvent(EventId.PlatformLoginCanceled);
@@ -752,7 +752,7 @@ namespace Assets.Scripts.Framework
             {
                 curPlatform = (Platform)usrData;
                 //切换账号
-                if (curPlatform == Platform.Ios_WeChat)
+                if (curPlatform == Platform.Wechat)
                 {
                     Logout();
                 }
@@ -761,7 +761,7 @@ namespace Assets.Scripts.Framework
                     Log.LogD("DiffAccountDelegate SwitchUser true  failed!");
                 }
 
-                if (curPlatform == Platform.Ios_WeChat)
+                if (curPlatform == Platform.Wechat)
                 {
                     Login(curPlatform, 0, null);
                 }
@@ -799,7 +799,7 @@ namespace Assets.Scripts.Framework
                 return "accountService == null";
             }
             PlatformResult result = LoginSubService.GetRecord(ref account);
-            if (result == PlatformResult.PlatformError_Success)
+            if (result == PlatformResult.Success)
             {
                 Log.LogD("GetRecord Success");
                 return GetAccountInfoStr(ref account);
@@ -841,15 +841,15 @@ namespace Assets.Scripts.Framework
         public AccountInfo GetAccountInfo(bool refreshToken = false, bool failPrintErr = true)
         {
             AccountInfo info = new AccountInfo();
-            if(curPlatform == Platform.ePlatform_None)
+            if(curPlatform == Platform.None)
             {
                 info.OpenId = CustomOpenId;
-                info.Platform = Platform.ePlatform_None;
+                info.Platform = Platform.None;
                 return info;
             }
 
             PlatformResult result = LoginSubService.GetRecord(ref info);
-            if (result == PlatformResult.PlatformError_Success)
+            if (result == PlatformResult.Success)
             {
                 if (curPlatform != info.Platform)
                 {
@@ -860,9 +860,9 @@ namespace Assets.Scripts.Framework
             }
 
             // 请求的token不够新 , 需要刷新
-            if (result == PlatformResult.PlatformError_Token_Need_Refresh
+            if (result == PlatformResult.TokenInvalid
                 && info != null
-                && info.Platform == Platform.Ios_WeChat
+                && info.Platform == Platform.Wechat
                 && refreshToken)
             {
                 Log.LogE("try to refresh token");
@@ -873,7 +873,7 @@ namespace Assets.Scripts.Framework
 
             if (failPrintErr)
             {
-                string msg = string.Format("GetRecord Fail result is {0} current platform is {1}", result, info == null ? Platform.ePlatform_None : info.Platform);
+                string msg = string.Format("GetRecord Fail result is {0} current platform is {1}", result, info == null ? Platform.None : info.Platform);
                 ApolloReportor.AddCrashMessage(msg);
             }
 
@@ -885,7 +885,7 @@ namespace Assets.Scripts.Framework
         /// </summary>
         public void RefreshAccessToken()
         {
-            if (curPlatform == Platform.Ios_WeChat)
+            if (curPlatform == Platform.Wechat)
             {
                 LoginSubService.RegisterLoginLogin(_OnRefreshAccessTokenForAndroidEvent);
                 {
@@ -904,7 +904,7 @@ namespace Assets.Scripts.Framework
                Log.LogD(string.Format("_OnRefreshAccessTokenForAndroidEvent ret : {0}",result));
 
             LoginSubService.UnRegisterLoginLogin();
-            if (result == PlatformResult.PlatformError_Success)
+            if (result == PlatformResult.Success)
             {
                 AccountInfo info = GetAccountInfo();
                 if (info != null)
@@ -927,7 +927,7 @@ namespace Assets.Scripts.Framework
             Log.LogD("OnRefreshAccessTokenEvent called");
             Log.LogD("refresh token rs:{0}", result);
 
-            if (result == PlatformResult.PlatformError_Success)
+            if (result == PlatformResult.Success)
             {
                 AccountInfo info = GetAccountInfo();
                 if (info != null)
@@ -1292,21 +1292,21 @@ namespace Assets.Scripts.Framework
 
             switch (parma.Type)
             {
-                case BrivanixPayCallBackType.PayOrderPrepare:
+                case BrivanixPayCallBackType.InitCallBack:
                     break;
-                case BrivanixPayCallBackType.PayGetMarketRetInfo:
+                case BrivanixPayCallBackType.GetProductCallBack:
                     
                     break;
-                case BrivanixPayCallBackType.PayBuyGoodRet:
+                case BrivanixPayCallBackType.PayCallBack:
                   
                     break;
-                case BrivanixPayCallBackType.PayAntiPlatformRepair:
+                case BrivanixPayCallBackType.ReprovideCallBack:
                     // QQ支付和微信支付平台修复非会员和会员的支付顺序问题隔离开始
                     break;
-                case BrivanixPayCallBackType.PayAntiSaveRet:
+                case BrivanixPayCallBackType.GetInfoCallBack:
                     // QQ支付和微信支付平台修复非会员和会员的支付顺序问题隔离开始
                     break;
-                case BrivanixPayCallBackType.PayAntiAfterBuy:
+                case BrivanixPayCallBackType.LoginExpiredCallBack:
                     // QQ支付和微信支付平台修复非会员和会员的支付顺序问题隔离结果反馈
                    break;
                 default:
@@ -1400,7 +1400,7 @@ namespace Assets.Scripts.Framework
                 return;
             }
             
-            if (curPlatform == Platform.Android_QQ)
+            if (curPlatform == Platform.QQ)
             {
                 AccountInfo playInfo = GetAccountInfo();
                 if (playInfo == null)
@@ -1414,7 +1414,7 @@ namespace Assets.Scripts.Framework
                                                UnityEngine.Random.Range(int.MinValue, int.MaxValue));
                 snsApi.SendToQQGameFriend(new SendQQGameFriendInfo()
                 {
-                    act = (int)PlatformShareScene.SS_ShareToZone,
+                    act = (int)PlatformShareScene.QZone,
                     fopenid = openId,
                     title = title,
                     summary = desc,
@@ -1464,7 +1464,7 @@ namespace Assets.Scripts.Framework
                 return;
             }
 
-            if (curPlatform == Platform.Android_QQ)
+            if (curPlatform == Platform.QQ)
             {
 
                 AccountInfo playInfo = GetAccountInfo();
@@ -1486,7 +1486,7 @@ namespace Assets.Scripts.Framework
 
                 snsApi.SendToQQGameFriend(new SendQQGameFriendInfo()
                 {
-                    act = (int)PlatformShareScene.SS_ShareToZone,
+                    act = (int)PlatformShareScene.QZone,
                     fopenid = openId,
                     title = title,
                     summary = desc,
@@ -1533,7 +1533,7 @@ namespace Assets.Scripts.Framework
                 return;
             }
 
-            if (curPlatform == Platform.Android_QQ)
+            if (curPlatform == Platform.QQ)
             {
 				AccountInfo playInfo = GetAccountInfo();
 				if(playInfo == null){
@@ -1547,7 +1547,7 @@ namespace Assets.Scripts.Framework
 
                 snsApi.SendToQQ(new SendQQInfoAndroid()
                 {
-                    scene = PlatformShareScene.QQ_Friend,
+                    scene = PlatformShareScene.QSession,
                     title = title,
                     desc = desc,
                     url = targetUrl,
@@ -1588,7 +1588,7 @@ namespace Assets.Scripts.Framework
                 return;
             }
 
-            if (curPlatform == Platform.Android_QQ)
+            if (curPlatform == Platform.QQ)
             {
                 string imgUrl = string.Format("{0}?{1}",
                                            Localize.GetString("ApolloShare_InvitePicUrl"),
@@ -1596,7 +1596,7 @@ namespace Assets.Scripts.Framework
 
                 snsApi.SendToQQ(new SendQQInfoAndroid()
                 {
-                    scene = PlatformShareScene.QQ_Friend,
+                    scene = PlatformShareScene.QSession,
                     title = title,
                     desc = desc,
                     url = url,
@@ -1613,7 +1613,7 @@ namespace Assets.Scripts.Framework
                 int thumbDataLen = thumbImgData.Length;
                 snsApi.SendToWeixinWithUrl(new SendWXInfoWithUrl
                 {
-                    aScene = PlatformShareScene.QQ_Friend,
+                    aScene = PlatformShareScene.QSession,
                     title = title,
                     desc = desc,
                     url = url,
@@ -1708,13 +1708,13 @@ namespace Assets.Scripts.Framework
                 return false;
             }
 
-            if (curPlatform == Platform.Android_QQ)
+            if (curPlatform == Platform.QQ)
             {
                 PlatformShareScene scene;
                 if (bIsShareToFriendCircle)
-                    scene = PlatformShareScene.QZone_Or_SystemShare;
+                    scene = PlatformShareScene.QZone;
                 else
-                    scene = PlatformShareScene.QQ_Friend;
+                    scene = PlatformShareScene.QSession;
 
                 string imgFilePath = string.Format("{0}/ScreenShoot_{1:yyyyMMddHHmmss}.png",
                                                   Application.temporaryCachePath,
@@ -1731,9 +1731,9 @@ namespace Assets.Scripts.Framework
             {
                 PlatformShareScene scene;
                 if (bIsShareToFriendCircle)
-                    scene = PlatformShareScene.WX_ShareToTimeline;
+                    scene = PlatformShareScene.TimeLine;
                 else
-                    scene = PlatformShareScene.WX_ShareToFriend;
+                    scene = PlatformShareScene.Session;
 
                 snsApi.SendToWeixinWithPhoto(new SendWXInfoWithPhoto()
                 {
@@ -1805,7 +1805,7 @@ namespace Assets.Scripts.Framework
 
         public void OnRelationEvent(PlatformRelation relation)
         {
-            if (relation.Result == PlatformResult.PlatformError_Success && relation.Persons != null && relation.Persons.Count > 0)
+            if (relation.Result == PlatformResult.Success && relation.Persons != null && relation.Persons.Count > 0)
             {
                 _mySnsInfo = relation.Persons[0];
 

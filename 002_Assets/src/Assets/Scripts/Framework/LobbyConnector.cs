@@ -105,9 +105,9 @@ namespace Assets.Scripts.Framework
             }
         }
 
-        public int GetBlockQueueMessageCount()
+        public uint GetBlockQueueMessageCount()
         {
-            return blockSendQueue.Count;
+            return (uint)blockSendQueue.Count;
         }
 
         public bool CanSendHeartBeat()
@@ -234,11 +234,11 @@ namespace Assets.Scripts.Framework
             TdrError.ErrorType unpackRes;
             if (szSendBuffer == null || szSendBuffer.GetLength(0) == 0 || nCurSize > szSendBuffer.GetLength(0))
             {
-                unpackRes = TdrError.ErrorType.TDR_ERR_SRCBUF_IS_NULL;
+                unpackRes = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             else if (null == realSrvMsg)
             {
-                unpackRes = TdrError.ErrorType.TDR_ERR_NULL_POINTER;
+                unpackRes = TdrError.ErrorType.TDR_ERR_ARG_IS_NULL;
                 Log.LogE("RecvPackage realSrvMsg is null");
             }
             else

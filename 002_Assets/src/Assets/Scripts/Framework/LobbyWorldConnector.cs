@@ -211,7 +211,7 @@ namespace Assets.Scripts.Framework
             // The send time is stamped just before packing so it reflects the moment of
             // transmission, not when the message was queued.
             msg.stPkgHead.dwSendTime = Singleton<DateTimeService>.GetInstance().CurrentServerSecUInt;
-            TdrError.ErrorType terr = msg.pack(ref w);
+            TdrError.ErrorType terr = msg.pack(ref w, 0);
 
             if (terr == TdrError.ErrorType.TDR_NO_ERROR)
             {
@@ -266,11 +266,11 @@ namespace Assets.Scripts.Framework
                     // over it.
                     if (szSendBuffer == null || szSendBuffer.GetLength(0) == 0 || nBuffLen > szSendBuffer.GetLength(0))
                     {
-                        terr = TdrError.ErrorType.TDR_ERR_SRCBUF_IS_NULL;
+                        terr = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
                     }
                     else if (realSrvMsg == null)
                     {
-                        terr = TdrError.ErrorType.TDR_ERR_ALLOLC_MEMORY_FAIL;
+                        terr = TdrError.ErrorType.TDR_ERR_ARG_IS_NULL;
                         Log.LogE("RecvPackage realSrvMsg is null");
                     }
                     else
@@ -278,7 +278,7 @@ namespace Assets.Scripts.Framework
                         var r = ClassObjPool<TdrReadBuf>.Get();
                         r.set(ref szSendBuffer, nBuffLen);
 
-                        terr = realSrvMsg.stPkgHead.unpack(ref r);
+                        terr = realSrvMsg.stPkgHead.unpack(ref r, 0);
 
                         // Lua is offered the raw frame whenever it claims the message ID,
                         // independent of whether C# also decodes the body below.
@@ -298,7 +298,7 @@ namespace Assets.Scripts.Framework
                             // unpack was attempted. The out parameter is set only if the header
                             // and body unpack succeeded with a nonzero parsed size.
                             bLuaConsume = true;
-                            terr = realSrvMsg.stPkgBody.unpack(realSrvMsg.stPkgHead.wMsgID, ref r);
+                            terr = realSrvMsg.stPkgBody.unpack(realSrvMsg.stPkgHead.wMsgID, ref r, 0);
                         }
 
                         nBuffUsedLen = r.getUsedSize();
@@ -306,7 +306,7 @@ namespace Assets.Scripts.Framework
                     }
                     if (terr == TdrError.ErrorType.TDR_NO_ERROR && nBuffUsedLen > 0 && realSrvMsg != null)
                     {
-                        if(realSrvMsg.stPkgHead.wMsgID != (ushort)MGROUP_CS_MSGID.MSGID_HEARTBEAT)
+                        if(realSrvMsg.stPkgHead.wMsgID != (ushort)MGROUP_CS_MSGID.SCMSG_HEART_BEAT_RSP)
                         {
                             Log.LogD(string.Format("recv msg id : {0}, time : {1}", (MGROUP_CS_MSGID)realSrvMsg.stPkgHead.wMsgID,Time.realtimeSinceStartup));
                         }

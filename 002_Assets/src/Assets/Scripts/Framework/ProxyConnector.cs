@@ -329,11 +329,11 @@ namespace Assets.Scripts.Framework
             // pkg stays null.
             if (szSendBuffer == null || szSendBuffer.GetLength(0) == 0 || nCurSize > szSendBuffer.GetLength(0))
             {
-                unpackRes = TdrError.ErrorType.TDR_ERR_INDEX_ARRY_OVER_LOW_LIMIT;
+                unpackRes = TdrError.ErrorType.TDR_ERR_INVALID_BUFFER_PARAMETER;
             }
             else if (null == realSrvMsg)
             {
-                unpackRes = TdrError.ErrorType.TDR_ERR_NULL_POINTER;
+                unpackRes = TdrError.ErrorType.TDR_ERR_ARG_IS_NULL;
                 Log.LogE("RecvPackage realSrvMsg is null");
             }
             else

@@ -147,7 +147,7 @@ namespace Assets.Scripts.Framework.Network
             // or a heartbeat sets the server seconds.
             _lastHeartBeatClientTime = Time.realtimeSinceStartup;
             ScheduleService.ExtIScheduleHandler.AddTimer(this, (int)(_heartBeatInterval*1000),true);         
-            Assets.Plugins.Common.Singleton<NetworkService>.GetInstance().RegisterMsgHandler((CSProtocol.MGROUP_CS_MSGID)CSProtocol.enMsgLogic_CS.MSG_LOGIC_CS_HEART_BEAT_RSP, Handle_HEART_BEAT_RSP);
+            Assets.Plugins.Common.Singleton<NetworkService>.GetInstance().RegisterMsgHandler((CSProtocol.MGROUP_CS_MSGID)CSProtocol.MGROUP_CS_MSGID.SCMSG_HEART_BEAT_RSP, Handle_HEART_BEAT_RSP);
             return true;
         }
 
@@ -180,7 +180,7 @@ namespace Assets.Scripts.Framework.Network
             // force skips NetworkService's send check.
             if (force || NetworkService.GetInstance().CanSendHeartBeat())
             {
-                CSProtocol.CSCltPkg reqPkg = NetworkService.CreateDefaultCSPKG((UInt16)CSProtocol.enMsgLogic_CS.MSG_LOGIC_CS_HEART_BEAT_REQ);
+                CSProtocol.CSCltPkg reqPkg = NetworkService.CreateDefaultCSPKG((UInt16)CSProtocol.MGROUP_CS_MSGID.CSMSG_HEART_BEAT_REQ);
                 reqPkg.stPkgBody.stHeartBeatReq.llLastMsgIndex = _lastChatMsgIndex;
                 Assets.Plugins.Common.Singleton<NetworkService>.GetInstance().SendLobbyMsgBlock(reqPkg);
             }

@@ -3,6 +3,7 @@ using Assets.Plugins.PlatformService;
 using Assets.Plugins.PlatformService.ConnectorSubService;
 using Assets.Scripts.Framework.ScheduleService;
 using System;
+using CoreInitSubService = Assets.Plugins.PlatformService.CoreInitSubService;
 using NetConnectState = Assets.Scripts.Framework.BaseConnector.State;
 
 namespace Assets.Scripts.Framework.StatelessService
@@ -75,12 +76,12 @@ namespace Assets.Scripts.Framework.StatelessService
                 {
                     if (VersionInfo.CurrentRegion() == "HK_TW_Macao")
                     {
-                        param.Platform = Platform.Ojbk;
+                        param.Platform = Platform.QuarenoSDK;
                         param.AppID = CoreInitSubService.AppInfo.ITopGameID;
                     }
                     else
                     {
-                        param.Platform = Platform.Miniworld;
+                        param.Platform = Platform.QuarenoSDK;
                         param.AppID = CoreInitSubService.AppInfo.ITopGameID;
                     }
                 }
