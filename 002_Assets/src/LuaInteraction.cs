@@ -1708,7 +1708,7 @@ public static class LuaInteraction
         Singleton<UpdateService>.GetInstance().ShowLaunchScene(show);
     }
 
-    public static void PlayLaunchAnimation(Action complete)
+    public static void PlayLaunchAnimation(System.Action complete)
     {
         Singleton<UpdateService>.GetInstance().PlayLaunchAnimation(complete);
     }

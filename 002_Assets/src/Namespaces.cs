@@ -53,6 +53,7 @@ namespace Common.Utils { }
 namespace Crocodile.Protocol { }
 namespace DataModel { }
 namespace DataTable { }
+namespace Framework.Logger { }
 namespace Framework.UI { }
 namespace GameClient { }
 namespace GameNetSystem { }

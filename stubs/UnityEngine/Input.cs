@@ -6,6 +6,9 @@ namespace UnityEngine
     public static class Input
     {
         private static Touch[] s_Touches = new Touch[0];
+        private static readonly Gyroscope s_Gyro = new Gyroscope();
+
+        public static Gyroscope gyro { get { return s_Gyro; } }
 
         public static int touchCount { get { return s_Touches.Length; } }
 
