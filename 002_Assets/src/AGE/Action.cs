@@ -13,8 +13,6 @@ namespace AGE
         private static int s_instanceCount;
 
         private readonly int m_instanceID;
-        private float m_time;
-        private bool m_playing;
 
         public string actionName = string.Empty;
         public float length;
@@ -34,11 +32,6 @@ namespace AGE
         public int GetInstanceID()
         {
             return m_instanceID;
-        }
-
-        public bool IsPlaying
-        {
-            get { return m_playing; }
         }
 
         /// <summary>
@@ -88,67 +81,10 @@ namespace AGE
         }
 
         /// <summary>
-        /// Starts from time 0; the events at time 0 run now.
-        /// </summary>
-        public void Play()
-        {
-            if (m_playing)
-            {
-                return;
-            }
-            m_playing = true;
-            m_time = 0f;
-            ForEachEvent(true);
-            ProcessTracks(-1f, 0f);
-        }
-
-        /// <summary>
-        /// Moves the time on; at the end a looping action starts over, any other stops.
-        /// </summary>
-        public void Update(float deltaTime)
-        {
-            if (!m_playing)
-            {
-                return;
-            }
-            float to = m_time + deltaTime;
-            while (to >= length && m_playing)
-            {
-                ProcessTracks(m_time, length);
-                if (!loop || length <= 0f)
-                {
-                    Stop();
-                    return;
-                }
-                StopTracks();
-                to -= length;
-                m_time = 0f;
-                ProcessTracks(-1f, 0f);
-            }
-            if (m_playing)
-            {
-                ProcessTracks(m_time, to);
-                m_time = to;
-            }
-        }
-
-        public void Stop()
-        {
-            if (!m_playing)
-            {
-                return;
-            }
-            m_playing = false;
-            StopTracks();
-            ForEachEvent(false);
-        }
-
-        /// <summary>
-        /// Stops the action and gives up its events, slots and parameters.
+        /// Gives up the action's events, slots and parameters.
         /// </summary>
         public void Reset()
         {
-            Stop();
             for (int i = 0; i < tracks.Count; i++)
             {
                 for (int j = 0; j < tracks[i].trackEvents.Count; j++)
@@ -160,41 +96,6 @@ namespace AGE
             gameObjects.Clear();
             templateObjects = new ListView<TemplateObject>();
             refParams.Clear();
-            m_time = 0f;
-        }
-
-        private void ProcessTracks(float _from, float _to)
-        {
-            for (int i = 0; i < tracks.Count && m_playing; i++)
-            {
-                tracks[i].Process(_from, _to);
-            }
-        }
-
-        private void StopTracks()
-        {
-            for (int i = 0; i < tracks.Count; i++)
-            {
-                tracks[i].Stop();
-            }
-        }
-
-        private void ForEachEvent(bool _start)
-        {
-            for (int i = 0; i < tracks.Count; i++)
-            {
-                for (int j = 0; j < tracks[i].trackEvents.Count; j++)
-                {
-                    if (_start)
-                    {
-                        tracks[i].trackEvents[j].OnActionStart(this);
-                    }
-                    else
-                    {
-                        tracks[i].trackEvents[j].OnActionStop(this);
-                    }
-                }
-            }
         }
     }
 }

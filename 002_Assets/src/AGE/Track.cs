@@ -4,9 +4,7 @@ using Assets.Plugins.Common;
 namespace AGE
 {
     /// <summary>
-    /// One line of an action's timeline: events of one type, played as the action's time goes by.
-    /// A tick event fires when the time passes it; a duration event is entered at Start, processed
-    /// each update and left at End or when the action stops.
+    /// One line of an action's timeline: events of one type.
     /// </summary>
     public class Track
     {
@@ -14,8 +12,6 @@ namespace AGE
         public Type eventType;
         public bool enabled = true;
         public ListView<BaseEvent> trackEvents = new ListView<BaseEvent>();
-
-        private readonly ListView<DurationEvent> m_activeEvents = new ListView<DurationEvent>();
 
         public Track(Action _action, Type _eventType)
         {
@@ -43,62 +39,6 @@ namespace AGE
                 track.AddEvent(evt);
             }
             return track;
-        }
-
-        /// <summary>
-        /// Plays the span (_from, _to] of the timeline.
-        /// </summary>
-        public void Process(float _from, float _to)
-        {
-            if (!enabled)
-            {
-                return;
-            }
-            for (int i = 0; i < trackEvents.Count; i++)
-            {
-                BaseEvent evt = trackEvents[i];
-                TickEvent tick = evt as TickEvent;
-                if (tick != null)
-                {
-                    if (tick.time > _from && tick.time <= _to && tick.CheckConditions(action))
-                    {
-                        tick.Process(action, this);
-                    }
-                    continue;
-                }
-                DurationEvent duration = evt as DurationEvent;
-                if (duration == null)
-                {
-                    continue;
-                }
-                if (!m_activeEvents.Contains(duration))
-                {
-                    if (duration.Start > _to || duration.End <= _from || !duration.CheckConditions(action))
-                    {
-                        continue;
-                    }
-                    m_activeEvents.Add(duration);
-                    duration.Enter(action, this);
-                }
-                duration.Process(action, this, _to);
-                if (_to >= duration.End)
-                {
-                    m_activeEvents.Remove(duration);
-                    duration.Leave(action, this);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Leaves every duration event still running.
-        /// </summary>
-        public void Stop()
-        {
-            for (int i = 0; i < m_activeEvents.Count; i++)
-            {
-                m_activeEvents[i].Leave(action, this);
-            }
-            m_activeEvents.Clear();
         }
     }
 }
