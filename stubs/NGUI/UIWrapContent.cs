@@ -1,6 +1,7 @@
 // Stands in for NGUI: UIWrapContent, which keeps a few children filling a long scrolled list: children that scroll
-// out past one end move to the other, and onInitializeItem tells which entry (realIndex) each child now shows.
-// In the game's version, updates are cached first and handed out together (UpdateItem), entries past
+// out past one end move to the other, and each child's update says which entry (realIndex) it now shows.
+// In the game's version, updates are cached first and handed out together (UpdateItem, which calls onInitializeItem
+// once for a batch that isn't empty; the handler reads the cached updates before they are cleared), entries past
 // minIndex..maxIndex can be refused (limit), the index can run backwards (reverse) and culled children shrink to
 // _deactiveScale instead of being hidden.
 using System.Collections.Generic;
@@ -8,7 +9,7 @@ using UnityEngine;
 
 public class UIWrapContent : MonoBehaviour
 {
-    public delegate void OnInitializeItem(GameObject go, int wrapIndex, int realIndex);
+    public delegate void OnInitializeItem();
 
     public class UpdateItemData
     {
@@ -142,11 +143,10 @@ public class UIWrapContent : MonoBehaviour
         mCacheUpdateItemData.Add(new UpdateItemData { go = item.gameObject, wrapIndex = index, realIndex = GetRealIndex(item) });
     }
 
-    /// <summary>Hands the cached updates to onInitializeItem, in the order they were cached.</summary>
+    /// <summary>Hands the cached updates out: one onInitializeItem call for a batch that isn't empty.</summary>
     protected void UpdateItem()
     {
-        if (onInitializeItem != null)
-            foreach (UpdateItemData data in mCacheUpdateItemData) onInitializeItem(data.go, data.wrapIndex, data.realIndex);
+        if (onInitializeItem != null && mCacheUpdateItemData.Count > 0) onInitializeItem();
         mCacheUpdateItemData.Clear();
     }
 

@@ -1,9 +1,10 @@
 // Stand-in of xLua's core (over KeraLua's Lua 5.4): moves values between C# and Lua. A C# object reaches Lua as a
 // userdata holding its id here, with the metatable of its type: the one that the type's generated wrapper builds
 // (its __Register, handed over with DelayWrapLoader, runs the first time the type is needed), else its base type's.
-// Enums go over as integers, byte[] as strings, delegates as callable userdata; tables come back as LuaTable, arrays or
-// structs filled by field name.
+// Enums go over as integers, byte[] as strings, delegates as callable userdata; tables come back as LuaTable, arrays,
+// List<>/Dictionary<,> or structs filled by field name.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -704,6 +705,30 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
                     Lua.lua_settop(L, -2);
                 }
                 return array;
+            }
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                IList list = (IList)Activator.CreateInstance(type);
+                for (int i = 1; i <= (int)Lua.lua_rawlen(L, index); i++)
+                {
+                    Lua.lua_rawgeti(L, index, i);
+                    list.Add(GetObject(L, -1, type.GetGenericArguments()[0]));
+                    Lua.lua_settop(L, -2);
+                }
+                return list;
+            }
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Dictionary<,>))
+            {
+                IDictionary dict = (IDictionary)Activator.CreateInstance(type);
+                Lua.lua_pushnil(L);
+                while (Lua.lua_next(L, index) != 0)
+                {
+                    // The key is read from a copy: reading a number as a string would change the key lua_next goes on from.
+                    Lua.lua_pushvalue(L, -2);
+                    dict[GetObject(L, -1, type.GetGenericArguments()[0])] = GetObject(L, -2, type.GetGenericArguments()[1]);
+                    Lua.lua_settop(L, -3);
+                }
+                return dict;
             }
             if (!type.IsValueType || type.IsPrimitive || type.IsEnum)
             {

@@ -467,6 +467,42 @@ namespace XLua
             }
         }
 
+        public void __Gen_Delegate_Imp64(LuaTable p0, string p1, LuaTable p2)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                LuaAPI.lua_pushstring(L, p1);
+                translator_.Push(L, p2);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+
+        public void __Gen_Delegate_Imp65(LuaTable p0, string p1, Assets.Scripts.Logic.EntityBehaviorHost.BehaviorMessage p2)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                LuaAPI.lua_pushstring(L, p1);
+                translator_.Push(L, p2);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+
         public void __Gen_Delegate_Imp67(int p0, UnityEngine.Vector2 p1, float p2)
         {
             lock (luaEnv.luaEnvLock)
@@ -482,6 +518,191 @@ namespace XLua
                 if (__gen_error != 0)
                     luaEnv.ThrowExceptionFromError(errFunc - 1);
                 LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+
+        public void __Gen_Delegate_Imp68(UnityEngine.GameObject p0, string p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                LuaAPI.lua_pushstring(L, p1);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+
+        public void __Gen_Delegate_Imp69(UnityEngine.GameObject p0, float p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                LuaAPI.lua_pushnumber(L, p1);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+
+        public void __Gen_Delegate_Imp70(LuaTable p0, AGE.Action p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                translator_.Push(L, p1);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+
+        public bool __Gen_Delegate_Imp71(LuaTable p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                bool __gen_ret = LuaAPI.lua_toboolean(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+
+        public LuaTable __Gen_Delegate_Imp72(LuaTable p0, string p1, AGE.BaseEvent p2)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                LuaAPI.lua_pushstring(L, p1);
+                translator_.Push(L, p2);
+                int __gen_error = LuaAPI.lua_pcall(L, 3, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaTable __gen_ret;
+                translator_.Get(L, errFunc + 1, out __gen_ret);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+
+        public LuaTable __Gen_Delegate_Imp73(LuaTable p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaTable __gen_ret;
+                translator_.Get(L, errFunc + 1, out __gen_ret);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+
+        public bool __Gen_Delegate_Imp74(LuaTable p0, string p1)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                LuaAPI.lua_pushstring(L, p1);
+                int __gen_error = LuaAPI.lua_pcall(L, 2, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                bool __gen_ret = LuaAPI.lua_toboolean(L, errFunc + 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+
+        public Dictionary<string, object> __Gen_Delegate_Imp75(LuaTable p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                Dictionary<string, object> __gen_ret;
+                translator_.Get(L, errFunc + 1, out __gen_ret);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+
+        public List<object> __Gen_Delegate_Imp76(LuaTable p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                List<object> __gen_ret;
+                translator_.Get(L, errFunc + 1, out __gen_ret);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
+            }
+        }
+
+        public Dictionary<object, object> __Gen_Delegate_Imp77(LuaTable p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 1, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                Dictionary<object, object> __gen_ret;
+                translator_.Get(L, errFunc + 1, out __gen_ret);
+                LuaAPI.lua_settop(L, errFunc - 1);
+                return __gen_ret;
             }
         }
     }

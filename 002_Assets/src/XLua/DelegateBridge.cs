@@ -377,7 +377,7 @@ namespace XLua
         /// <summary>
         /// Returns the script's first result read as a boolean.
         /// </summary>
-        public bool __Gen_Delegate_Imp22(int p0, EventService.EventArg p1)
+        public bool __Gen_Delegate_Imp22(int p0, Assets.Scripts.Framework.EventService.EventArg p1)
         {
             IntPtr rawL = this.luaEnv.rawL;
             lock (this.luaEnv.luaEnvLock)

@@ -8,6 +8,12 @@ namespace Game.Tests.Widgets
 {
     public class UIWidgetsTests : WidgetWorld
     {
+        /// <summary>Shows the updates that onInitializeItem's handler reads.</summary>
+        public class ShownWrap : UIMultiWrapContent
+        {
+            public List<UpdateItemData> Cached { get { return mCacheUpdateItemData; } }
+        }
+
         [Fact]
         public void MultiWrapContentMovesRowsPastTheViewToTheNextEntries()
         {
@@ -16,12 +22,12 @@ namespace Game.Tests.Widgets
             UIPanel panel = scroll.GetComponent<UIPanel>();
             panel.clipping = UIDrawCall.Clipping.SoftClip;
             panel.baseClipRegion = new Vector4(0f, -150f, 400f, 300f);
-            UIMultiWrapContent wrap = Child("Wrap", scroll.transform).AddComponent<UIMultiWrapContent>();
+            ShownWrap wrap = Child("Wrap", scroll.transform).AddComponent<ShownWrap>();
             wrap.maxPerLine = 2;
             wrap.reverse = true;
             for (int i = 0; i < 8; i++) Child("Item" + i, wrap.transform).transform.localPosition = new Vector3(0f, -i, 0f);
             Dictionary<string, int> shown = new Dictionary<string, int>();
-            wrap.onInitializeItem = (go, wrapIndex, realIndex) => shown[go.name] = realIndex;
+            wrap.onInitializeItem = () => { foreach (UIWrapContent.UpdateItemData d in wrap.Cached) shown[d.go.name] = d.realIndex; };
 
             PlayerLoop.RunFrame();
             Assert.Equal(7, shown["Item7"]);
