@@ -7,7 +7,6 @@ namespace XLua
     using XLua.LuaDLL;
     using Assets.Plugins.Common;
     using Assets.Scripts.Framework;
-    using EventService = Assets.Scripts.Framework.EventService;
     using Assets.Scripts.Framework.UI;
     using Assets.Scripts.Framework.UI.MsgBox;
     using Assets.Scripts.Logic;
