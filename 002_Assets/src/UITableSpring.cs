@@ -1,3 +1,4 @@
+using Assets.Plugins.Common;
 using UnityEngine;
 
 public class UITableSpring : MonoBehaviour {
@@ -195,7 +196,7 @@ public class UITableSpring : MonoBehaviour {
             _isReposition = true;
             _scaleUp.Stop(true);
             _scaleUp.Clear();
-            _scaleUp.AddScale(scaleUptf, 0f, 100, null, animationCurve, CMTweener.EnumWrapMode.CLAMP_FOREVER, 0f);
+            _scaleUp.AddScale(scaleUptf, 0f, 100, null, animationCurve, CMTweener.FunctionTypeNoRestoreOnEndPlay, 0f);
             _scaleUp.Play(TweenerFinished, null, -1, 0f);
         }
         // 让最后一个变小
@@ -209,7 +210,7 @@ public class UITableSpring : MonoBehaviour {
             _isReposition = true;
             _scaleDown.Stop(true);
             _scaleDown.Clear();
-            _scaleDown.AddScale(scaleDowntf, 0f, 100, null, animationCurve, CMTweener.EnumWrapMode.CLAMP_FOREVER, 0f);
+            _scaleDown.AddScale(scaleDowntf, 0f, 100, null, animationCurve, CMTweener.FunctionTypeNoRestoreOnEndPlay, 0f);
             _scaleDown.Play(TweenerFinished, null, -1, 0f);
         }
         

@@ -503,6 +503,22 @@ namespace XLua
             }
         }
 
+        public void __Gen_Delegate_Imp66(UIBattleFloatTextScript p0)
+        {
+            lock (luaEnv.luaEnvLock)
+            {
+                var L = luaEnv.rawL;
+                int errFunc = LuaAPI.load_error_func(L, errorFuncRef);
+                ObjectTranslator translator_ = luaEnv.translator;
+                LuaAPI.lua_getref(L, luaReference);
+                translator_.Push(L, p0);
+                int __gen_error = LuaAPI.lua_pcall(L, 1, 0, errFunc);
+                if (__gen_error != 0)
+                    luaEnv.ThrowExceptionFromError(errFunc - 1);
+                LuaAPI.lua_settop(L, errFunc - 1);
+            }
+        }
+
         public void __Gen_Delegate_Imp67(int p0, UnityEngine.Vector2 p1, float p2)
         {
             lock (luaEnv.luaEnvLock)
