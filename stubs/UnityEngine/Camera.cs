@@ -13,6 +13,43 @@ namespace UnityEngine
         public float depth { get; set; }
         /// <summary>The viewport on the screen, in fractions of the screen's size.</summary>
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
+        public Color backgroundColor { get; set; }
+        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
+        public RenderingPath renderingPath { get; set; } = RenderingPath.UsePlayerSettings;
+        /// <summary>Where the camera renders to; null for the screen.</summary>
+        public RenderTexture targetTexture { get; set; }
+        private Matrix4x4? m_ProjectionMatrix;
+        /// <summary>Made from the field of view and clip planes until set.</summary>
+        public Matrix4x4 projectionMatrix { get { return m_ProjectionMatrix ?? Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane); } set { m_ProjectionMatrix = value; } }
+        public Shader replacementShader { get; private set; }
+
+        /// <summary>Renders the camera once by hand; the stand-in draws nothing.</summary>
+        public void Render() { }
+        public void SetReplacementShader(Shader shader, string replacementTag) { replacementShader = shader; }
+
+        public void CopyFrom(Camera other)
+        {
+            fieldOfView = other.fieldOfView; orthographic = other.orthographic; orthographicSize = other.orthographicSize;
+            nearClipPlane = other.nearClipPlane; farClipPlane = other.farClipPlane; cullingMask = other.cullingMask; depth = other.depth;
+            rect = other.rect; backgroundColor = other.backgroundColor; clearFlags = other.clearFlags; renderingPath = other.renderingPath;
+            targetTexture = other.targetTexture; m_ProjectionMatrix = other.m_ProjectionMatrix;
+            transform.position = other.transform.position; transform.rotation = other.transform.rotation;
+        }
+
+        /// <summary>The enabled cameras on active objects.</summary>
+        public static Camera[] allCameras
+        {
+            get
+            {
+                var list = new System.Collections.Generic.List<Camera>();
+                foreach (GameObject go in PlayerLoop.GameObjects)
+                {
+                    Camera c = go.activeInHierarchy ? go.GetComponent<Camera>() : null;
+                    if ((object)c != null && c.enabled) list.Add(c);
+                }
+                return list.ToArray();
+            }
+        }
 
         /// <summary>The first enabled camera tagged MainCamera on an active object.</summary>
         public static Camera main

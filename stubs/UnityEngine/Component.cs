@@ -10,6 +10,8 @@ namespace UnityEngine
         public Collider collider { get { return GetComponent<Collider>(); } }
         /// <summary>The old shortcut to the object's renderer.</summary>
         public Renderer renderer { get { return m_GameObject.GetComponent<Renderer>(); } }
+        /// <summary>The old shortcut to the object's camera.</summary>
+        public Camera camera { get { return m_GameObject.GetComponent<Camera>(); } }
 
         public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
         public Component GetComponent(string type) { return m_GameObject.GetComponent(type); }

@@ -51,6 +51,10 @@ namespace UnityEngine
         public void SetInt(string name, int value) { m_Properties[name] = (float)value; }
         public void SetColor(string name, Color value) { m_Properties[name] = value; }
         public void SetMatrix(string name, Matrix4x4 value) { m_Properties[name] = value; }
+        public void SetFloat(int id, float value) { SetFloat(Shader.IDToProperty(id), value); }
+        public void SetInt(int id, int value) { SetInt(Shader.IDToProperty(id), value); }
+        public void SetColor(int id, Color value) { SetColor(Shader.IDToProperty(id), value); }
+        public void SetVector(int id, Vector4 value) { SetVector(Shader.IDToProperty(id), value); }
         public Texture GetTexture(string name) { return GetValue<Texture>(name, null); }
         public float GetFloat(string name) { return GetValue(name, 0f); }
 

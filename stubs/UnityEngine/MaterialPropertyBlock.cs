@@ -11,6 +11,8 @@ namespace UnityEngine
         public void SetVector(string name, Vector4 value) { m_Properties[name] = value; }
         public void SetColor(string name, Color value) { m_Properties[name] = value; }
         public void SetMatrix(string name, Matrix4x4 value) { m_Properties[name] = value; }
+        public void SetFloat(int id, float value) { SetFloat(Shader.IDToProperty(id), value); }
+        public void SetColor(int id, Color value) { SetColor(Shader.IDToProperty(id), value); }
         public void Clear() { m_Properties.Clear(); }
     }
 }

@@ -7,5 +7,12 @@ namespace UnityEngine
         public Vector3[] vertices { get; set; } = new Vector3[0];
         public int[] triangles { get; set; } = new int[0];
         public Vector2[] uv { get; set; } = new Vector2[0];
+
+        /// <summary>Sets the triangles of a submesh; the stand-in keeps one submesh of triangles.</summary>
+        public void SetIndices(int[] indices, MeshTopology topology, int submesh) { triangles = (int[])indices.Clone(); }
+
+        public void UploadMeshData(bool markNoLongerReadable)
+        {
+        }
     }
 }

@@ -10,6 +10,13 @@ namespace UnityEngine
             this.depth = depth;
         }
 
+        public RenderTexture(int width, int height, int depth, RenderTextureFormat format) : this(width, height, depth)
+        {
+            this.format = format;
+        }
+
+        public RenderTextureFormat format { get; set; } = RenderTextureFormat.Default;
+        public bool generateMips { get; set; }
         public int width { get; set; }
         public int height { get; set; }
         public int depth { get; set; }
@@ -22,7 +29,21 @@ namespace UnityEngine
             return new RenderTexture(width, height, depthBuffer);
         }
 
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format)
+        {
+            return new RenderTexture(width, height, depthBuffer, format);
+        }
+
         public static void ReleaseTemporary(RenderTexture temp)
+        {
+        }
+
+        /// <summary>Frees the GPU memory; the stand-in holds none.</summary>
+        public void Release()
+        {
+        }
+
+        public void DiscardContents()
         {
         }
     }

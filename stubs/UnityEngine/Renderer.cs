@@ -8,6 +8,10 @@ namespace UnityEngine
 
         public Material[] sharedMaterials { get; set; } = new Material[0];
         public bool enabled { get; set; } = true;
+        private MaterialPropertyBlock m_PropertyBlock;
+
+        /// <summary>The renderer keeps the block it is given (drawn over its materials in the engine).</summary>
+        public void SetPropertyBlock(MaterialPropertyBlock properties) { m_PropertyBlock = properties; }
 
         public Material sharedMaterial
         {

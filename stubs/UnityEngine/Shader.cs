@@ -8,7 +8,24 @@ namespace UnityEngine
         private static readonly Dictionary<string, Shader> s_Shaders = new Dictionary<string, Shader>();
         private static readonly Dictionary<string, Vector4> s_GlobalVectors = new Dictionary<string, Vector4>();
 
+        private static readonly Dictionary<string, Color> s_GlobalColors = new Dictionary<string, Color>();
+        private static readonly List<string> s_GlobalKeywords = new List<string>();
+        private static readonly List<string> s_PropertyNames = new List<string>();
+
         public static void SetGlobalVector(string name, Vector4 vec) { s_GlobalVectors[name] = vec; }
+        public static void SetGlobalColor(string name, Color color) { s_GlobalColors[name] = color; }
+        public static void EnableKeyword(string keyword) { if (!s_GlobalKeywords.Contains(keyword)) s_GlobalKeywords.Add(keyword); }
+        public static void DisableKeyword(string keyword) { s_GlobalKeywords.Remove(keyword); }
+
+        /// <summary>The same id for the same property name, for the whole run.</summary>
+        public static int PropertyToID(string name)
+        {
+            int id = s_PropertyNames.IndexOf(name);
+            if (id < 0) { id = s_PropertyNames.Count; s_PropertyNames.Add(name); }
+            return id;
+        }
+
+        internal static string IDToProperty(int id) { return s_PropertyNames[id]; }
 
         /// <summary>The engine's shader of that name: the same object for the same name.</summary>
         public static Shader Find(string name)

@@ -748,7 +748,7 @@ namespace Assets.Scripts.Framework
 
         public bool DiffAccountDelegate(uint msgBoxId, UIMsgBoxClickIndex clickIndex, object usrData)
         {
-            if (clickIndex == UIMsgBoxClickIndex.OK)
+            if (clickIndex == UIMsgBoxClickIndex.Confirm)
             {
                 curPlatform = (Platform)usrData;
                 //切换账号

@@ -674,7 +674,7 @@ namespace Assets.Scripts.Framework.GFX.RenderAdapter
 						if (shelltype != 0)
 						{
 							string text = $"ShellEffect/{shelltype}";
-							baseAsset = Singleton<AssetService.AssetService>.GetInstance().LoadPrimitiveAsset(text, AssetType.ONLY_PRIMITIVE);
+							baseAsset = Singleton<AssetService.AssetService>.GetInstance().LoadPrimitiveAsset(text, AssetType.Primitive);
 							if (baseAsset != null && baseAsset.Resource != null && baseAsset.Resource.Content != (UnityEngine.Object)null)
 							{
 								ShellEffectInfo shellEffectInfo = baseAsset.Resource.Content as ShellEffectInfo;

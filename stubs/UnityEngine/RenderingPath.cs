@@ -1,0 +1,12 @@
+// Part of the stand-in of the Unity engine: the rendering path a camera uses.
+namespace UnityEngine
+{
+    public enum RenderingPath
+    {
+        UsePlayerSettings = -1,
+        VertexLit = 0,
+        Forward = 1,
+        DeferredLighting = 2,
+        DeferredShading = 3,
+    }
+}

@@ -1,0 +1,14 @@
+// Part of the stand-in of the Unity engine: the pixel format of a texture.
+namespace UnityEngine
+{
+    public enum TextureFormat
+    {
+        Alpha8 = 1,
+        ARGB4444 = 2,
+        RGB24 = 3,
+        RGBA32 = 4,
+        ARGB32 = 5,
+        RGB565 = 7,
+        BGRA32 = 14,
+    }
+}
