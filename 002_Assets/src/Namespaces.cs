@@ -44,8 +44,11 @@ namespace Assets.Scripts.Logic.SkillSDK { }
 namespace Assets.Scripts.Logic.Voice { }
 namespace Assets.Scripts.MapConfig { }
 namespace Assets.Scripts.UI { }
+namespace Assets.Scripts.UI.Bubble { }
+namespace Assets.Scripts.UI.Common { }
 namespace Assets.Scripts.UI.ExpressionPanel { }
 namespace Assets.Scripts.UI.ExtendModule { }
+namespace Assets.Scripts.UI.VisibilitySystem { }
 namespace ClientSystemConfig { }
 namespace CodeGenerated { }
 namespace Common { }
