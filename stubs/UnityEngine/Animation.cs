@@ -33,6 +33,18 @@ namespace UnityEngine
             return this[animation] != null;
         }
 
+        public bool Play(string animation, PlayMode mode) { return Play(animation); }
+
+        public void CrossFade(string animation, float fadeLength) { Play(animation); }
+
+        /// <summary>Poses the model at the states' times: nothing is animated.</summary>
+        public void Sample() { }
+
+        public void Stop() { }
+
+        /// <summary>Nothing is animated, so no clip is ever playing.</summary>
+        public bool isPlaying { get { return false; } }
+
         public AnimationClip GetClip(string name)
         {
             AnimationState state = this[name];

@@ -13,6 +13,44 @@ namespace UnityEngine
         public float depth { get; set; }
         /// <summary>The viewport on the screen, in fractions of the screen's size.</summary>
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
+        public Color backgroundColor { get; set; }
+        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
+        /// <summary>The texture the camera renders to; null for the screen.</summary>
+        public RenderTexture targetTexture { get; set; }
+
+        private Matrix4x4? m_ProjectionMatrix;
+
+        /// <summary>From the camera's settings unless a matrix was set (then kept until set again).</summary>
+        public Matrix4x4 projectionMatrix
+        {
+            get
+            {
+                if (m_ProjectionMatrix.HasValue) return m_ProjectionMatrix.Value;
+                if (!orthographic) return Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane);
+                Matrix4x4 m = Matrix4x4.identity;
+                float range = farClipPlane - nearClipPlane;
+                m.m00 = 1f / (orthographicSize * aspect);
+                m.m11 = 1f / orthographicSize;
+                m.m22 = -2f / range;
+                m.m23 = -(farClipPlane + nearClipPlane) / range;
+                return m;
+            }
+            set { m_ProjectionMatrix = value; }
+        }
+
+        /// <summary>World to camera space, which looks down -z as the engine's camera space does.</summary>
+        public Matrix4x4 worldToCameraMatrix
+        {
+            get { return Matrix4x4.Scale(new Vector3(1f, 1f, -1f)) * transform.worldToLocalMatrix; }
+        }
+
+        /// <summary>The ray from the camera through a screen point.</summary>
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            Vector3 near = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
+            if (orthographic) return new Ray(near, transform.forward);
+            return new Ray(transform.position, near - transform.position);
+        }
 
         /// <summary>The first enabled camera tagged MainCamera on an active object.</summary>
         public static Camera main

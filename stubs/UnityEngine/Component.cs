@@ -9,6 +9,8 @@ namespace UnityEngine
         public Transform transform { get { return m_GameObject.transform; } }
         public Collider collider { get { return GetComponent<Collider>(); } }
         /// <summary>The old shortcut to the object's renderer.</summary>
+        /// <summary>The old shortcut to the object's camera.</summary>
+        public Camera camera { get { return m_GameObject.GetComponent<Camera>(); } }
         public Renderer renderer { get { return m_GameObject.GetComponent<Renderer>(); } }
 
         public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }

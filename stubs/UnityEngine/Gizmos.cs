@@ -3,6 +3,8 @@ namespace UnityEngine
 {
     public static class Gizmos
     {
+        public static Color color { get; set; } = Color.white;
         public static void DrawLine(Vector3 from, Vector3 to) { }
+        public static void DrawWireSphere(Vector3 center, float radius) { }
     }
 }

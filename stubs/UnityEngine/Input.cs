@@ -16,6 +16,9 @@ namespace UnityEngine
 
         public static void SetTouches(params Touch[] touches) { s_Touches = touches ?? new Touch[0]; }
 
+        public static bool anyKey { get { return s_Touches.Length > 0; } }
+        public static bool anyKeyDown { get { foreach (Touch t in s_Touches) if (t.phase == TouchPhase.Began) return true; return false; } }
+
         public static bool GetKeyDown(KeyCode key)
         {
             return false;

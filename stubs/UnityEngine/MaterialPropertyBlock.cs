@@ -12,5 +12,11 @@ namespace UnityEngine
         public void SetColor(string name, Color value) { m_Properties[name] = value; }
         public void SetMatrix(string name, Matrix4x4 value) { m_Properties[name] = value; }
         public void Clear() { m_Properties.Clear(); }
+
+        internal void CopyFrom(MaterialPropertyBlock other)
+        {
+            m_Properties.Clear();
+            if (other != null) foreach (KeyValuePair<string, object> p in other.m_Properties) m_Properties[p.Key] = p.Value;
+        }
     }
 }

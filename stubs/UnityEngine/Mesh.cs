@@ -4,6 +4,7 @@ namespace UnityEngine
     public sealed class Mesh : Object
     {
         public int blendShapeCount { get; set; }
+        public Bounds bounds { get; set; }
         public Vector3[] vertices { get; set; } = new Vector3[0];
         public int[] triangles { get; set; } = new int[0];
         public Vector2[] uv { get; set; } = new Vector2[0];

@@ -22,6 +22,13 @@ namespace UnityEngine
             return new RenderTexture(width, height, depthBuffer);
         }
 
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format)
+        {
+            return new RenderTexture(width, height, depthBuffer);
+        }
+
+        public void Release() { }
+
         public static void ReleaseTemporary(RenderTexture temp)
         {
         }

@@ -9,6 +9,18 @@ namespace UnityEngine
         public Material[] sharedMaterials { get; set; } = new Material[0];
         public bool enabled { get; set; } = true;
 
+        private MaterialPropertyBlock m_PropertyBlock;
+
+        /// <summary>Fills dest with the renderer's per-renderer values (empty when none were set).</summary>
+        public void GetPropertyBlock(MaterialPropertyBlock dest) { dest.CopyFrom(m_PropertyBlock); }
+
+        public void SetPropertyBlock(MaterialPropertyBlock properties)
+        {
+            if (properties == null) { m_PropertyBlock = null; return; }
+            if (m_PropertyBlock == null) m_PropertyBlock = new MaterialPropertyBlock();
+            m_PropertyBlock.CopyFrom(properties);
+        }
+
         public Material sharedMaterial
         {
             get { return sharedMaterials.Length > 0 ? sharedMaterials[0] : null; }

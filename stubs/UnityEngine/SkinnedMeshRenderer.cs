@@ -8,6 +8,7 @@ namespace UnityEngine
         private readonly Dictionary<int, float> m_BlendShapeWeights = new Dictionary<int, float>();
 
         public Mesh sharedMesh { get; set; }
+        public Bounds localBounds { get; set; }
 
         public void SetBlendShapeWeight(int index, float value) { m_BlendShapeWeights[index] = value; }
     }

@@ -4,5 +4,7 @@ namespace UnityEngine
     public class Texture : Object
     {
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
+        public virtual int width { get; set; }
+        public virtual int height { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 // Part of the stand-in of the Unity engine: a download; file:// addresses are read from disk at once, others fail.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
@@ -41,6 +42,30 @@ namespace UnityEngine
 
         public byte[] bytes { get { return m_Bytes ?? new byte[0]; } }
         public string text { get { return Encoding.UTF8.GetString(bytes); } }
+
+        /// <summary>A file read from disk has no HTTP headers.</summary>
+        public Dictionary<string, string> responseHeaders { get { return new Dictionary<string, string>(); } }
+
+        /// <summary>A new texture from the downloaded image each time, as Unity makes one.</summary>
+        public Texture2D texture
+        {
+            get
+            {
+                Texture2D t = new Texture2D(2, 2);
+                t.LoadImage(bytes);
+                return t;
+            }
+        }
+
+        public Texture2D textureNonReadable
+        {
+            get
+            {
+                Texture2D t = texture;
+                t.MakeNonReadable();
+                return t;
+            }
+        }
 
         /// <summary>The downloaded bytes read as a bundle; null when they are not one.</summary>
         public AssetBundle assetBundle
