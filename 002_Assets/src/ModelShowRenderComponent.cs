@@ -57,7 +57,7 @@ public class ModelShowRenderComponent : ModelShowComponentBase
 
                 // Outline follows the system render setting and works alongside shadow or
                 // reflection.
-                if (SimpleSingleton<SystemSetting>.GetInstance().IsRenderFeatureEnable(RenderFeatureType.CUSTOM_TOON_OUTLINE, false))
+                if (SimpleSingleton<SystemSetting>.GetInstance().IsRenderFeatureEnable(SystemSetting.RenderFeatureType.CUSTOM_TOON_OUTLINE, false))
                 {
                     crs.SetMultiPassEffect(CharacterRenderAdapter.MultiPassEffectType.Outline, true);
                 }

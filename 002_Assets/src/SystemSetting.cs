@@ -30,6 +30,7 @@ public class SystemSetting : SimpleSingleton<SystemSetting>
     {
         public const int RFT_SHADOW = 1;
         public const int RFT_REFLECT = 2;
+        public const int CUSTOM_TOON_OUTLINE = 5;
     }
 
     public static class RenderFeature

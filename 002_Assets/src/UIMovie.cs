@@ -115,7 +115,7 @@ public class UIMovie {
             Singleton<AssetService>.GetInstance().Unload(_moviePanelAsset);
             _moviePanelAsset = null;
         }
-        _moviePanelAsset = Singleton<AssetService>.GetInstance().LoadInstantiateAsset(_moviePrefabPath, eExtension.eExtension_Prefab);
+        _moviePanelAsset = Singleton<AssetService>.GetInstance().LoadInstantiateAsset(_moviePrefabPath);
         if (_moviePanelAsset != null)
         {
             _moviePanel = _moviePanelAsset.Go.ExtGetComponent<MediaPlayerFullScreenCtrl>();

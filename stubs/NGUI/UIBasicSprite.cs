@@ -42,6 +42,12 @@ public abstract class UIBasicSprite : UIWidget
     [SerializeField] protected bool mInvert = false;
     [SerializeField] protected Flip mFlip = Flip.Nothing;
 
+    /// <summary>The game's opacity of the detail layer, packed with the grey-out into uvs2 for its shaders.</summary>
+    public float mDetailOpacity = 1f;
+
+    /// <summary>The sliced border in pixels (left, bottom, right, top).</summary>
+    public virtual Vector4 border { get { return Vector4.zero; } set { } }
+
     public virtual Type type { get { return mType; } set { if (mType != value) { mType = value; MarkAsChanged(); } } }
     public Flip flip { get { return mFlip; } set { if (mFlip != value) { mFlip = value; MarkAsChanged(); } } }
     public FillDirection fillDirection { get { return mFillDirection; } set { if (mFillDirection != value) { mFillDirection = value; MarkAsChanged(); } } }
@@ -64,6 +70,49 @@ public abstract class UIBasicSprite : UIWidget
         uvs.Add(new Vector2(1f, 0f));
         Color32 c = color;
         for (int i = 0; i < 4; ++i) cols.Add(c);
+    }
+
+    /// <summary>
+    /// Fills the drawing rectangle with quads (four vertices each): one quad with the outer UVs, or nine for a sliced
+    /// sprite (the border in pixels, the inner UVs inside it). uvs2 carries the packed detail opacity and grey-out.
+    /// The last flag is the game's own; both callers pass false and the stand-in fills the same either way.
+    /// </summary>
+    protected void Fill(BetterList<Vector3> verts, BetterList<Vector2> uvs, BetterList<Vector4> uvs2, BetterList<Color32> cols, Rect outer, Rect inner, bool flag)
+    {
+        Vector4 v = drawingDimensions;
+        float[] xs, ys, us, vs;
+        if (mType == Type.Sliced && border != Vector4.zero)
+        {
+            Vector4 b = border;
+            xs = new float[] { v.x, v.x + b.x, v.z - b.z, v.z };
+            ys = new float[] { v.y, v.y + b.y, v.w - b.w, v.w };
+            us = new float[] { outer.xMin, inner.xMin, inner.xMax, outer.xMax };
+            vs = new float[] { outer.yMin, inner.yMin, inner.yMax, outer.yMax };
+        }
+        else
+        {
+            xs = new float[] { v.x, v.z };
+            ys = new float[] { v.y, v.w };
+            us = new float[] { outer.xMin, outer.xMax };
+            vs = new float[] { outer.yMin, outer.yMax };
+        }
+        Color32 c = color;
+        Vector4 extra = new Vector4(0f, PackCharUV(new Vector2(mDetailOpacity, finalGreyScale)));
+        for (int x = 0; x + 1 < xs.Length; ++x)
+        {
+            for (int y = 0; y + 1 < ys.Length; ++y)
+            {
+                verts.Add(new Vector3(xs[x], ys[y]));
+                verts.Add(new Vector3(xs[x], ys[y + 1]));
+                verts.Add(new Vector3(xs[x + 1], ys[y + 1]));
+                verts.Add(new Vector3(xs[x + 1], ys[y]));
+                uvs.Add(new Vector2(us[x], vs[y]));
+                uvs.Add(new Vector2(us[x], vs[y + 1]));
+                uvs.Add(new Vector2(us[x + 1], vs[y + 1]));
+                uvs.Add(new Vector2(us[x + 1], vs[y]));
+                for (int i = 0; i < 4; ++i) { cols.Add(c); uvs2.Add(extra); }
+            }
+        }
     }
 
     /// <summary>Packs two values of 0..1 into one float (12 bits each), as the game's shaders read them.</summary>

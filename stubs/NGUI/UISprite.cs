@@ -5,20 +5,27 @@ public class UISprite : UIBasicSprite
 {
     [SerializeField] UIAtlas mAtlas;
     [SerializeField] string mSpriteName;
+    /// <summary>The sprite data in use; cleared when the atlas or sprite name changes.</summary>
+    [System.NonSerialized] protected UISpriteData mSprite;
 
     public UIAtlas atlas
     {
         get { return mAtlas; }
-        set { if (mAtlas != value) { RemoveFromPanel(); mAtlas = value; MarkAsChanged(); CreatePanel(); } }
+        set { if (mAtlas != value) { RemoveFromPanel(); mAtlas = value; mSprite = null; MarkAsChanged(); CreatePanel(); } }
     }
 
     public string spriteName
     {
         get { return mSpriteName; }
-        set { if (mSpriteName != value) { mSpriteName = value; MarkAsChanged(); } }
+        set { if (mSpriteName != value) { mSpriteName = value; mSprite = null; MarkAsChanged(); } }
     }
 
     public override Material material { get { return mAtlas != null ? mAtlas.spriteMaterial : null; } }
+
+    public override Vector4 border
+    {
+        get { UISpriteData s = GetAtlasSprite(); return s != null ? new Vector4(s.borderLeft, s.borderBottom, s.borderRight, s.borderTop) : Vector4.zero; }
+    }
 
     public UISpriteData GetAtlasSprite() { return mAtlas != null ? mAtlas.GetSprite(mSpriteName) : null; }
 

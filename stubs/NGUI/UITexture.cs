@@ -7,6 +7,13 @@ public class UITexture : UIBasicSprite
     [SerializeField] Texture mTexture;
     [SerializeField] Material mMat;
     [SerializeField] Shader mShader;
+    [SerializeField] Vector4 mBorder = Vector4.zero;
+
+    public override Vector4 border
+    {
+        get { return mBorder; }
+        set { if (mBorder != value) { mBorder = value; MarkAsChanged(); } }
+    }
 
     public override Texture mainTexture
     {

@@ -69,6 +69,19 @@ public class UIWidget : UIRect
         set { if (mGreyScale != value) { mGreyScale = value; MarkAsChanged(); } }
     }
 
+    /// <summary>The grey-out amount drawn: the widget's own times that of the widget it sits in.</summary>
+    public float finalGreyScale
+    {
+        get { UIWidget p = parent as UIWidget; return p != null ? mGreyScale * p.finalGreyScale : mGreyScale; }
+    }
+
+    /// <summary>The widget's rectangle as bounds in its own local space.</summary>
+    public Bounds CalculateBounds()
+    {
+        Vector4 d = drawingDimensions;
+        return new Bounds(new Vector3((d.x + d.z) * 0.5f, (d.y + d.w) * 0.5f), new Vector3(d.z - d.x, d.w - d.y));
+    }
+
     public int width
     {
         get { return mWidth; }

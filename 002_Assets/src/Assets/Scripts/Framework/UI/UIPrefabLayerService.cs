@@ -210,7 +210,7 @@ namespace Assets.Scripts.Framework.UI
                 CMTree<UIPrefab>.PostorderEnumerator iter = this._prefabTree.GetPostorderEnumerator(null);
                 while (iter.MoveNext())
                 {
-                    CMTree<UIPrefab>.Node node = iter.Current;
+                    CMTree<UIPrefab>.Node node = iter.CurrentNode;
                     if (node != null && node.Value != null)
                     {
                         Log.LogE("UIPrefabLayerService.Uninitialize : prefab not destroy - {0}", node.Value.gameObject.name);
@@ -475,7 +475,7 @@ namespace Assets.Scripts.Framework.UI
         /// </summary>
         private void AdjustLayout()
         {
-            CMList<object> list = this._prefabTree.DummyRoot.Child;
+            CMList<CMTree<UIPrefab>.Node> list = this._prefabTree.DummyRoot.Child;
             for (int i = 0; i < list.Count; ++i)
             {
                 CMTree<UIPrefab>.Node node = (CMTree<UIPrefab>.Node)list[i];
@@ -524,7 +524,7 @@ namespace Assets.Scripts.Framework.UI
             CMTree<UIPrefab>.PreorderEnumerator iter = this._prefabTree.GetPreorderEnumerator(null);
             while (iter.MoveNext())
             {
-                CMTree<UIPrefab>.Node node = iter.Current;
+                CMTree<UIPrefab>.Node node = iter.CurrentNode;
                 if (node == null || node.Value == null)
                 {
                     Log.LogE("UIPrefabLayerService.AdjustDepth : found empty node");
@@ -547,7 +547,7 @@ namespace Assets.Scripts.Framework.UI
                 iter = this._prefabTree.GetPreorderEnumerator(null);
                 while (iter.MoveNext())
                 {
-                    CMTree<UIPrefab>.Node node = iter.Current;
+                    CMTree<UIPrefab>.Node node = iter.CurrentNode;
                     if (node == null)
                     {
                         continue;
@@ -583,7 +583,7 @@ namespace Assets.Scripts.Framework.UI
             CMTree<UIPrefab>.Node lastFullScreenModalNode = null;
 
             // Depth计算所有Prefab的Depth，包括所有
-            CMList<object> tempList = this._prefabTree.DummyRoot.Child;
+            CMList<CMTree<UIPrefab>.Node> tempList = this._prefabTree.DummyRoot.Child;
             // Walk the top-level nodes from the right, which is the topmost, down to the left. The
             // first qualifying prefab found for each backdrop decides that backdrop's depth, so
             // every backdrop sits just under the highest screen that needs it.

@@ -246,7 +246,7 @@ namespace Assets.Scripts.Framework.UI.Miscellaneous
 #pragma warning disable CS0618
                             // Completion arrives through OnLoadAssetCompleted, which matches the
                             // result back to entries by resource name.
-                            Assets.Plugins.Common.Singleton<Assets.Scripts.Framework.AssetService.AssetService>.GetInstance().LoadAsyn(10000, this, true, value.ResourceName);
+                            Assets.Plugins.Common.Singleton<Assets.Scripts.Framework.AssetService.AssetService>.GetInstance().LoadAsyn(10000, this, 1, value.ResourceName, 3);
 #pragma warning restore CS0618
                         }
                         else

@@ -132,7 +132,7 @@ namespace Assets.Scripts.Framework.UI.NetTexture
                     int texWidth    = cacheFileInfo.TextureWidth;
                     int texHeight   = cacheFileInfo.TextureHeight;
                     PictureType type  = cacheFileInfo.Type;
-                    DateTime lastModifyTime = cacheFileInfo.LastModifyTime;
+                    ulong lastModifyTime = cacheFileInfo.LastModifyTime;
                     res.OnFileLoaded(bytes, texWidth, texHeight, type, lastModifyTime);
                 }
                 _cacheFileLoadedCallback(res);
