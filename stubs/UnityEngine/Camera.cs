@@ -19,8 +19,24 @@ namespace UnityEngine
         /// <summary>Where the camera renders to; null for the screen.</summary>
         public RenderTexture targetTexture { get; set; }
         private Matrix4x4? m_ProjectionMatrix;
-        /// <summary>Made from the field of view and clip planes until set.</summary>
-        public Matrix4x4 projectionMatrix { get { return m_ProjectionMatrix ?? Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane); } set { m_ProjectionMatrix = value; } }
+        /// <summary>From the camera's settings unless a matrix was set (then kept until set again).</summary>
+        public Matrix4x4 projectionMatrix
+        {
+            get
+            {
+                if (m_ProjectionMatrix.HasValue) return m_ProjectionMatrix.Value;
+                if (!orthographic) return Matrix4x4.Perspective(fieldOfView, aspect, nearClipPlane, farClipPlane);
+                Matrix4x4 m = Matrix4x4.identity;
+                float range = farClipPlane - nearClipPlane;
+                m.m00 = 1f / (orthographicSize * aspect);
+                m.m11 = 1f / orthographicSize;
+                m.m22 = -2f / range;
+                m.m23 = -(farClipPlane + nearClipPlane) / range;
+                return m;
+            }
+            set { m_ProjectionMatrix = value; }
+        }
+
         public Shader replacementShader { get; private set; }
 
         /// <summary>Renders the camera once by hand; the stand-in draws nothing.</summary>
@@ -49,6 +65,20 @@ namespace UnityEngine
                 }
                 return list.ToArray();
             }
+        }
+
+        /// <summary>World to camera space, which looks down -z as the engine's camera space does.</summary>
+        public Matrix4x4 worldToCameraMatrix
+        {
+            get { return Matrix4x4.Scale(new Vector3(1f, 1f, -1f)) * transform.worldToLocalMatrix; }
+        }
+
+        /// <summary>The ray from the camera through a screen point.</summary>
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            Vector3 near = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
+            if (orthographic) return new Ray(near, transform.forward);
+            return new Ray(transform.position, near - transform.position);
         }
 
         /// <summary>The first enabled camera tagged MainCamera on an active object.</summary>

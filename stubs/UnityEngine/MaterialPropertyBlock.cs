@@ -14,5 +14,11 @@ namespace UnityEngine
         public void SetFloat(int id, float value) { SetFloat(Shader.IDToProperty(id), value); }
         public void SetColor(int id, Color value) { SetColor(Shader.IDToProperty(id), value); }
         public void Clear() { m_Properties.Clear(); }
+
+        internal void CopyFrom(MaterialPropertyBlock other)
+        {
+            m_Properties.Clear();
+            if (other != null) foreach (KeyValuePair<string, object> p in other.m_Properties) m_Properties[p.Key] = p.Value;
+        }
     }
 }

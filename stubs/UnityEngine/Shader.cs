@@ -14,6 +14,7 @@ namespace UnityEngine
 
         public static void SetGlobalVector(string name, Vector4 vec) { s_GlobalVectors[name] = vec; }
         public static void SetGlobalColor(string name, Color color) { s_GlobalColors[name] = color; }
+        public static void SetGlobalFloat(string name, float value) { s_GlobalVectors[name] = new Vector4(value, 0f, 0f, 0f); }
         public static void EnableKeyword(string keyword) { if (!s_GlobalKeywords.Contains(keyword)) s_GlobalKeywords.Add(keyword); }
         public static void DisableKeyword(string keyword) { s_GlobalKeywords.Remove(keyword); }
 

@@ -8,6 +8,7 @@ namespace UnityEngine
         private readonly Dictionary<int, float> m_BlendShapeWeights = new Dictionary<int, float>();
 
         public Mesh sharedMesh { get; set; }
+        public Bounds localBounds { get; set; }
 
         /// <summary>The world-space box around the mesh's vertices as the transform places them.</summary>
         public Bounds bounds

@@ -1,4 +1,4 @@
-// Part of the stand-in of the Unity engine: the pixel format of a texture.
+// Part of the stand-in of the Unity engine: the pixel formats of a texture.
 namespace UnityEngine
 {
     public enum TextureFormat
@@ -9,6 +9,8 @@ namespace UnityEngine
         RGBA32 = 4,
         ARGB32 = 5,
         RGB565 = 7,
+        DXT1 = 10,
+        DXT5 = 12,
         BGRA32 = 14,
     }
 }
