@@ -9,8 +9,6 @@ namespace UnityEngine
         public Transform transform { get { return m_GameObject.transform; } }
         public Collider collider { get { return GetComponent<Collider>(); } }
         /// <summary>The old shortcut to the object's renderer.</summary>
-        /// <summary>The old shortcut to the object's camera.</summary>
-        public Camera camera { get { return m_GameObject.GetComponent<Camera>(); } }
         public Renderer renderer { get { return m_GameObject.GetComponent<Renderer>(); } }
         /// <summary>The old shortcut to the object's camera.</summary>
         public Camera camera { get { return m_GameObject.GetComponent<Camera>(); } }

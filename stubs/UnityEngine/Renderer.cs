@@ -10,11 +10,6 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         private MaterialPropertyBlock m_PropertyBlock;
 
-        /// <summary>The renderer keeps the block it is given (drawn over its materials in the engine).</summary>
-        public void SetPropertyBlock(MaterialPropertyBlock properties) { m_PropertyBlock = properties; }
-
-        private MaterialPropertyBlock m_PropertyBlock;
-
         /// <summary>Fills dest with the renderer's per-renderer values (empty when none were set).</summary>
         public void GetPropertyBlock(MaterialPropertyBlock dest) { dest.CopyFrom(m_PropertyBlock); }
 
