@@ -1114,7 +1114,7 @@ public static class LuaInteraction
         // Argument {3} is extId and {2} is platform, giving
         // "<extract>/<pkg>/AudioExt_<id>/Android/".
         var pathName = string.Format("{0}/{1}/AudioExt_{3}/{2}/", FileManager.GetIFSExtractPath(), 
-            ResourcePackInfo.GetPkgPath(PkgType.PT_SOUND_EXT, extId), platform, extId);
+            ResourcePackInfo.GetPkgPath(PkgType.Ext, extId), platform, extId);
         MonoSingleton<AudioService>.GetInstance().AddSoundBasePath(pathName);
     }
 
@@ -1944,7 +1944,7 @@ public static class LuaInteraction
 
     public static void VendorMarkReport(string moduleName, string sceneName, LuaTable luaTable)
     {
-        if (Singleton<PlatformService>.GetInstance().HasSubService(PlatformSubServiceType.PS_VENDORMARKREPORT))
+        if (Singleton<PlatformService>.GetInstance().HasSubService(PlatformSubServiceType.VendorMarkReport))
         {
             IVendorMarkReportSubService vendorMarkReportSubService = Singleton<PlatformService>.GetInstance().GetVendorMarkReportSubService();
             // Reports are sent only when the platform provides the vendor report sub-service.
@@ -1955,7 +1955,7 @@ public static class LuaInteraction
     
     public static void VendorMarkReport(string moduleName, string sceneName)
     {
-        if (Singleton<PlatformService>.GetInstance().HasSubService(PlatformSubServiceType.PS_VENDORMARKREPORT))
+        if (Singleton<PlatformService>.GetInstance().HasSubService(PlatformSubServiceType.VendorMarkReport))
         {
             IVendorMarkReportSubService vendorMarkReportSubService = Singleton<PlatformService>.GetInstance().GetVendorMarkReportSubService();
             vendorMarkReportSubService.ReportEvent(moduleName, sceneName, null);

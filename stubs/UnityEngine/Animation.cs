@@ -33,6 +33,8 @@ namespace UnityEngine
             return this[animation] != null;
         }
 
+        public void CrossFade(string animation, float fadeLength) { Play(animation); }
+
         public AnimationClip GetClip(string name)
         {
             AnimationState state = this[name];

@@ -6,5 +6,6 @@ namespace UnityEngine
         public AnimationClip clip { get; internal set; }
         public string name { get; set; }
         public float time { get; set; }
+        public float speed { get; set; } = 1f;
     }
 }

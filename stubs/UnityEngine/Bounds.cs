@@ -23,6 +23,23 @@ namespace UnityEngine
             return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y && point.z >= lo.z && point.z <= hi.z;
         }
 
+        /// <summary>Slab test: true when the ray (forward of its origin) meets the box.</summary>
+        public bool IntersectRay(Ray ray)
+        {
+            float tMin = 0f, tMax = float.PositiveInfinity;
+            Vector3 o = ray.origin, d = ray.direction, lo = min, hi = max;
+            float[] os = { o.x, o.y, o.z }, ds = { d.x, d.y, d.z }, los = { lo.x, lo.y, lo.z }, his = { hi.x, hi.y, hi.z };
+            for (int i = 0; i < 3; i++)
+            {
+                if (ds[i] == 0f) { if (os[i] < los[i] || os[i] > his[i]) return false; continue; }
+                float t1 = (los[i] - os[i]) / ds[i], t2 = (his[i] - os[i]) / ds[i];
+                tMin = Mathf.Max(tMin, Mathf.Min(t1, t2));
+                tMax = Mathf.Min(tMax, Mathf.Max(t1, t2));
+                if (tMin > tMax) return false;
+            }
+            return true;
+        }
+
         public static bool operator ==(Bounds a, Bounds b) { return a.center == b.center && a.extents == b.extents; }
         public static bool operator !=(Bounds a, Bounds b) { return !(a == b); }
 

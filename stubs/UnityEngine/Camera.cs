@@ -66,6 +66,14 @@ namespace UnityEngine
             return new Vector3(r.x + v.x * r.width, r.y + v.y * r.height, v.z);
         }
 
+        /// <summary>The ray from the near plane through the screen point, away from the camera.</summary>
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            Vector3 near = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
+            Vector3 far = ScreenToWorldPoint(new Vector3(position.x, position.y, farClipPlane));
+            return new Ray(near, far - near);
+        }
+
         public Vector3 ScreenToWorldPoint(Vector3 position)
         {
             Rect r = pixelRect;

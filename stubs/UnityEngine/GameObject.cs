@@ -29,6 +29,8 @@ namespace UnityEngine
         public int layer { get; set; }
         public string tag { get; set; } = "Untagged";
         public bool isStatic { get; set; }
+        public Animation animation { get { return GetComponent<Animation>(); } }
+        public Collider collider { get { return GetComponent<Collider>(); } }
         public bool activeSelf { get { return m_ActiveSelf; } }
 
         public bool activeInHierarchy

@@ -24,5 +24,17 @@ namespace UnityEngine
             int layer;
             return layerName != null && s_Layers.TryGetValue(layerName, out layer) ? layer : -1;
         }
+
+        /// <summary>The mask of the named layers; unknown names add nothing.</summary>
+        public static int GetMask(params string[] layerNames)
+        {
+            int mask = 0;
+            foreach (string name in layerNames)
+            {
+                int layer = NameToLayer(name);
+                if (layer != -1) mask |= 1 << layer;
+            }
+            return mask;
+        }
     }
 }

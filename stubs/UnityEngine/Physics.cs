@@ -8,5 +8,10 @@ namespace UnityEngine
             hitInfo = new RaycastHit();
             return false;
         }
+
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
+        {
+            return new RaycastHit[0];
+        }
     }
 }

@@ -11,6 +11,7 @@ namespace UnityEngine
         public static bool autorotateToPortrait { get; set; }
         public static bool autorotateToPortraitUpsideDown { get; set; }
         public static ScreenOrientation orientation { get; set; }
+        public static bool fullScreen { get; set; }
         public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
     }
 }

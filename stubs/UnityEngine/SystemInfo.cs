@@ -4,5 +4,7 @@ namespace UnityEngine
     public static class SystemInfo
     {
         public static string deviceModel { get; set; } = "StandIn";
+        public static string deviceUniqueIdentifier { get; set; } = "StandIn";
+        public static bool supportsGyroscope { get; set; }
     }
 }

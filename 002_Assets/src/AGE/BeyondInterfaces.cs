@@ -807,6 +807,7 @@ namespace Assets.Plugins.Resource
         OtherEasy = 6, ///    other les10k easy, 
         DataBinHardOtherEasy = 7, /// xml,pandora,bundlelist les10k hard，// 文件数量较少,直接走最简单的
         Close = 8, /// 关闭资源校验，影响客户端启动时间
+        LastType, /// no saved mode: resolves to the default
     }
 }
 

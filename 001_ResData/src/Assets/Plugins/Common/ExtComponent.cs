@@ -29,6 +29,11 @@ namespace Assets.Plugins.Common
             tf.parent = parent;
         }
 
+        public static void ExtSetParent(this Transform tf, Transform parent, bool worldPositionStays)
+        {
+            tf.SetParent(parent, worldPositionStays);
+        }
+
         public static void ExtSetPosition(this Transform tf, Vector3 position)
         {
             tf.position = position;

@@ -11,5 +11,6 @@ namespace Assets.Plugins.Resource
         DataBin,
         Dll,
         Other,
+        VersionConfigSSD,
     }
 }

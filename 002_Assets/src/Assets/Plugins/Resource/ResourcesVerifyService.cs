@@ -250,7 +250,7 @@ namespace Assets.Plugins.Resource
                             {
                                 _threadLog.Log(string.Format("ResourcesVerifyService.FileNotMatch fileMd5:{0}, ResourcesVerifyMd5:{1}", md5Arr[i + 1], _verifyData.LuaResourcesVerify[path].fileMd5));
                             }
-                            _verifyData.errorType = ResourcesVerifyErrorType.FileDiff;
+                            _verifyData.errorType = ResourcesVerifyErrorType.FileNotMatch;
                             _verifyData.errorFile = path;
                             VerifyResultFail();
                             ShowResourcesVerifyError("ResourcesVerifyTips", Scripts.Framework.UI.MsgBox.UIMsgBoxStyle.JustConfirm);
@@ -296,7 +296,7 @@ namespace Assets.Plugins.Resource
             _msgBoxId = UICommonService.GetInstance().ShowMsgBox(" ", Localize.GetString(tipsKey), style,
                 delegate(uint msgBoxId, Scripts.Framework.UI.MsgBox.UIMsgBoxClickIndex clickIndex, object usrData)
                 {
-                    if (clickIndex == Scripts.Framework.UI.MsgBox.UIMsgBoxClickIndex.Conform)
+                    if (clickIndex == Scripts.Framework.UI.MsgBox.UIMsgBoxClickIndex.Confirm)
                     {
                         Repaire();
                     }
@@ -492,7 +492,7 @@ namespace Assets.Plugins.Resource
             string apkFilePath = fileData.filePath;
             string resFileName = FileManager.CombinePath(
                 ResourcePackInfo.GetPkgPath(
-                    PkgType.PkgMain,
+                    PkgType.Base,
                     0), apkFilePath);
 
             if (_threadLog != null)
@@ -505,7 +505,7 @@ namespace Assets.Plugins.Resource
             // the stricter modes.
             if (!FileManager.IsFileExist(path))
             {
-                _verifyData.errorType = ResourcesVerifyErrorType.FileNotExit;
+                _verifyData.errorType = ResourcesVerifyErrorType.FileNotExist;
                 _verifyData.errorFile = resFileName;
                 return;
             }
@@ -520,7 +520,7 @@ namespace Assets.Plugins.Resource
                 bytes = ResourcesVerifyInfo.ReadFile(path, _threadLog);
                 if (bytes == null)
                 {
-                    _verifyData.errorType = ResourcesVerifyErrorType.FileReadError;
+                    _verifyData.errorType = ResourcesVerifyErrorType.FileLoadFail;
                     _verifyData.errorFile = resFileName;
                     return;
                 }
@@ -536,7 +536,7 @@ namespace Assets.Plugins.Resource
                     {
                         _threadLog.Log(string.Format("ResourcesVerifyService.FileNotMatch fileMd5:{0}, ResourcesVerifyMd5:{1}", md5, fileData.fileMd5));
                     }
-                    _verifyData.errorType = ResourcesVerifyErrorType.FileDiff;
+                    _verifyData.errorType = ResourcesVerifyErrorType.FileNotMatch;
                     _verifyData.errorFile = resFileName;
                     return;
                 }

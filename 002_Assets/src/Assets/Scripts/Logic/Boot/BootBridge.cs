@@ -306,7 +306,7 @@ namespace Assets.Scripts.Logic.Boot
             //调用SDK的接口，不检测网络
             //接口需要正确设置回调
             QuarenoInitSubService quarenoSDKQuit =
-                PlatformService.GetInstance().GetSubService((PlatformSubServiceType.QuarenoInitSubService)) as QuarenoInitSubService;
+                PlatformService.GetInstance().GetSubService((PlatformSubServiceType.QuarenoSDKInit)) as QuarenoInitSubService;
             if (null != quarenoSDKQuit)
             {
                 quarenoSDKQuit.QuitApp(RealAppQuit, RealAppQuitFail);

@@ -351,7 +351,7 @@ namespace Assets.Scripts.Logic.Update
                     {
                         pictureIndex = Math.Max(pictureIndex, 0);
                         pictureIndex = Math.Min(pictureIndex, mParam.PictureList.Count - 1);
-                        mUITexturePic.UpdateUrl(mParam.PictureList[pictureIndex]);
+                        mUITexturePic.UpdateUrl(mParam.PictureList[pictureIndex], true);
                     
                         // 预加载下一组数据
                         if (pictureIndex < mParam.PictureList.Count - 1)

@@ -5,6 +5,7 @@ using Assets.Scripts.Logic.ModuleService;
 
 namespace Assets.Scripts.Logic.VersionUpdate
 {
+    using EventService = Assets.Scripts.Framework.EventService;
     /// <summary>
     /// Records a game-state id sent by event and registers for a frame tick; the tick clears the
     /// stored id.
