@@ -73,14 +73,6 @@ namespace UnityEngine
             get { return Matrix4x4.Scale(new Vector3(1f, 1f, -1f)) * transform.worldToLocalMatrix; }
         }
 
-        /// <summary>The ray from the camera through a screen point.</summary>
-        public Ray ScreenPointToRay(Vector3 position)
-        {
-            Vector3 near = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
-            if (orthographic) return new Ray(near, transform.forward);
-            return new Ray(transform.position, near - transform.position);
-        }
-
         /// <summary>The first enabled camera tagged MainCamera on an active object.</summary>
         public static Camera main
         {

@@ -11,8 +11,6 @@ namespace UnityEngine
         public static Gyroscope gyro { get { return s_Gyro; } }
 
         public static Vector3 mousePosition { get; set; }
-        public static bool anyKey { get { return false; } }
-        public static bool anyKeyDown { get { return false; } }
 
         public static int touchCount { get { return s_Touches.Length; } }
 
