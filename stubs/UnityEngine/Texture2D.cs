@@ -51,6 +51,23 @@ namespace UnityEngine
             return m_Pixels[y * width + x];
         }
 
+        /// <summary>A block of pixels, left to right, bottom row first.</summary>
+        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
+        {
+            Color[] block = new Color[blockWidth * blockHeight];
+            for (int row = 0; row < blockHeight; row++)
+            {
+                for (int col = 0; col < blockWidth; col++) block[row * blockWidth + col] = GetPixel(x + col, y + row);
+            }
+            return block;
+        }
+
+        public void SetPixel(int x, int y, Color color)
+        {
+            if (m_Pixels == null) throw new InvalidOperationException("Texture '" + name + "' is not readable.");
+            if (x >= 0 && y >= 0 && x < width && y < height) m_Pixels[y * width + x] = color;
+        }
+
         /// <summary>Takes the size of a PNG or JPEG image; false (texture unchanged) for other data.</summary>
         public bool LoadImage(byte[] data)
         {
