@@ -66,7 +66,7 @@ namespace Game.Tests.Platform
         [Fact]
         public void GemReportReachesTheLogHandler()
         {
-            IGemService gem = new GemService();
+            IGemService gem = new BrivaNix.Gem.GemService();
             List<string> logs = new List<string>();
             gem.SetLogEventHandler((code, tag, message) => logs.Add(tag + ":" + message));
             gem.Init("app", false, 0);
