@@ -162,7 +162,7 @@ public class UICheatPanel : Assets.Scripts.Framework.UI.UIPrefabClass
         for (int i = 0; i < items.Count; i++)
         {
             UICheatItem item = null;
-            if(items[i].GetCheatType() == CheatType.Radio)
+            if(items[i].GetCheatType() == CheatType.RadioButton)
             {
                 item = CreateChildPrefabClass<UICheatRadioItem>(false, root);
             }

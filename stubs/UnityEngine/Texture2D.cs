@@ -51,6 +51,21 @@ namespace UnityEngine
             return m_Pixels[y * width + x];
         }
 
+        /// <summary>The block's pixels, row by row from the bottom.</summary>
+        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
+        {
+            Color[] block = new Color[blockWidth * blockHeight];
+            for (int j = 0; j < blockHeight; j++)
+                for (int i = 0; i < blockWidth; i++) block[j * blockWidth + i] = GetPixel(x + i, y + j);
+            return block;
+        }
+
+        public void SetPixel(int x, int y, Color color)
+        {
+            if (m_Pixels == null) throw new InvalidOperationException("Texture '" + name + "' is not readable.");
+            if (x >= 0 && y >= 0 && x < width && y < height) m_Pixels[y * width + x] = color;
+        }
+
         /// <summary>Takes the size of a PNG or JPEG image; false (texture unchanged) for other data.</summary>
         public bool LoadImage(byte[] data)
         {

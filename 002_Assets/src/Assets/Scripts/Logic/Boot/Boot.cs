@@ -38,6 +38,12 @@ namespace Assets.Scripts.Logic.Boot
         public static bool DisableGCCollect;
         public static bool BlockUnloadUnused;
         public static bool EnableLowEnergyPolicy = true;
+        public static int DumpLeak;
+        public static bool PufferTestEnv;
+        public static bool EnableReflectionMonitor;
+        public static bool EnableSceneAnalyze;
+        public static bool EnableSkillAnalyze;
+        public static bool EnableStaticBatchForScene;
         /// <summary>Model LOD forced by the cheat panel; below zero the device level chooses.</summary>
         public static int ForceLOD = -1;
 
