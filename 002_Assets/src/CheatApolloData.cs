@@ -1,3 +1,4 @@
+using Assets.Plugins.Common;
 using System;
 using Assets.Scripts.Logic.Update;
 

@@ -1,3 +1,4 @@
+using Assets.Plugins.Common;
 using Assets.Scripts.Logic.NewbieGuide;
 
 public class NewbieGuideData : ICheatData
