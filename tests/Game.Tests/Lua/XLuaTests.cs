@@ -1,27 +1,28 @@
 using System;
-using System.Runtime.CompilerServices;
+using Assets.Plugins.Common;
+using Assets.Scripts.Framework.Lua;
+using Assets.Scripts.Logic.MoveSync;
+using Assets.Scripts.Logic.SceneHost;
 using UnityEngine;
 using XLua;
 using Xunit;
 
 namespace Game.Tests.Lua
 {
-    /// <summary>Lua and C# calling each other through the generated xLua wrappers, over a real Lua 5.4.</summary>
+    /// <summary>Lua and C# calling each other through the generated xLua code, in the LuaEnv that LuaService makes.</summary>
     public class XLuaTests : IDisposable
     {
         private readonly LuaEnv _lua;
 
         public XLuaTests()
         {
-            // The game's assembly hands its wrappers to each new LuaEnv once it is loaded, as it is when LuaService
-            // (which lives there) creates the LuaEnv.
-            RuntimeHelpers.RunModuleConstructor(typeof(XLua.CSObjectWrap.CMTabGroupWrap).Module.ModuleHandle);
-            _lua = new LuaEnv();
+            // As Boot.InitFramework does: the singleton's Initialize creates the game's LuaEnv.
+            _lua = MonoSingleton<LuaService>.GetInstance().LuaEnv;
         }
 
         public void Dispose()
         {
-            _lua.Dispose();
+            MonoSingleton<LuaService>.DestroyInstance();
         }
 
         [Fact]
@@ -42,29 +43,60 @@ namespace Game.Tests.Lua
         }
 
         [Fact]
-        public void CSharpErrorComesBackToLuaAsAnError()
+        public void CSharpExceptionComesBackToLuaAsAnError()
         {
             object[] r = _lua.DoString(@"
-                local ok, err = pcall(function() return CS.Assets.Scripts.Logic.MoveSync.MoveToEventCache(1) end)
-                local ok2, err2 = pcall(function() CS.Assets.Scripts.Logic.MoveSync.MoveToEventCache().Evt = 'not an event' end)
-                return ok, err, ok2, err2, 1 + 1");
+                local ok, err = pcall(function() CS.Assets.Scripts.Logic.MoveSync.MoveToEventCache().Evt = 'not an event' end)
+                return ok, err, 1 + 1");
             Assert.Equal(false, r[0]);
-            Assert.StartsWith("invalid arguments to Assets.Scripts.Logic.MoveSync.MoveToEventCache constructor", (string)r[1]);
-            Assert.Equal(false, r[2]);
-            Assert.StartsWith("c# exception:System.InvalidCastException", (string)r[3]);
-            Assert.Equal(2L, r[4]);
+            Assert.StartsWith("c# exception:System.InvalidCastException", (string)r[1]);
+            Assert.Equal(2L, r[2]);
         }
 
         [Fact]
-        public void CSharpReadsLuaValues()
+        public void CSharpReadsLuaValuesAndCallsLuaFunctions()
         {
-            _lua.DoString("Config = { Net = { Port = 8080, Host = 'localhost' }, List = { 3, 4 } }");
+            _lua.DoString(@"Config = { Net = { Port = 8080, Host = 'localhost' }, List = { 3, 4 } }
+                NetworkService = { IsNetworkMessage = function(id) return id == 7 end }");
             Assert.Equal(8080, _lua.Global.GetInPath<int>("Config.Net.Port"));
             Assert.Null(_lua.Global.GetInPath<LuaTable>("Config.Missing.Net"));
             LuaTable config = _lua.Global.Get<LuaTable>("Config");
             Assert.Equal("localhost", config.Get<LuaTable>("Net").Get<string>("Host"));
             Assert.Equal(4u, config.Get<LuaTable>("List").Get<int, uint>(2));
-            Assert.Throws<LuaException>(() => _lua.DoString("error('from lua')"));
+            LuaFramework.IsNetworkMessageDelegate isNetworkMessage = _lua.Global.Get<LuaTable>("NetworkService")
+                .Get<LuaFramework.IsNetworkMessageDelegate>("IsNetworkMessage");
+            Assert.True(isNetworkMessage(7));
+            Assert.False(isNetworkMessage(8));
+        }
+
+        [Fact]
+        public void HotfixReplacesAnInjectedMethodUntilRemoved()
+        {
+            SceneRemoteHost host = new SceneRemoteHost();
+            host.MoveToEventCacheList = new CMList<MoveToEventCache>(8);
+            MoveToEventCache cache = new MoveToEventCache();
+            cache.IdList = new uint[] { 6, 9 };
+            host.MoveToEventCacheList.Add(cache);
+            _lua.DoString(@"xlua.hotfix(CS.Assets.Scripts.Logic.SceneHost.SceneRemoteHost, 'ClearFollowID',
+                function(self, id) self.SelfPlayerSvrId = id end)");
+            host.ClearFollowID(6);
+            Assert.Equal(6u, host.SelfPlayerSvrId);
+            Assert.Equal(new uint[] { 6, 9 }, cache.IdList);
+            _lua.DoString("xlua.hotfix(CS.Assets.Scripts.Logic.SceneHost.SceneRemoteHost, 'ClearFollowID', nil)");
+            host.ClearFollowID(6);
+            Assert.Equal(new uint[] { 9 }, cache.IdList);
+        }
+
+        [Fact]
+        public void BadCallsOnEitherSideRaiseErrorsAndLeaveTheStateUsable()
+        {
+            object[] r = _lua.DoString("return pcall(function() return CS.Assets.Scripts.Logic.MoveSync.MoveToEventCache(1) end)");
+            Assert.Equal(false, r[0]);
+            Assert.StartsWith("invalid arguments to Assets.Scripts.Logic.MoveSync.MoveToEventCache constructor", (string)r[1]);
+            _lua.DoString("function IsNet(id) if id < 0 then error('bad id') end return id == 7 end");
+            LuaFramework.IsNetworkMessageDelegate isNet = _lua.Global.Get<LuaFramework.IsNetworkMessageDelegate>("IsNet");
+            Assert.Contains("bad id", Assert.Throws<LuaException>(() => isNet(-1)).Message);
+            Assert.True(isNet(7));
         }
     }
 }
