@@ -5,8 +5,9 @@ using System.IO;
 
 namespace UnityEngine
 {
-    /// <summary>A file found by its path without extension is loaded as a TextAsset (its bytes), or as a prefab (a
-    /// GameObject, see Prefab) when it ends in .prefab; the same path gives the same object until it is unloaded.</summary>
+    /// <summary>A file found by its path without extension is loaded as a TextAsset (its bytes), as a prefab (a
+    /// GameObject, see Prefab) when it ends in .prefab, a ScriptableObject (see ScriptableAsset) when in .asset, a Texture2D
+    /// (its size, see Texture2D.LoadImage) when in .png or .jpg; the same path gives the same object until it is unloaded.</summary>
     public static class Resources
     {
         private static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
@@ -25,11 +26,20 @@ namespace UnityEngine
                 string[] files = Directory.Exists(dir) ? Directory.GetFiles(dir, Path.GetFileName(full) + ".*") : new string[0];
                 if (files.Length == 0) return null;
                 Array.Sort(files, StringComparer.Ordinal);
-                asset = files[0].EndsWith(".prefab") ? (Object)Prefab.Read(files[0]) : new TextAsset(File.ReadAllBytes(files[0]));
+                string ext = Path.GetExtension(files[0]);
+                asset = ext == ".prefab" ? Prefab.Read(files[0]) : ext == ".asset" ? ScriptableAsset.Read(files[0])
+                    : ext == ".png" || ext == ".jpg" ? LoadTexture(File.ReadAllBytes(files[0])) : (Object)new TextAsset(File.ReadAllBytes(files[0]));
                 asset.name = Path.GetFileName(path);
                 s_Loaded[path] = asset;
             }
             return systemTypeInstance.IsInstanceOfType(asset) ? asset : null;
+        }
+
+        private static Texture2D LoadTexture(byte[] data)
+        {
+            Texture2D texture = new Texture2D();
+            texture.LoadImage(data);
+            return texture;
         }
 
         /// <summary>Loads at once; the request is already done.</summary>

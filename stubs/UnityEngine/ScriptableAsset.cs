@@ -1,0 +1,30 @@
+// Part of the stand-in of the Unity engine: ScriptableObject assets (.asset files) read from the stand-in's own text format
+// (a Unity .asset file is not read): the first line is the type's full name, the rest a JSON object of its fields, whose
+// names and nesting are those of the type's serialized fields (byte arrays in base64); fields not named keep their defaults.
+using System;
+using System.IO;
+using System.Reflection;
+using System.Text.Json;
+
+namespace UnityEngine
+{
+    internal static class ScriptableAsset
+    {
+        private static readonly JsonSerializerOptions s_Options = new JsonSerializerOptions { IncludeFields = true };
+
+        internal static ScriptableObject Read(string file)
+        {
+            string text = File.ReadAllText(file);
+            int end = text.IndexOf('\n');
+            string typeName = (end < 0 ? text : text.Substring(0, end)).Trim();
+            Type type = null;
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                type = type ?? assembly.GetType(typeName);
+            if (type == null || !typeof(ScriptableObject).IsAssignableFrom(type)) throw new InvalidDataException(file + ": no ScriptableObject type '" + typeName + "'");
+            ScriptableObject asset = (ScriptableObject)JsonSerializer.Deserialize(end < 0 ? "{}" : text.Substring(end + 1), type, s_Options);
+            Messages.Send(asset, "Awake", null);
+            Messages.Send(asset, "OnEnable", null);
+            return asset;
+        }
+    }
+}
