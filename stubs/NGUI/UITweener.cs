@@ -165,4 +165,14 @@ public abstract class UITweener : MonoBehaviour
         comp.enabled = true;
         return comp;
     }
+
+    /// <summary>A tween begun with no duration jumps to its end and stops.</summary>
+    protected void EndAtOnceIfInstant(float duration)
+    {
+        if (duration <= 0f)
+        {
+            Sample(1f, true);
+            enabled = false;
+        }
+    }
 }
