@@ -11,11 +11,7 @@ namespace Assets.Scripts.Logic.Update
 
         protected override BrivaNixUpdateInfo CreateUpdateInfo()
         {
-            BrivaNixUpdateInfo info = BrivaNixUpdateInfo.CreateBrivaNixUpdateInfo();
-            info.updateType = VersionUpdateType.App;
-            info.programVersion = _configure.AppVersion;
-            info.sourceVersion = _configure.ResVersion;
-            return info;
+            return NewUpdateInfo(VersionUpdateType.App, _configure.ResVersion);
         }
     }
 }

@@ -22,21 +22,14 @@ namespace Assets.Scripts.Logic.Update
             }
 
             Log.LogD("FirstExtract - extract {0} over {1}", VersionInfo.FirstExtractResourceVersion, _configure.ResVersion);
-            BrivaNixUpdateInfo info = BrivaNixUpdateInfo.CreateBrivaNixUpdateInfo();
-            info.updateType = VersionUpdateType.Res;
+            BrivaNixUpdateInfo info = NewUpdateInfo(VersionUpdateType.Res, VersionInfo.FirstExtractResourceVersion);
             info.firstExtract = true;
-            info.programVersion = _configure.AppVersion;
-            info.sourceVersion = VersionInfo.FirstExtractResourceVersion;
             return info;
         }
 
         protected override void OnUpdated()
         {
-            _configure.WriteResourceVersion();
-            if (_updateUI != null)
-            {
-                _updateUI.UpdateVersion(_configure.GetFullAppVersion(), _configure.ResVersion);
-            }
+            RecordResourceVersion();
         }
     }
 }

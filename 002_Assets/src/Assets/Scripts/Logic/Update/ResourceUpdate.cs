@@ -14,11 +14,7 @@ namespace Assets.Scripts.Logic.Update
 
         protected override BrivaNixUpdateInfo CreateUpdateInfo()
         {
-            BrivaNixUpdateInfo info = BrivaNixUpdateInfo.CreateBrivaNixUpdateInfo();
-            info.updateType = VersionUpdateType.Res;
-            info.programVersion = _configure.AppVersion;
-            info.sourceVersion = _configure.ResVersion;
-            return info;
+            return NewUpdateInfo(VersionUpdateType.Res, _configure.ResVersion);
         }
 
         protected override void OnNewVersion(VersionUpdateInfo info)
@@ -37,11 +33,7 @@ namespace Assets.Scripts.Logic.Update
                 return;
             }
 
-            _configure.WriteResourceVersion();
-            if (_updateUI != null)
-            {
-                _updateUI.UpdateVersion(_configure.GetFullAppVersion(), _configure.ResVersion);
-            }
+            RecordResourceVersion();
         }
     }
 }

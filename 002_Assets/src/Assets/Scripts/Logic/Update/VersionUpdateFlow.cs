@@ -28,6 +28,26 @@ namespace Assets.Scripts.Logic.Update
 
         protected virtual void OnUpdated() { }
 
+        /// <summary>A request of that type from the app's version and the given resource version.</summary>
+        protected BrivaNixUpdateInfo NewUpdateInfo(VersionUpdateType type, string sourceVersion)
+        {
+            BrivaNixUpdateInfo info = BrivaNixUpdateInfo.CreateBrivaNixUpdateInfo();
+            info.updateType = type;
+            info.programVersion = _configure.AppVersion;
+            info.sourceVersion = sourceVersion;
+            return info;
+        }
+
+        /// <summary>Saves the resource version now in place and shows it.</summary>
+        protected void RecordResourceVersion()
+        {
+            _configure.WriteResourceVersion();
+            if (_updateUI != null)
+            {
+                _updateUI.UpdateVersion(_configure.GetFullAppVersion(), _configure.ResVersion);
+            }
+        }
+
         public override void Start(ILaunchUI launchUI, IUpdateUI updateUI)
         {
             Log.LogD("{0} - Start()", GetType().Name);
