@@ -4,6 +4,7 @@ namespace Assets.Plugins.BallCommonPlugin { }
 namespace Assets.Plugins.Common.CNS.Leak { }
 namespace Assets.Plugins.Common.Configuration { }
 namespace Assets.Plugins.Downloader { }
+namespace Assets.Plugins.Help { }
 namespace Assets.Plugins.LitJson { }
 namespace Assets.Plugins.OneKeyCrash { }
 namespace Assets.Plugins.ResourceLoad { }
@@ -18,6 +19,7 @@ namespace Assets.Scripts.Framework.Audio { }
 namespace Assets.Scripts.Framework.CoreSystem { }
 namespace Assets.Scripts.Framework.GFX.GFXEntity { }
 namespace Assets.Scripts.Framework.NetService { }
+namespace Assets.Scripts.Framework.ObjectPool { }
 namespace Assets.Scripts.Framework.SceneService { }
 namespace Assets.Scripts.Framework.TimerSvr { }
 namespace Assets.Scripts.Framework.Tools { }
@@ -74,6 +76,7 @@ namespace GameClient { }
 namespace GameNetSystem { }
 namespace LuaAssetBundleLib { }
 namespace MAGE { }
+namespace MarkTool { }
 namespace Midas.Comm { }
 namespace MissionLogicData { }
 namespace MissionReplayData { }

@@ -11,7 +11,7 @@ public class UIInputValidate : MonoBehaviour
     /// <summary>
     /// Length limit counts words by NGUI weight; zero or less turns the limit off.
     /// </summary>
-    public TextHelper.InputValidateType ValidateType = TextHelper.InputValidateType.AnyString;
+    public TextHelper.InputValidateType ValidateType = TextHelper.InputValidateType.None;
     public int CharLimitNum = 0;
 
     UIInput _input;

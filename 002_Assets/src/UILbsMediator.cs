@@ -19,7 +19,7 @@ public class UILbsMediator : UIMediator
         // second one.
         if (_rootPc == null)
         {
-            _rootPc = CreatePrefabClass<UILbsRoot>();
+            _rootPc = CreatePrefabClass<UILbsRoot>(true);
         }
     }
 

@@ -3,7 +3,7 @@ using MarkTool;
 using Framework.UI;
 using XLua;
 
-[CustomLuaClass]
+[LuaCallCSharp]
 public class UIPopupShowCase : IPopupShowCase
 {
 	string _mName;

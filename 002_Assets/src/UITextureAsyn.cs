@@ -71,18 +71,18 @@ public class UITextureAsyn : UITexture, IAssetLoadCallback
         {
             // Materials load as primitive assets, textures as texture assets; OnLoadAssetCompleted
             // must pick the matching getter.
-            Singleton<AssetService>.GetInstance().LoadAsyn(_loadPriority, this, (int)AssetTypePath.AssetType_CommonPrimitive, _assetPath, _lifeType);
+            Singleton<AssetService>.GetInstance().LoadAsyn(_loadPriority, this, AssetType.Primitive, _assetPath, _lifeType);
         }
         else
         {
-            Singleton<AssetService>.GetInstance().LoadAsyn(_loadPriority, this, (int)AssetTypePath.AssetType_Texture, _assetPath, _lifeType);
+            Singleton<AssetService>.GetInstance().LoadAsyn(_loadPriority, this, AssetType.Texture, _assetPath, _lifeType);
         }
     }
 
     public void OnLoadAssetCompleted(string assetName, int result, CResource resource)
     {
         // Failed loads keep whatever is currently shown.
-        if (result != (int)LoadResult.LR_Success) { return; }
+        if (result != AssetLoadResult.Success) { return; }
         // Results for a path that has since been replaced are ignored.
         if (assetName == _assetPath)
         {

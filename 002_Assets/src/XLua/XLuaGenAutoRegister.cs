@@ -15,9 +15,11 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(CMTitleSortGroup), CMTitleSortGroupWrap.__Register);
             translator.DelayWrapLoader(typeof(CMTweener), CMTweenerWrap.__Register);
             translator.DelayWrapLoader(typeof(FileManager), FileManagerWrap.__Register);
+            translator.DelayWrapLoader(typeof(TestUIPrefabFactory), TestUIPrefabFactoryWrap.__Register);
             translator.DelayWrapLoader(typeof(UIFollowTarget), UIFollowTargetWrap.__Register);
             translator.DelayWrapLoader(typeof(UIGameObjSheet), UIGameObjSheetWrap.__Register);
             translator.DelayWrapLoader(typeof(UIListAnimation), UIListAnimationWrap.__Register);
+            translator.DelayWrapLoader(typeof(UITextureAsyn), UITextureAsynWrap.__Register);
             translator.DelayWrapLoader(typeof(UIWidgetVisibleListener), UIWidgetVisibleListenerWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.MoveSync.MoveSyncDebugConfig), AssetsScriptsLogicMoveSyncMoveSyncDebugConfigWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.MyDungeon.BattleGlobalConfig), AssetsScriptsLogicMyDungeonBattleGlobalConfigWrap.__Register);
