@@ -1,5 +1,5 @@
 // Stand-in of the video-player plugin's full-screen player: keeps the file and play state it is given; there is no
-// decoder, so a movie starts and ends at once and nothing is shown.
+// decoder, so a movie plays for one frame after it has started (longer while it is paused) and nothing is shown.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -21,7 +21,12 @@ public class MediaPlayerFullScreenCtrl : MonoBehaviour
         {
             realStartCallBack();
         }
-        // No frames to show: the movie is over as soon as it has started.
+        // No frames to show: the movie is over a frame after it has started, unless it is paused.
+        do
+        {
+            yield return null;
+        }
+        while (m_Paused);
         m_Playing = false;
     }
 

@@ -1,5 +1,5 @@
 // Stands in for NGUI: UIInput, an editable text shown by its label; setting the value runs onChange, Submit runs
-// onSubmit. There is no keyboard.
+// onSubmit. There is no keyboard: Type(text) is the stand-in's entry point for characters typed at the end of the value.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -43,6 +43,17 @@ public class UIInput : MonoBehaviour
     }
 
     public void Submit() { Run(onSubmit); }
+
+    /// <summary>Types each character of text at the end of the value, as onValidate lets it (past the character
+    /// limit nothing is added).</summary>
+    public void Type(string text)
+    {
+        foreach (char typed in text)
+        {
+            char c = onValidate != null ? onValidate(value, value.Length, typed) : typed;
+            if (c != '\0' && (characterLimit <= 0 || value.Length < characterLimit)) value = value + c;
+        }
+    }
 
     void Run(List<EventDelegate> list)
     {

@@ -79,7 +79,9 @@ namespace UnityEngine
         internal bool IsReady(bool endOfFrame)
         {
             if (m_Wait is WaitForEndOfFrame) return endOfFrame;
-            if (endOfFrame || m_Wait is Coroutine || Time.frameCount <= m_WaitFrame) return false;
+            Coroutine inner = m_Wait as Coroutine;
+            if (inner != null) return !endOfFrame && inner.m_Done;
+            if (endOfFrame || Time.frameCount <= m_WaitFrame) return false;
             if (m_Wait is WaitForSeconds) return Time.time >= m_WaitUntil;
             AsyncOperation op = m_Wait as AsyncOperation;
             return op == null || op.isDone;

@@ -5,7 +5,7 @@
 //   PlayerLoop.ResetWorld()         destroys every GameObject, drops coroutines and pending destroys, sets Time back to zero
 // One frame: Time advances; Start runs for each newly enabled script; then FixedUpdate and Update on the active, enabled
 // scripts; coroutines resume (null: the next frame, WaitForSeconds: by Time.time, AsyncOperation: once done; a nested
-// IEnumerator or Coroutine resumes its caller when it ends); LateUpdate; coroutines waiting for WaitForEndOfFrame; last
+// IEnumerator or Coroutine resumes its caller when it ends, or in the next pass when it is stopped); LateUpdate; coroutines waiting for WaitForEndOfFrame; last
 // the Destroy calls that are due (OnDisable, OnDestroy). Messages are found by reflection, whatever their access.
 using System.Collections;
 using System.Collections.Generic;
@@ -90,8 +90,8 @@ namespace UnityEngine
         internal static void StopCoroutines(MonoBehaviour owner, System.Predicate<Coroutine> match)
         {
             List<Coroutine> stopped = s_Coroutines.FindAll(c => !c.m_Done && (object)c.m_Owner == owner && match(c));
+            // The coroutines that waited for them go on in the frame loop's next pass (Coroutine.IsReady).
             foreach (Coroutine c in stopped) c.m_Done = true;
-            foreach (Coroutine c in stopped) c.ResumeWaiters();
         }
 
         internal static void ScheduleDestroy(Object obj, float delay)
