@@ -21,7 +21,16 @@ namespace UnityEngine
             foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
                 type = type ?? assembly.GetType(typeName);
             if (type == null || !typeof(ScriptableObject).IsAssignableFrom(type)) throw new InvalidDataException(file + ": no ScriptableObject type '" + typeName + "'");
-            ScriptableObject asset = (ScriptableObject)JsonSerializer.Deserialize(end < 0 ? "{}" : text.Substring(end + 1), type, s_Options);
+            string json = end < 0 ? "{}" : text.Substring(end + 1);
+            ScriptableObject asset = (ScriptableObject)JsonSerializer.Deserialize(json, type, s_Options);
+            // The serializer fills public fields; the private ones marked [SerializeField] are filled here.
+            using (JsonDocument document = JsonDocument.Parse(json))
+            {
+                for (Type t = type; t != typeof(ScriptableObject); t = t.BaseType)
+                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                        if (f.IsDefined(typeof(SerializeField), false) && document.RootElement.TryGetProperty(f.Name, out JsonElement value))
+                            f.SetValue(asset, value.Deserialize(f.FieldType, s_Options));
+            }
             Messages.Send(asset, "Awake", null);
             Messages.Send(asset, "OnEnable", null);
             return asset;
