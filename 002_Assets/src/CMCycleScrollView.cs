@@ -15,4 +15,15 @@ public class CMCycleScrollView : MonoBehaviour
     /// Tells that an item's depth weight changed: 0 at the back of the cycle, 1 at the front.
     /// </summary>
     public delegate void OnDepthWeightChange(GameObject go, float weight);
+
+    /// <summary>
+    /// One place of the cycle: where an item standing there sits, how large it is and the depth its
+    /// widgets are raised by (CMCycleItem.UpdateItem moves an item between two places).
+    /// </summary>
+    public struct StateData
+    {
+        public Vector3 Position;
+        public Vector3 Scale;
+        public int Depth;
+    }
 }

@@ -10,15 +10,18 @@ namespace XLua.CSObjectWrap
         static void wrapInit0(LuaEnv luaenv, ObjectTranslator translator)
         {
             translator.DelayWrapLoader(typeof(Assets.Plugins.Resource.ResourcePackInfo), AssetsPluginsResourceResourcePackInfoWrap.__Register);
+            translator.DelayWrapLoader(typeof(CMCycleItem), CMCycleItemWrap.__Register);
             translator.DelayWrapLoader(typeof(CMTabGroup), CMTabGroupWrap.__Register);
             translator.DelayWrapLoader(typeof(CMTitleSort), CMTitleSortWrap.__Register);
             translator.DelayWrapLoader(typeof(CMTitleSortGroup), CMTitleSortGroupWrap.__Register);
             translator.DelayWrapLoader(typeof(CMTweener), CMTweenerWrap.__Register);
             translator.DelayWrapLoader(typeof(FileManager), FileManagerWrap.__Register);
+            translator.DelayWrapLoader(typeof(NGUITools), NGUIToolsWrap.__Register);
             translator.DelayWrapLoader(typeof(TestUIPrefabFactory), TestUIPrefabFactoryWrap.__Register);
             translator.DelayWrapLoader(typeof(UIFollowTarget), UIFollowTargetWrap.__Register);
             translator.DelayWrapLoader(typeof(UIGameObjSheet), UIGameObjSheetWrap.__Register);
             translator.DelayWrapLoader(typeof(UIListAnimation), UIListAnimationWrap.__Register);
+            translator.DelayWrapLoader(typeof(UISlipSwitchButton), UISlipSwitchButtonWrap.__Register);
             translator.DelayWrapLoader(typeof(UITextureAsyn), UITextureAsynWrap.__Register);
             translator.DelayWrapLoader(typeof(UIWidgetVisibleListener), UIWidgetVisibleListenerWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.MoveSync.MoveSyncDebugConfig), AssetsScriptsLogicMoveSyncMoveSyncDebugConfigWrap.__Register);
