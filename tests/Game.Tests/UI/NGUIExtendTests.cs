@@ -7,15 +7,8 @@ using Xunit;
 
 namespace Game.Tests.UI
 {
-    public class NGUIExtendTests : UIWorld
+    public class NGUIExtendTests : Widgets.WidgetWorld
     {
-        private static GameObject Child(string name, Transform parent)
-        {
-            GameObject go = new GameObject(name);
-            go.transform.SetParent(parent, false);
-            return go;
-        }
-
         [Fact]
         public void ATabGroupSelectsTheClickedTabAndAProgressTweenMovesTheBarOverFrames()
         {
