@@ -18,13 +18,16 @@ namespace UnityEngine
         private Task<HttpResponseMessage> m_Request;
         private Dictionary<string, string> m_Headers = new Dictionary<string, string>();
 
-        public WWW(string url)
+        public WWW(string url) : this(url, (HttpContent)null) { }
+
+        /// <summary>A request: a GET, or a POST of content when there is some (an http address only; a file is read).</summary>
+        private WWW(string url, HttpContent content)
         {
             this.url = url;
             try
             {
                 if (url != null && (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase)))
-                    m_Request = s_Client.GetAsync(url);
+                    m_Request = content != null ? s_Client.PostAsync(url, content) : s_Client.GetAsync(url);
                 else if (url == null || !url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
                     error = "unsupported URL: " + url;
                 else
@@ -36,9 +39,17 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>A post: the stand-in reads file:// addresses only, where the posted data has no use.</summary>
-        public WWW(string url, byte[] postData) : this(url) { }
-        public WWW(string url, WWWForm form) : this(url) { }
+        /// <summary>A post of the data (to an http address; a file:// one is read, the data has no use there).</summary>
+        public WWW(string url, byte[] postData) : this(url, new ByteArrayContent(postData ?? new byte[0])) { }
+
+        public WWW(string url, WWWForm form) : this(url, Form(form)) { }
+
+        private static HttpContent Form(WWWForm form)
+        {
+            ByteArrayContent content = new ByteArrayContent(form.data);
+            content.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("application/x-www-form-urlencoded");
+            return content;
+        }
 
         /// <summary>No cache is kept: the address is read as by new WWW(url).</summary>
         public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
