@@ -2,6 +2,7 @@ namespace UnityKit
 {
 	using System.Text;
 	using Wup.Jce;
+	using XLua;
 
 	/// <summary>
 	/// Colour with four channels. Every channel is a required field, so a stream missing any of

@@ -2,6 +2,7 @@ namespace UnityKit
 {
 	using System.Text;
 	using Wup.Jce;
+	using XLua;
 
 	/// <summary>
 	/// Geographic position; both latitude and longitude are required fields on read.

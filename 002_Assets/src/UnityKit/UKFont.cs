@@ -2,6 +2,7 @@ namespace UnityKit
 {
 	using System.Text;
 	using Wup.Jce;
+	using XLua;
 
 	/// <summary>
 	/// Font description whose fields are both optional, so either may be left as it was if the

@@ -3,6 +3,7 @@ namespace UnityKit
 	using System.Text;
 	using System.Collections.Generic;
 	using Wup.Jce;
+	using XLua;
 
 	/// <summary>
 	/// Image source that can be given as a type code, a file path, raw bytes, a URL and stretch

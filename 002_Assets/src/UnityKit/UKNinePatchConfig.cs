@@ -2,6 +2,7 @@ namespace UnityKit
 {
 	using System.Text;
 	using Wup.Jce;
+	using XLua;
 
 	/// <summary>
 	/// Stretch settings given by two required points.

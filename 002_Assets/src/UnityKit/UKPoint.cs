@@ -2,6 +2,7 @@ namespace UnityKit
 {
 	using System.Text;
 	using Wup.Jce;
+	using XLua;
 
 	/// <summary>
 	/// Integer position; both coordinates are required on read.

@@ -209,10 +209,10 @@ namespace Brivanix.Map
         /// </summary>
         public static void CheckBoxClicked(ulong id, bool isCheck)
         {
-            if (AViewManager.Instance.ClickedCallbacks.ContainsKey(id))
+            if (AViewManager.Instance.ValueChangedCallbacks.ContainsKey(id))
             {
                 // The stored value must be a CheckBoxValueChangedDelegate, or this cast throws.
-                CheckBoxValueChangedDelegate callback = (CheckBoxValueChangedDelegate)AViewManager.Instance.ClickedCallbacks[id];
+                CheckBoxValueChangedDelegate callback = (CheckBoxValueChangedDelegate)AViewManager.Instance.ValueChangedCallbacks[id];
                 if (callback != null)
                 {
                     callback(isCheck);

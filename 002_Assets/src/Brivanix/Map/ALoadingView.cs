@@ -6,7 +6,7 @@ namespace Brivanix.Map
     /// Loading overlay whose properties mirror into a UKLoadingView snapshot, while the Set*
     /// methods stage one-off changes in a separate UKLoadingViewMethod that is not sent from here.
     /// </summary>
-    public class ALoadingView : AView<UKLoadingViewMethod>
+    public class ALoadingView : AView<UKLoadingViewMethod>, IAViewObject, IALoadingView
     {
         private int zIndex;
         private ARect rect;

@@ -89,14 +89,11 @@ namespace Brivanix.Map
         private AColor seperatorColor;
         public AColor SeperatorColor
         {
-            // This getter returns the background colour, and the setter overwrites the background
-            // colour in both the description and the cache; seperatorColor is never read or
-            // written.
-            get { return backgroudColor; }
+            get { return seperatorColor; }
             set
             {
-                UKTableView.backgroundColor = AViewUtils.ConvertToUKColor(value);
-                backgroudColor = value;
+                UKTableView.seperatorColor = AViewUtils.ConvertToUKColor(value);
+                seperatorColor = value;
             }
         }
 

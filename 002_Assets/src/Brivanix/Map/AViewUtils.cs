@@ -313,6 +313,30 @@ namespace Brivanix.Map
 			return new APoint(ukPoint.x.val, ukPoint.y.val);
 		}
 
+		public static ASize ConvertToASize(UKSize ukSize)
+		{
+			if (ukSize == null)
+				return null;
+
+			return new ASize(ukSize.width.val, ukSize.height.val);
+		}
+
+		public static ARect ConvertToARect(UKRect ukRect)
+		{
+			if (ukRect == null)
+				return null;
+
+			return new ARect(ConvertToAPoint(ukRect.origin), ConvertToASize(ukRect.size));
+		}
+
+		public static AColor ConvertToAColor(UKColor ukColor)
+		{
+			if (ukColor == null)
+				return null;
+
+			return new AColor(ukColor.r.val, ukColor.g.val, ukColor.b.val, ukColor.a.val);
+		}
+
 		public static ANinePatchConfig ConvertToANinePatchConfig(UKNinePatchConfig ukNinePatchConfig)
 		{
 			if (ukNinePatchConfig == null)

@@ -1,0 +1,9 @@
+namespace Brivanix.Map
+{
+    /// <summary>
+    /// A map view (AMapView), added to a page or a group.
+    /// </summary>
+    public interface IAMapView : IAViewObject
+    {
+    }
+}

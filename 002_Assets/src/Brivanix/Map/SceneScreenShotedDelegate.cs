@@ -1,0 +1,7 @@
+namespace Brivanix.Map
+{
+   /// <summary>
+   /// Receives the scene's screenshot.
+   /// </summary>
+   public delegate void SceneScreenShotedDelegate(AImage image);
+}
