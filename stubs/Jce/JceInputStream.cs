@@ -31,7 +31,8 @@ namespace Wup.Jce
                 }
                 return o;
             }
-            return (T)ReadValue(typeof(T), ReadHead(out tag));
+            int fieldTag;
+            return (T)ReadValue(typeof(T), ReadHead(out fieldTag));
         }
 
         private object ReadValue(Type type, JceType kind)
@@ -73,12 +74,12 @@ namespace Wup.Jce
                 IList list = (IList)Activator.CreateInstance(type);
                 for (int i = 0; i < count; i++)
                 {
-                    int tag;
                     if (!SkipToTag(0))
                     {
                         throw new JceDecodeException("list element " + i + " of " + count + " not exist, type: " + type);
                     }
-                    list.Add(ReadValue(elementType, ReadHead(out tag)));
+                    int elementTag;
+                    list.Add(ReadValue(elementType, ReadHead(out elementTag)));
                 }
                 return list;
             }
