@@ -1,6 +1,7 @@
 // Stand-in of xLua's core (over KeraLua's Lua 5.4): moves values between C# and Lua. A C# object reaches Lua as a
 // userdata holding its id here, with the metatable of its type: the one that the type's generated wrapper builds
-// (its __Register, handed over with DelayWrapLoader, runs the first time the type is needed), else its base type's.
+// (its __Register, handed over with DelayWrapLoader, runs the first time the type is needed), else the one that
+// ReflectionWrap builds from the type's public members (a delegate type takes its base type's, which Lua can call).
 // Enums go over as integers, byte[] as strings, delegates as callable userdata; tables come back as LuaTable, arrays,
 // List<>/Dictionary<,> or structs filled by field name.
 using System;
@@ -68,6 +69,7 @@ local function namespace(path)
     end})
 end
 CS = namespace(nil)
+function typeof(cls) return cls.UnderlyingSystemType end
 xlua = xlua or {}
 function xlua.hotfix(cls, method, func)
     if type(method) == 'table' then
@@ -269,6 +271,10 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
             {
                 loader(L);
             }
+            else if (loader == null && !typeof(Delegate).IsAssignableFrom(type) && m_loaded.Add(type))
+            {
+                ReflectionWrap.Register(this, L, type);
+            }
         }
 
         private int TypeMetaRef(IntPtr L, Type type)
@@ -303,8 +309,9 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
             return metaRef;
         }
 
-        /// <summary>Pushes the class table of type (CS.Namespace.Class): the wrapper's, or a bare one naming the type.</summary>
-        private void PushClassTable(IntPtr L, Type type)
+        /// <summary>Pushes the class table of type (CS.Namespace.Class): the wrapper's, the reflection path's, or for a
+        /// delegate type a bare one naming the type.</summary>
+        internal void PushClassTable(IntPtr L, Type type)
         {
             int clsRef;
             if (!m_classRefs.TryGetValue(type, out clsRef))
@@ -641,7 +648,8 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
                     object o = FastGetCSObj(L, index);
                     return o == null ? !type.IsValueType : underlying.IsInstanceOfType(o);
                 case LuaTypes.LUA_TTABLE:
-                    return type.IsAssignableFrom(typeof(LuaTable)) || type.IsArray || (underlying.IsValueType && !underlying.IsPrimitive && !underlying.IsEnum);
+                    return type.IsAssignableFrom(typeof(LuaTable)) || type.IsArray || (underlying.IsValueType && !underlying.IsPrimitive && !underlying.IsEnum)
+                        || (type.IsGenericType && (type.GetGenericTypeDefinition() == typeof(List<>) || type.GetGenericTypeDefinition() == typeof(Dictionary<,>)));
                 case LuaTypes.LUA_TFUNCTION:
                     return typeof(Delegate).IsAssignableFrom(type);
                 default:

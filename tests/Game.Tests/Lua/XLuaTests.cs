@@ -1,8 +1,12 @@
 using System;
+using System.Text;
+using Assets.Scripts.Framework.AssetService;
 using Assets.Plugins.Common;
 using Assets.Scripts.Framework.Lua;
+using Assets.Scripts.Framework.UI.NGUIExtend;
 using Assets.Scripts.Logic.MoveSync;
 using Assets.Scripts.Logic.SceneHost;
+using Game.Tests.Resource;
 using UnityEngine;
 using XLua;
 using Xunit;
@@ -40,6 +44,38 @@ namespace Game.Tests.Lua
                     group.SelectBgOffset, cache.Frame, group");
             Assert.Equal(new object[] { "Resources", "a/b", -1L, new Vector3(1, 2, 3), 0L, group }, r);
             Assert.Equal(new Vector3(1, 2, 3), group.SelectBgOffset);
+        }
+
+        [Fact]
+        public void LuaReachesUnwrappedClassesByReflection()
+        {
+            Singleton<AssetService>.DestroyInstance();
+            ResourceFiles.WriteResource("Models/Knight.prefab", Encoding.UTF8.GetBytes("Knight\n  Body\n    +MeshRenderer\n"));
+            object[] r = _lua.DoString(@"
+                local time, assets = CS.LuaInteraction.GetDateTimeService(), CS.LuaInteraction.GetAssetService()
+                local model = CS.LuaInteraction.LoadModelSync('Models/Knight', nil, 1)
+                return time:GetDateTimeByTimeZone(90061, 8):ToString('yyyy-MM-dd HH:mm'), assets == CS.LuaInteraction.GetAssetService(), model.Tf:GetChild(0).name,
+                    pcall(CS.LuaInteraction.LoadModelSync, 'Models/Knight', nil, 'forever')");
+            Assert.Equal(new object[] { "1970-01-02 09:01", true, "Body", false, "invalid arguments to LuaInteraction.LoadModelSync!" }, r);
+        }
+
+        [Fact]
+        public void ReflectionTakesStructsOutParametersEnumsNestedTypesAndTypeof()
+        {
+            UITabGroup tabs = new GameObject("tabs").AddComponent<UITabGroup>();
+            tabs.transform.position = new Vector3(10, 0, 0);
+            _lua.Global.Set("tabs", tabs);
+            object[] r = _lua.DoString(@"
+                local Group = CS.Assets.Scripts.Framework.UI.NGUIExtend.UITabGroup
+                tabs.Direction = Group.TabDirection.Vertical
+                local v = CS.UnityEngine.Vector3(3, 4)
+                v.z = 12
+                local moved, target = CS.LuaInteraction.TransformToWorldPosition(tabs.gameObject, { x = 1, y = 2, z = 3 })
+                return CS.UnityEngine.Vector3.Distance(v, CS.UnityEngine.Vector3.zero), typeof(Group).Name, moved, target,
+                    pcall(CS.LuaInteraction.StringSplit, nil, ',')");
+            Assert.Equal(UITabGroup.TabDirection.Vertical, tabs.Direction);
+            Assert.Equal(new object[] { 13.0, "UITabGroup", true, new Vector3(11, 2, 3), false }, r[..5]);
+            Assert.StartsWith("c# exception:System.NullReferenceException", (string)r[5]);
         }
 
         [Fact]
