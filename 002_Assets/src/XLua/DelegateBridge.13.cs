@@ -63,8 +63,17 @@ namespace XLua
             if (type == typeof(LuaFramework.GetLuaMemoryUsedDelegate)) {
                 return new LuaFramework.GetLuaMemoryUsedDelegate(__Gen_Delegate_Imp7);
             }
+            if (type == typeof(LuaFramework.QueryLogicWorldIdForCSharp)) {
+                return new LuaFramework.QueryLogicWorldIdForCSharp(__Gen_Delegate_Imp7);
+            }
+            if (type == typeof(LuaFramework.QuerySelfUnionLevel)) {
+                return new LuaFramework.QuerySelfUnionLevel(__Gen_Delegate_Imp7);
+            }
             if (type == typeof(LuaFramework.CollectGarbageDelegate)) {
                 return new LuaFramework.CollectGarbageDelegate(__Gen_Delegate_Imp8);
+            }
+            if (type == typeof(LuaFramework.HandlePowerIsCharging)) {
+                return new LuaFramework.HandlePowerIsCharging(__Gen_Delegate_Imp8);
             }
             if (type == typeof(UIWidgetVisibleListener.VisibleChgEvent)) {
                 return new UIWidgetVisibleListener.VisibleChgEvent(__Gen_Delegate_Imp8);
@@ -93,6 +102,9 @@ namespace XLua
             if (type == typeof(LuaFramework.IsNewbieGuideHasTrigger)) {
                 return new LuaFramework.IsNewbieGuideHasTrigger(__Gen_Delegate_Imp12);
             }
+            if (type == typeof(LuaFramework.IsAsynParticleSystem)) {
+                return new LuaFramework.IsAsynParticleSystem(__Gen_Delegate_Imp12);
+            }
             if (type == typeof(System.Func<bool>)) {
                 return new System.Func<bool>(__Gen_Delegate_Imp12);
             }
@@ -110,6 +122,18 @@ namespace XLua
             }
             if (type == typeof(LuaFramework.CheckCreateLocalTrigger)) {
                 return new LuaFramework.CheckCreateLocalTrigger(__Gen_Delegate_Imp14);
+            }
+            if (type == typeof(LuaFramework.OnGamePaused)) {
+                return new LuaFramework.OnGamePaused(__Gen_Delegate_Imp14);
+            }
+            if (type == typeof(LuaFramework.OnGameResume)) {
+                return new LuaFramework.OnGameResume(__Gen_Delegate_Imp14);
+            }
+            if (type == typeof(LuaFramework.OnHandlePowerIsLow)) {
+                return new LuaFramework.OnHandlePowerIsLow(__Gen_Delegate_Imp14);
+            }
+            if (type == typeof(LuaFramework.OnHandlePowerIsOK)) {
+                return new LuaFramework.OnHandlePowerIsOK(__Gen_Delegate_Imp14);
             }
             if (type == typeof(UIScrollView.OnDragNotification)) {
                 return new UIScrollView.OnDragNotification(__Gen_Delegate_Imp14);

@@ -1,9 +1,11 @@
 using System;
 using System.Text;
 using Assets.Scripts.Framework.AssetService;
+using Assets.Scripts.Framework.EventService;
 using Assets.Plugins.Common;
 using Assets.Scripts.Framework.Lua;
 using Assets.Scripts.Framework.UI.NGUIExtend;
+using Assets.Scripts.Logic.Declare;
 using Assets.Scripts.Logic.MoveSync;
 using Assets.Scripts.Logic.SceneHost;
 using Game.Tests.Resource;
@@ -103,6 +105,44 @@ namespace Game.Tests.Lua
                 .Get<LuaFramework.IsNetworkMessageDelegate>("IsNetworkMessage");
             Assert.True(isNetworkMessage(7));
             Assert.False(isNetworkMessage(8));
+        }
+
+        [Fact]
+        public void InitFrameworkBindsThePauseResumePowerAndQueryFunctions()
+        {
+            _lua.DoString(@"calls = ''
+                local function log(name) return function(arg) calls = calls .. name .. tostring(arg or '') .. ' ' end end
+                LowEnergyService = { GamePasued = log('paused'), GameResume = log('resume'), HandlePowerIsLow = log('low'),
+                    HandlePowerIsOK = log('ok'), HandlePowerIsCharging = log('charging') }
+                QueryLogicWorldIdForCSharp = function() return 7 end
+                UnionData = { QuerySelfUnionLevel = function() return 3 end }
+                SystemSettingService = { IsAsynParticleSystem = function() return true end }");
+            LuaService service = MonoSingleton<LuaService>.GetInstance();
+            service.InitFramework(true);
+            LuaFramework framework = service.LuaFramework;
+            framework.GamePaused();
+            framework.GameResume();
+            framework.SendPowerIsLow();
+            framework.SendPowerIsOK();
+            framework.SendPowerIsCharging(true);
+            Assert.Equal("paused resume low ok chargingtrue ", _lua.Global.Get<string>("calls"));
+            Assert.Equal(new object[] { 7, 3, true }, new object[] { framework.QueryLogicWorldId(), framework.GetSelfUnionLevel(), framework.GetIsAsynParticleSystem() });
+            service.InitFramework(false);
+        }
+
+        [Fact]
+        public void AFrameworkThatFailsToBindIsNotKeptAndBindsOnceLuaIsMended()
+        {
+            LuaService service = MonoSingleton<LuaService>.GetInstance();
+            _lua.DoString("SetLogLevel = 5");
+            Assert.Throws<InvalidCastException>(() => service.InitFramework(true));
+            Assert.Null(service.LuaFramework);
+            service.InitFramework(false);
+            Singleton<EventService>.GetInstance().SendEvent(EventId.TestEventId, null);
+            _lua.DoString("SetLogLevel = nil");
+            service.InitFramework(true);
+            Assert.NotNull(service.LuaFramework);
+            service.InitFramework(false);
         }
 
         [Fact]

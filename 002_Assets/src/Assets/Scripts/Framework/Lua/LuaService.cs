@@ -77,8 +77,9 @@ namespace Assets.Scripts.Framework.Lua
                 {
                     _luaEnv.DoString("require '" + EntryScript + "'", "LuaService");
                 }
-                _luaFramework = new LuaFramework();
-                _luaFramework.Initialize(_luaEnv);
+                LuaFramework luaFramework = new LuaFramework();
+                luaFramework.Initialize(_luaEnv);
+                _luaFramework = luaFramework;
             }
             else if (_luaFramework != null)
             {
