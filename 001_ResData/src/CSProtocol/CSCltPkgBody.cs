@@ -251,8 +251,11 @@ namespace CSProtocol
 				}
 				else
 				{
-					// Below version 91 nothing is read and the member is only reset through
-					// construct; unlike the branch above, it is not first taken from the pool.
+					// Below version 91 nothing is read: the member, taken from the pool as above, is only
+					// reset through construct.
+					if (null == stVoiceGetAuthKeyReq)
+						stVoiceGetAuthKeyReq = (CSPKG_VOICE_GET_AUTHKEY_REQ)Assets.Plugins.Common.ProtocolObjectPool.Get(CSPKG_VOICE_GET_AUTHKEY_REQ.CLASS_ID);
+
 					iRet = stVoiceGetAuthKeyReq.construct();
 					if ((int)tsf4g_tdr_csharp.TdrError.ErrorType.TDR_NO_ERROR != iRet)
 						return iRet;

@@ -7,12 +7,12 @@ namespace Game.Tests.Common
 {
     public class ProtocolTests
     {
-        /// <summary>Packs pkg into buffer through a pooled write buffer; returns the bytes used.</summary>
-        internal static int Pack(ProtocolObject pkg, byte[] buffer)
+        /// <summary>Packs pkg into buffer through a pooled write buffer (at version cutVer, 0: the current); returns the bytes used.</summary>
+        internal static int Pack(ProtocolObject pkg, byte[] buffer, uint cutVer = 0)
         {
             TdrWriteBuf writeBuf = ClassObjPool<TdrWriteBuf>.Get();
             writeBuf.set(ref buffer, buffer.Length);
-            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, pkg.pack(ref writeBuf, 0));
+            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, pkg.pack(ref writeBuf, cutVer));
             int used = writeBuf.getUsedSize();
             writeBuf.Release();
             return used;
@@ -68,6 +68,22 @@ namespace Game.Tests.Common
             buffer[17] = 0xff; // wVersion, low byte: newer than this build knows
             TdrReadBuf badVersion = new TdrReadBuf(ref buffer, used);
             Assert.Equal(TdrError.ErrorType.TDR_ERR_NET_CUTVER_INVALID, CSSvrPkg.New().unpack(ref badVersion, 0));
+        }
+
+        [Fact]
+        public void AVoiceKeyRequestOfVersion90ComesBackEmpty()
+        {
+            CSCltPkg pkg = CSCltPkg.New();
+            pkg.stPkgHead.wMsgID = (ushort)MGROUP_CS_MSGID.CSMSG_VOICE_GET_AUTHKEY_REQ;
+            pkg.stPkgBody.select(pkg.stPkgHead.wMsgID);
+            byte[] buffer = new byte[512];
+            int used = Pack(pkg, buffer, 90);
+
+            CSCltPkg back = CSCltPkg.New();
+            TdrReadBuf readBuf = new TdrReadBuf(ref buffer, used);
+            Assert.Equal(TdrError.ErrorType.TDR_NO_ERROR, back.unpack(ref readBuf, 0));
+            Assert.Equal(90, back.stPkgHead.wVersion);
+            Assert.NotNull(back.stPkgBody.stVoiceGetAuthKeyReq);
         }
 
         [Fact]
