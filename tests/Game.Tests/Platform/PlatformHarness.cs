@@ -14,6 +14,8 @@ namespace Game.Tests.Platform
         {
             Singleton<PlatformServiceHub>.DestroyInstance();
             PlayerLoop.ResetWorld();
+            // The SDK's object went with the world: the SDK starts again.
+            Assets.Plugins.PlatformService.CoreInitSubService.QuarenoInitSubService.Inited = false;
             ReleaseVersionInfoDefine.RegionName = region;
             return Singleton<PlatformServiceHub>.GetInstance();
         }

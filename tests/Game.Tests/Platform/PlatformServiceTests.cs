@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using Assets.Plugins.Common;
 using Assets.Plugins.PlatformService;
+using Assets.Plugins.PlatformService.CoreInitSubService;
 using Assets.Plugins.PlatformService.HttpDNSSubService;
 using Assets.Plugins.PlatformService.LoginSubService;
 using Assets.Plugins.PlatformService.PaySubService;
@@ -35,6 +37,18 @@ namespace Game.Tests.Platform
             ITssSDKSubService tss = service.GetTssSDKSubService();
             Assert.IsType<NoneTssSDKSubService>(tss);
             Assert.Equal(IntPtr.Zero, tss.SDKGetReportData());
+        }
+
+        [Fact]
+        public void TheSuperSdkStartsOnceForTwoPlatformStarts()
+        {
+            Start("EUR_US");
+            UnityEngine.PlayerLoop.RunFrame();
+            Singleton<PlatformService>.DestroyInstance();
+            Singleton<PlatformService>.GetInstance();
+            UnityEngine.PlayerLoop.RunFrame();
+            Assert.Single(UnityEngine.Object.FindObjectsOfType<SuperSDK_BindCallBack>());
+            Assert.True(QuarenoInitSubService.SDKInitSuc);
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace Assets.Plugins.PlatformService.CoreInitSubService
 
         /// <summary>
         /// The SuperSDK callbacks are static and point at this instance, so a later instance that
-        /// calls Initialize takes them over.
+        /// calls Initialize before the SDK's init has succeeded takes them over.
         /// </summary>
         public void Initialize()
         {
@@ -64,6 +64,7 @@ namespace Assets.Plugins.PlatformService.CoreInitSubService
             if (resultCode == 1)
             {
                 QuarenoInitSubService.SDKInitSuc = true;
+                QuarenoInitSubService.Inited = true;
                 Dictionary<string, object> dict = new Dictionary<string, object>();
                 dict.Add("event_id", "ad_open");
                 SuperSDKV4.SuperSDK.getInstance().Invoke("advert", "track", dict);
