@@ -64,7 +64,7 @@ namespace Game.Tests.AutoTest
         [Fact]
         public void AnOperationLineBecomesAParserOfItsNodes()
         {
-            WriteLibrary("", "h1\tCertainOperationParser\tpick\tShop.Item\tUIButton\tShop.Next\tUIEventTrigger\nh2\tUnCertainOperationParser\tloop\n");
+            WriteLibrary("", "h1\tCertainOperationParser\tpick\tShop.Item\tUIButton\tShop.Next\tUIEventTrigger\n");
             OperationUnit unit = FileTool.GetOperationUnitByHash("h1");
             Assert.Equal("pick", unit.Des);
             Assert.Equal(new[] { "Shop.Item", "Shop.Next" }, unit.OperationNodes.ConvertAll(n => n.NodeKey));
@@ -77,16 +77,21 @@ namespace Game.Tests.AutoTest
             Assert.Equal(ParserStatus.Wait, info.parserStatus);
             Assert.Equal("Shop.Item", info.operationNode.NodeKey);
             Assert.Null(FileTool.GetOperationUnitByHash("h3"));
-            Assert.Throws<NotSupportedException>(() => ParserFactory.CreateParser(FileTool.GetOperationUnitByHash("h2").Type));
+        }
+
+        // The library of one test unit of one operation unit on Bag.Open, and the case that runs it.
+        static void WriteCase(string parser)
+        {
+            WriteLibrary("Open bag\th1\n", "h1\t" + parser + "\topen\tBag.Open\tUIButton\n");
+            Directory.CreateDirectory(Path.GetDirectoryName(CaseFile));
+            File.WriteAllText(CaseFile, "Open bag\n");
+            ResourceFiles.WriteResource("UIHandClick.prefab", File.ReadAllBytes(ShippedCursor()));
         }
 
         [Fact]
         public void ServiceRunsTheCaseFromItsFileAndClicksTheTarget()
         {
-            WriteLibrary("Open bag\th1\n", "h1\tCertainOperationParser\topen\tBag.Open\tUIButton\n");
-            Directory.CreateDirectory(Path.GetDirectoryName(CaseFile));
-            File.WriteAllText(CaseFile, "Open bag\n");
-            ResourceFiles.WriteResource("UIHandClick.prefab", File.ReadAllBytes(ShippedCursor()));
+            WriteCase("CertainOperationParser");
 
             UIButton button = BuildUI();
             int clicks = 0;
@@ -101,6 +106,25 @@ namespace Game.Tests.AutoTest
             Assert.Equal(1, clicks);
             Assert.Equal(new[] { "begin", "end:1", "all" }, events);
             Assert.False(File.Exists(CaseFile));
+        }
+
+        [Fact]
+        public void AnUncertainUnitClicksUntilItsTargetStaysAway()
+        {
+            WriteCase("UnCertainOperationParser");
+            UIButton button = BuildUI();
+            int clicks = 0;
+            EventDelegate.Add(button.onClick, () => button.gameObject.SetActive(++clicks < 3));
+            new GameObject("AutoTest").AddComponent<AutoTestService>();
+            bool done = false;
+            global::AutoTest.EventService.addEventListener(EventEnum.AllParserComplete, arg => done = true);
+
+            for (int frame = 0; frame < 400 && !done; frame++)
+            {
+                PlayerLoop.RunFrame(0.2f);
+            }
+            Assert.True(done);
+            Assert.Equal(3, clicks);
         }
     }
 }

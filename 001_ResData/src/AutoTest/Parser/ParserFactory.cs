@@ -5,7 +5,7 @@ namespace AutoTest.Parser
     public class ParserFactory
     {
         /// <summary>
-        /// A new parser for each operation unit; only the parsers that exist can be made.
+        /// A new parser for each operation unit.
         /// </summary>
         public static IParser CreateParser(EnumOperationUnitType type)
         {
@@ -13,6 +13,8 @@ namespace AutoTest.Parser
             {
                 case EnumOperationUnitType.CertainOperationParser:
                     return new CertainOperationParser();
+                case EnumOperationUnitType.UnCertainOperationParser:
+                    return new UnCertainOperationParser();
                 case EnumOperationUnitType.TargetOperationParser:
                     return new TargetOperationParser();
                 default:
