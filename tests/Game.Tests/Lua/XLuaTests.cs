@@ -1,8 +1,14 @@
 using System;
+using System.Text;
+using Assets.Scripts.Framework.AssetService;
+using Assets.Scripts.Framework.EventService;
 using Assets.Plugins.Common;
 using Assets.Scripts.Framework.Lua;
+using Assets.Scripts.Framework.UI.NGUIExtend;
+using Assets.Scripts.Logic.Declare;
 using Assets.Scripts.Logic.MoveSync;
 using Assets.Scripts.Logic.SceneHost;
+using Game.Tests.Resource;
 using UnityEngine;
 using XLua;
 using Xunit;
@@ -43,6 +49,38 @@ namespace Game.Tests.Lua
         }
 
         [Fact]
+        public void LuaReachesUnwrappedClassesByReflection()
+        {
+            Singleton<AssetService>.DestroyInstance();
+            ResourceFiles.WriteResource("Models/Knight.prefab", Encoding.UTF8.GetBytes("Knight\n  Body\n    +MeshRenderer\n"));
+            object[] r = _lua.DoString(@"
+                local time, assets = CS.LuaInteraction.GetDateTimeService(), CS.LuaInteraction.GetAssetService()
+                local model = CS.LuaInteraction.LoadModelSync('Models/Knight', nil, 1)
+                return time:GetDateTimeByTimeZone(90061, 8):ToString('yyyy-MM-dd HH:mm'), assets == CS.LuaInteraction.GetAssetService(), model.Tf:GetChild(0).name,
+                    pcall(CS.LuaInteraction.LoadModelSync, 'Models/Knight', nil, 'forever')");
+            Assert.Equal(new object[] { "1970-01-02 09:01", true, "Body", false, "invalid arguments to LuaInteraction.LoadModelSync!" }, r);
+        }
+
+        [Fact]
+        public void ReflectionTakesStructsOutParametersEnumsNestedTypesAndTypeof()
+        {
+            UITabGroup tabs = new GameObject("tabs").AddComponent<UITabGroup>();
+            tabs.transform.position = new Vector3(10, 0, 0);
+            _lua.Global.Set("tabs", tabs);
+            object[] r = _lua.DoString(@"
+                local Group = CS.Assets.Scripts.Framework.UI.NGUIExtend.UITabGroup
+                tabs.Direction = Group.TabDirection.Vertical
+                local v = CS.UnityEngine.Vector3(3, 4)
+                v.z = 12
+                local moved, target = CS.LuaInteraction.TransformToWorldPosition(tabs.gameObject, { x = 1, y = 2, z = 3 })
+                return CS.UnityEngine.Vector3.Distance(v, CS.UnityEngine.Vector3.zero), typeof(Group).Name, moved, target,
+                    pcall(CS.LuaInteraction.StringSplit, nil, ',')");
+            Assert.Equal(UITabGroup.TabDirection.Vertical, tabs.Direction);
+            Assert.Equal(new object[] { 13.0, "UITabGroup", true, new Vector3(11, 2, 3), false }, r[..5]);
+            Assert.StartsWith("c# exception:System.NullReferenceException", (string)r[5]);
+        }
+
+        [Fact]
         public void CSharpExceptionComesBackToLuaAsAnError()
         {
             object[] r = _lua.DoString(@"
@@ -67,6 +105,44 @@ namespace Game.Tests.Lua
                 .Get<LuaFramework.IsNetworkMessageDelegate>("IsNetworkMessage");
             Assert.True(isNetworkMessage(7));
             Assert.False(isNetworkMessage(8));
+        }
+
+        [Fact]
+        public void InitFrameworkBindsThePauseResumePowerAndQueryFunctions()
+        {
+            _lua.DoString(@"calls = ''
+                local function log(name) return function(arg) calls = calls .. name .. tostring(arg or '') .. ' ' end end
+                LowEnergyService = { GamePasued = log('paused'), GameResume = log('resume'), HandlePowerIsLow = log('low'),
+                    HandlePowerIsOK = log('ok'), HandlePowerIsCharging = log('charging') }
+                QueryLogicWorldIdForCSharp = function() return 7 end
+                UnionData = { QuerySelfUnionLevel = function() return 3 end }
+                SystemSettingService = { IsAsynParticleSystem = function() return true end }");
+            LuaService service = MonoSingleton<LuaService>.GetInstance();
+            service.InitFramework(true);
+            LuaFramework framework = service.LuaFramework;
+            framework.GamePaused();
+            framework.GameResume();
+            framework.SendPowerIsLow();
+            framework.SendPowerIsOK();
+            framework.SendPowerIsCharging(true);
+            Assert.Equal("paused resume low ok chargingtrue ", _lua.Global.Get<string>("calls"));
+            Assert.Equal(new object[] { 7, 3, true }, new object[] { framework.QueryLogicWorldId(), framework.GetSelfUnionLevel(), framework.GetIsAsynParticleSystem() });
+            service.InitFramework(false);
+        }
+
+        [Fact]
+        public void AFrameworkThatFailsToBindIsNotKeptAndBindsOnceLuaIsMended()
+        {
+            LuaService service = MonoSingleton<LuaService>.GetInstance();
+            _lua.DoString("SetLogLevel = 5");
+            Assert.Throws<InvalidCastException>(() => service.InitFramework(true));
+            Assert.Null(service.LuaFramework);
+            service.InitFramework(false);
+            Singleton<EventService>.GetInstance().SendEvent(EventId.TestEventId, null);
+            _lua.DoString("SetLogLevel = nil");
+            service.InitFramework(true);
+            Assert.NotNull(service.LuaFramework);
+            service.InitFramework(false);
         }
 
         [Fact]
