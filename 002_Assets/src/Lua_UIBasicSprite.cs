@@ -34,7 +34,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
 			// Argument 1 is read as a Vector2. If it cannot be converted, checkType throws and the
 			// catch below reports it.
-			checkType(l, 1, ref _xy);
+			checkType(l, 1, out _xy);
 			_gen_ret = UIBasicSprite.PackUV(_xy);
 			pushValue(l, true);
 			pushValue(l, _gen_ret);
@@ -62,7 +62,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		}
 
 		try {
-			checkType(l, 1, ref _xy);
+			checkType(l, 1, out _xy);
 			// The corner is read after the vector, in the same order as the parameters of
 			// PackVec2, so argument 2 is always the corner index.
 			checkType(l, 2, out _corner);
@@ -88,7 +88,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		}
 
 		try {
-			checkType(l, 1, ref _uvCorner);
+			checkType(l, 1, out _uvCorner);
 			_gen_ret = UIBasicSprite.PackCharUV(_uvCorner);
 			pushValue(l, true);
 			pushValue(l, _gen_ret);
@@ -113,7 +113,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		}
 
 		try {
-			checkType(l, 1, ref _v);
+			checkType(l, 1, out _v);
 			checkType(l, 2, out _x);
 			checkType(l, 3, out _y);
 			// Arguments 2 and 3 are read as separate floats, after the vector in argument 1. A
@@ -190,7 +190,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UnityEngine.Vector2 gen_value = default(UnityEngine.Vector2);
             // For a setter the new value is in slot 2, because slot 1 holds the target sprite.
-            checkType(l, 2, ref gen_value);
+            checkType(l, 2, out gen_value);
 			gen_to_be_invoked.mDetailAnchors0 = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -232,7 +232,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UnityEngine.Vector2 gen_value = default(UnityEngine.Vector2);
-            checkType(l, 2, ref gen_value);
+            checkType(l, 2, out gen_value);
 			gen_to_be_invoked.mDetailAnchors1 = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -272,7 +272,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UnityEngine.Vector2 gen_value = default(UnityEngine.Vector2);
-            checkType(l, 2, ref gen_value);
+            checkType(l, 2, out gen_value);
 			gen_to_be_invoked.mDetailAnchors2 = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -312,7 +312,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UnityEngine.Vector2 gen_value = default(UnityEngine.Vector2);
-            checkType(l, 2, ref gen_value);
+            checkType(l, 2, out gen_value);
 			gen_to_be_invoked.mDetailAnchors3 = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -393,7 +393,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UnityEngine.Vector2 gen_value = default(UnityEngine.Vector2);
-            checkType(l, 2, ref gen_value);
+            checkType(l, 2, out gen_value);
 			gen_to_be_invoked.mTransformLB = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -433,7 +433,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UnityEngine.Vector2 gen_value = default(UnityEngine.Vector2);
-            checkType(l, 2, ref gen_value);
+            checkType(l, 2, out gen_value);
 			gen_to_be_invoked.mTransformLT = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -473,7 +473,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UnityEngine.Vector2 gen_value = default(UnityEngine.Vector2);
-            checkType(l, 2, ref gen_value);
+            checkType(l, 2, out gen_value);
 			gen_to_be_invoked.mTransformRT = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -513,7 +513,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UnityEngine.Vector2 gen_value = default(UnityEngine.Vector2);
-            checkType(l, 2, ref gen_value);
+            checkType(l, 2, out gen_value);
 			gen_to_be_invoked.mTransformRB = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -640,7 +640,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
             UIBasicSprite.AdvancedType gen_value = default(UIBasicSprite.AdvancedType);
             // checkEnum reads an int into AdvancedType. The value is handed straight to the
             // property, and no range check is done here.
-            checkEnum(l, 2, ref gen_value);
+            checkEnum(l, 2, out gen_value);
 			gen_to_be_invoked.centerType = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -680,7 +680,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UIBasicSprite.AdvancedType gen_value = default(UIBasicSprite.AdvancedType);
-            checkEnum(l, 2, ref gen_value);
+            checkEnum(l, 2, out gen_value);
 			gen_to_be_invoked.leftType = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -720,7 +720,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UIBasicSprite.AdvancedType gen_value = default(UIBasicSprite.AdvancedType);
-            checkEnum(l, 2, ref gen_value);
+            checkEnum(l, 2, out gen_value);
 			gen_to_be_invoked.rightType = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -760,7 +760,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UIBasicSprite.AdvancedType gen_value = default(UIBasicSprite.AdvancedType);
-            checkEnum(l, 2, ref gen_value);
+            checkEnum(l, 2, out gen_value);
 			gen_to_be_invoked.bottomType = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -800,7 +800,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
 		try {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             UIBasicSprite.AdvancedType gen_value = default(UIBasicSprite.AdvancedType);
-            checkEnum(l, 2, ref gen_value);
+            checkEnum(l, 2, out gen_value);
 			gen_to_be_invoked.topType = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -842,7 +842,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
             // This setter uses the Type enum, not AdvancedType. Each side setter above takes
             // AdvancedType.
             UIBasicSprite.Type gen_value = default(UIBasicSprite.Type);
-            checkEnum(l, 2, ref gen_value);
+            checkEnum(l, 2, out gen_value);
 			gen_to_be_invoked.type = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -883,7 +883,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             // The value is read into the Flip enum and passed straight to the property.
             UIBasicSprite.Flip gen_value = default(UIBasicSprite.Flip);
-            checkEnum(l, 2, ref gen_value);
+            checkEnum(l, 2, out gen_value);
 			gen_to_be_invoked.flip = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {
@@ -966,7 +966,7 @@ public class Lua_UIBasicSprite : com.tencent.pandora.LuaObject {
             UIBasicSprite gen_to_be_invoked = (UIBasicSprite)checkSelf(l);
             // The value is read into the FillDirection enum and passed straight to the property.
             UIBasicSprite.FillDirection gen_value = default(UIBasicSprite.FillDirection);
-            checkEnum(l, 2, ref gen_value);
+            checkEnum(l, 2, out gen_value);
 			gen_to_be_invoked.fillDirection = gen_value;
             pushValue(l, true);
         } catch(System.Exception gen_e) {

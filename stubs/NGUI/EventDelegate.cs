@@ -8,6 +8,11 @@ using UnityEngine;
 [Serializable]
 public class EventDelegate
 {
+    /// <summary>An argument of a delegate set up in the editor; only the type is named (by the pandora binding).</summary>
+    public class Parameter
+    {
+    }
+
     public delegate void Callback();
     public delegate void ExceptionReport(Exception e);
 

@@ -44,9 +44,59 @@ public abstract class UIBasicSprite : UIWidget
 
     /// <summary>The game's opacity of the detail layer, packed with the grey-out into uvs2 for its shaders.</summary>
     public float mDetailOpacity = 1f;
+    /// <summary>The game's detail layer: where its corners sit (fractions of the rectangle) and how it is moved.</summary>
+    public Vector2 mDetailAnchors0, mDetailAnchors1, mDetailAnchors2, mDetailAnchors3;
+    public bool mInnerTransform = false;
+    public Vector2 mTransformLB, mTransformLT, mTransformRT, mTransformRB;
+    /// <summary>The game's gradient angle in degrees (see UIWidget.isGradientColor).</summary>
+    public int mGradientAngle = 0;
+    /// <summary>How each part of an advanced sprite is drawn.</summary>
+    public AdvancedType centerType = AdvancedType.Sliced;
+    public AdvancedType leftType = AdvancedType.Sliced;
+    public AdvancedType rightType = AdvancedType.Sliced;
+    public AdvancedType bottomType = AdvancedType.Sliced;
+    public AdvancedType topType = AdvancedType.Sliced;
+    /// <summary>The game's count of parts each side of the quad is cut into.</summary>
+    public int subDivision = 1;
 
-    /// <summary>The sliced border in pixels (left, bottom, right, top).</summary>
-    public virtual Vector4 border { get { return Vector4.zero; } set { } }
+    /// <summary>The game's tiling of a tiled sprite: how many times the sprite repeats across and down.</summary>
+    public int TileCountX { get { return mTileCountX; } set { if (mTileCountX != value) { mTileCountX = value; MarkAsChanged(); } } }
+    public int TileCountY { get { return mTileCountY; } set { if (mTileCountY != value) { mTileCountY = value; MarkAsChanged(); } } }
+
+    [SerializeField] int mTileCountX = 1;
+    [SerializeField] int mTileCountY = 1;
+
+    public bool hasBorder { get { return border != Vector4.zero; } }
+
+    /// <summary>Drawn with a premultiplied-alpha shader.</summary>
+    public bool premultipliedAlpha
+    {
+        get { Material mat = material; return mat != null && mat.shader != null && mat.shader.name.Contains("Premultiplied"); }
+    }
+
+    /// <summary>The size of a sprite pixel in widget pixels.</summary>
+    public virtual float pixelSize { get { return 1f; } }
+
+    /// <summary>A sliced or advanced sprite is no narrower than its border.</summary>
+    public override int minWidth
+    {
+        get
+        {
+            if (mType != Type.Sliced && mType != Type.Advanced) return base.minWidth;
+            Vector4 b = border;
+            return Mathf.Max(base.minWidth, Mathf.RoundToInt((b.x + b.z) * pixelSize));
+        }
+    }
+
+    public override int minHeight
+    {
+        get
+        {
+            if (mType != Type.Sliced && mType != Type.Advanced) return base.minHeight;
+            Vector4 b = border;
+            return Mathf.Max(base.minHeight, Mathf.RoundToInt((b.y + b.w) * pixelSize));
+        }
+    }
 
     public virtual Type type { get { return mType; } set { if (mType != value) { mType = value; MarkAsChanged(); } } }
     public Flip flip { get { return mFlip; } set { if (mFlip != value) { mFlip = value; MarkAsChanged(); } } }
@@ -113,6 +163,31 @@ public abstract class UIBasicSprite : UIWidget
                 for (int i = 0; i < 4; ++i) { cols.Add(c); uvs2.Add(extra); }
             }
         }
+    }
+
+    /// <summary>Packs a uv of 0..1 into one float (12 bits each).</summary>
+    public static float PackUV(Vector2 uv)
+    {
+        return PackCharUV(uv);
+    }
+
+    /// <summary>Packs a vector of 0..1 (11 bits each) with the corner (0..3) it belongs to into one float.</summary>
+    public static float PackVec2(Vector2 xy, int corner)
+    {
+        int x = Mathf.RoundToInt(Mathf.Clamp01(xy.x) * 2047f);
+        int y = Mathf.RoundToInt(Mathf.Clamp01(xy.y) * 2047f);
+        return ((corner & 3) << 22) + x * 2048 + y;
+    }
+
+    public static Vector4 MakeVector4(Vector2 v, float x, float y)
+    {
+        return new Vector4(v.x, v.y, x, y);
+    }
+
+    /// <summary>Lerps from prev to next without clamping t, so t outside 0..1 goes beyond them.</summary>
+    public static float OutLerp(float t, float prev, float next)
+    {
+        return prev + (next - prev) * t;
     }
 
     /// <summary>Packs two values of 0..1 into one float (12 bits each), as the game's shaders read them.</summary>

@@ -3,6 +3,11 @@ using UnityEngine;
 
 public abstract class UIRect : MonoBehaviour
 {
+    /// <summary>What a side of the rectangle is anchored to; only the type is named (by the pandora binding).</summary>
+    public class AnchorPoint
+    {
+    }
+
     protected GameObject mGo;
     protected Transform mTrans;
     protected UIRoot mRoot;

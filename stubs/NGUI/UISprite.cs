@@ -48,11 +48,4 @@ public class UISprite : UIBasicSprite
     {
         get { UISpriteData sprite = GetAtlasSprite(); return sprite != null ? new Vector2(sprite.width, sprite.height) : Vector2.zero; }
     }
-
-    /// <summary>The game's tiling of a tiled sprite: how many times the sprite repeats across and down.</summary>
-    public int TileCountX { get { return mTileCountX; } set { if (mTileCountX != value) { mTileCountX = value; MarkAsChanged(); } } }
-    public int TileCountY { get { return mTileCountY; } set { if (mTileCountY != value) { mTileCountY = value; MarkAsChanged(); } } }
-
-    [SerializeField] int mTileCountX = 1;
-    [SerializeField] int mTileCountY = 1;
 }

@@ -34,6 +34,9 @@ public class UIWidget : UIRect
     [SerializeField] protected int mHeight = 100;
     [SerializeField] protected int mDepth = 0;
     [SerializeField] protected float mGreyScale = 1f;
+    [SerializeField] protected Color mColor2 = Color.white;
+    [SerializeField] protected Color mColor3 = Color.white;
+    [SerializeField] protected bool mIsGradientColor = false;
 
     public OnDimensionsChanged onChange;
     public OnPostFillCallback onPostFill;
@@ -41,6 +44,10 @@ public class UIWidget : UIRect
     public bool autoResizeBoxCollider = false;
     public AspectRatioSource keepAspectRatio = AspectRatioSource.Free;
     public float aspectRatio = 1f;
+    /// <summary>The game's switches: hide the widget while its panel is off screen; clip its bounds to the panel's.</summary>
+    public bool hideIfOffScreen = false;
+    public bool finalBounds = false;
+    [System.NonSerialized] public UIDrawCall.OnRenderCallback mOnRender;
 
     /// <summary>Set when the geometry must be filled again.</summary>
     [System.NonSerialized] public bool mChanged = true;
@@ -62,6 +69,32 @@ public class UIWidget : UIRect
         set { if (mColor.a != value) { mColor.a = value; MarkAsChanged(); } }
     }
 
+    /// <summary>The game's gradient: when on, the widget is drawn from color through color2 to color3.</summary>
+    public bool isGradientColor
+    {
+        get { return mIsGradientColor; }
+        set { if (mIsGradientColor != value) { mIsGradientColor = value; MarkAsChanged(); } }
+    }
+
+    public Color color2
+    {
+        get { return mColor2; }
+        set { if (mColor2 != value) { mColor2 = value; MarkAsChanged(); } }
+    }
+
+    public Color color3
+    {
+        get { return mColor3; }
+        set { if (mColor3 != value) { mColor3 = value; MarkAsChanged(); } }
+    }
+
+    public void SetColors(Color c1, Color c2, Color c3)
+    {
+        color = c1;
+        color2 = c2;
+        color3 = c3;
+    }
+
     /// <summary>The game's grey-out amount: 1 draws in colour, lower values towards grey.</summary>
     public float greyScale
     {
@@ -73,6 +106,44 @@ public class UIWidget : UIRect
     public float finalGreyScale
     {
         get { UIWidget p = parent as UIWidget; return p != null ? mGreyScale * p.finalGreyScale : mGreyScale; }
+    }
+
+    public float CalculateFinalGreyScale(int frame) { return finalGreyScale; }
+
+    public float CalculateFinalAlpha(int frame) { return finalAlpha; }
+
+    /// <summary>The alpha of the widget and the widgets it sits in, without its panel's.</summary>
+    public float CalculateCumulativeAlpha(int frame)
+    {
+        UIWidget p = parent as UIWidget;
+        return p != null ? p.CalculateCumulativeAlpha(frame) * mColor.a : mColor.a;
+    }
+
+    /// <summary>The widget's rectangle as bounds in relativeParent's space (its own when null).</summary>
+    public Bounds CalculateBounds(Transform relativeParent)
+    {
+        if (relativeParent == null) return CalculateBounds();
+        Vector3[] corners = worldCorners;
+        Vector3 min = relativeParent.InverseTransformPoint(corners[0]), max = min;
+        for (int i = 1; i < 4; ++i)
+        {
+            Vector3 p = relativeParent.InverseTransformPoint(corners[i]);
+            min = Vector3.Min(min, p);
+            max = Vector3.Max(max, p);
+        }
+        return new Bounds((min + max) * 0.5f, max - min);
+    }
+
+    /// <summary>The midpoints of the left, top, right and bottom sides, in relativeTo's space (world when null).</summary>
+    public Vector3[] GetSides(Transform relativeTo)
+    {
+        Vector3[] c = worldCorners;
+        Vector3[] sides = { (c[0] + c[1]) * 0.5f, (c[1] + c[2]) * 0.5f, (c[2] + c[3]) * 0.5f, (c[3] + c[0]) * 0.5f };
+        if (relativeTo != null)
+        {
+            for (int i = 0; i < 4; ++i) sides[i] = relativeTo.InverseTransformPoint(sides[i]);
+        }
+        return sides;
     }
 
     /// <summary>The widget's rectangle as bounds in its own local space.</summary>
@@ -106,6 +177,23 @@ public class UIWidget : UIRect
         set { if (mPivot != value) { mPivot = value; MarkAsChanged(); } }
     }
 
+    /// <summary>Changes the pivot without moving the widget's position.</summary>
+    public Pivot rawPivot
+    {
+        get { return mPivot; }
+        set { if (mPivot != value) { mPivot = value; MarkAsChanged(); } }
+    }
+
+    /// <summary>Depth among all widgets: the panel's depth first.</summary>
+    public int raycastDepth { get { return panel != null ? mDepth + panel.depth * 1000 : mDepth; } }
+
+    public virtual int minWidth { get { return 2; } }
+
+    public virtual int minHeight { get { return 2; } }
+
+    /// <summary>The sliced border in pixels (left, bottom, right, top).</summary>
+    public virtual Vector4 border { get { return Vector4.zero; } set { } }
+
     /// <summary>Where the pivot sits in the rectangle: (0,0) bottom left, (1,1) top right.</summary>
     public Vector2 pivotOffset { get { return NGUIMath.GetPivotOffset(mPivot); } }
 
@@ -131,6 +219,15 @@ public class UIWidget : UIRect
         }
     }
 
+    public Vector2 localSize { get { return new Vector2(mWidth, mHeight); } }
+
+    public Vector3 localCenter
+    {
+        get { Vector4 d = drawingDimensions; return new Vector3((d.x + d.z) * 0.5f, (d.y + d.w) * 0.5f); }
+    }
+
+    public Vector3 worldCenter { get { return cachedTransform.TransformPoint(localCenter); } }
+
     public override Vector3[] worldCorners
     {
         get
@@ -144,6 +241,42 @@ public class UIWidget : UIRect
     public virtual Material material { get { return null; } set { } }
     public virtual Texture mainTexture { get { Material mat = material; return mat != null ? mat.GetTexture("_MainTex") : null; } set { } }
     public virtual Shader shader { get { return null; } set { } }
+    /// <summary>The game's second texture, holding the alpha of an atlas split in two.</summary>
+    public Texture alphaTexture
+    {
+        get { return mAlphaTexture; }
+        set { if (mAlphaTexture != value) { mAlphaTexture = value; MarkAsChanged(); } }
+    }
+
+    [System.NonSerialized] protected Texture mAlphaTexture;
+    [System.NonSerialized] protected string mShaderName;
+
+    /// <summary>The name of the shader the widget is drawn with, taken by AssignShaderName.</summary>
+    public string shaderName { get { return mShaderName; } }
+
+    public void AssignShaderName()
+    {
+        Shader s = shader;
+        mShaderName = s != null ? s.name : null;
+    }
+
+    public UIDrawCall.OnRenderCallback onRender
+    {
+        get { return mOnRender; }
+        set { mOnRender = value; }
+    }
+
+    public bool hasBoxCollider { get { return GetComponent<BoxCollider>() != null; } }
+
+    /// <summary>Fits the widget's box collider to its rectangle (considerInactive: even while the widget is hidden).</summary>
+    public void ResizeCollider(bool considerInactive)
+    {
+        BoxCollider box = GetComponent<BoxCollider>();
+        if (box == null || (!considerInactive && !isVisible)) return;
+        Vector4 d = drawingDimensions;
+        box.center = new Vector3((d.x + d.z) * 0.5f, (d.y + d.w) * 0.5f, box.center.z);
+        box.size = new Vector3(d.z - d.x, d.w - d.y, box.size.z);
+    }
 
     /// <summary>Shown: active, enabled and not fully transparent.</summary>
     public bool isVisible { get { return enabled && cachedGameObject.activeInHierarchy && mColor.a > 0.001f; } }
@@ -160,6 +293,77 @@ public class UIWidget : UIRect
     }
 
     public virtual void MarkAsChanged() { mChanged = true; }
+
+    public void SetDirty() { mChanged = true; }
+
+    /// <summary>Marks the widget (and with includeChildren the widgets under it) to be filled again.</summary>
+    public void Invalidate(bool includeChildren)
+    {
+        mChanged = true;
+        if (!includeChildren) return;
+        foreach (UIWidget w in GetComponentsInChildren<UIWidget>(true)) w.mChanged = true;
+    }
+
+    /// <summary>Places the rectangle at (x, y) (its bottom left corner, in the parent's space) with that size.</summary>
+    public void SetRect(float x, float y, float width, float height)
+    {
+        Vector2 po = pivotOffset;
+        Vector3 pos = cachedTransform.localPosition;
+        cachedTransform.localPosition = new Vector3(Mathf.Lerp(x, x + width, po.x), Mathf.Lerp(y, y + height, po.y), pos.z);
+        SetDimensions(Mathf.FloorToInt(width + 0.5f), Mathf.FloorToInt(height + 0.5f));
+    }
+
+    /// <summary>Moves the widget to its panel's layer.</summary>
+    public void CheckLayer()
+    {
+        if (panel != null && panel.gameObject.layer != cachedGameObject.layer) cachedGameObject.layer = panel.gameObject.layer;
+    }
+
+    /// <summary>Its parent may have changed: joins the panel now above it.</summary>
+    public void ParentHasChanged()
+    {
+        UIPanel p = UIPanel.Find(cachedTransform, false, cachedGameObject.layer);
+        if (p == panel) return;
+        RemoveFromPanel();
+        CreatePanel();
+    }
+
+    [System.NonSerialized] bool mIsVisibleByAlpha = true;
+    [System.NonSerialized] bool mIsVisibleByPanel = true;
+
+    /// <summary>Keeps whether the widget is seen through its alpha and in its panel; true when that changed.</summary>
+    public bool UpdateVisibility(bool visibleByAlpha, bool visibleByPanel)
+    {
+        if (mIsVisibleByAlpha == visibleByAlpha && mIsVisibleByPanel == visibleByPanel) return false;
+        mChanged = true;
+        mIsVisibleByAlpha = visibleByAlpha;
+        mIsVisibleByPanel = visibleByPanel;
+        return true;
+    }
+
+    [System.NonSerialized] Matrix4x4 mLocalToWorld;
+
+    /// <summary>True when the widget moved, turned or scaled since the last call.</summary>
+    public bool UpdateTransform(int frame)
+    {
+        Matrix4x4 m = cachedTransform.localToWorldMatrix;
+        if (m == mLocalToWorld) return false;
+        mLocalToWorld = m;
+        return true;
+    }
+
+    /// <summary>Appends the filled geometry (vertices in the panel's space) to a draw call's buffers.</summary>
+    public void WriteToBuffers(BetterList<Vector3> v, BetterList<Vector2> u, BetterList<Color32> c, BetterList<Vector3> n, BetterList<Vector4> t, BetterList<Vector4> u2)
+    {
+        Transform space = panel != null ? panel.cachedTransform : cachedTransform;
+        for (int i = 0; i < geometry.verts.size; ++i)
+        {
+            v.Add(space.InverseTransformPoint(cachedTransform.TransformPoint(geometry.verts[i])));
+            u.Add(geometry.uvs[i]);
+            c.Add(geometry.cols[i]);
+            if (u2 != null && i < geometry.uvs2.size) u2.Add(geometry.uvs2[i]);
+        }
+    }
 
     /// <summary>Joins the panel above (one is made on the root when there is none).</summary>
     public UIPanel CreatePanel()

@@ -1,0 +1,29 @@
+using System;
+using XLua;
+
+public class Lua_UILabel : com.tencent.pandora.LuaObject
+{
+    private static DelegateBridge _c__Hotfix0_ctor;
+    private static DelegateBridge __Hotfix0_reg;
+
+    public Lua_UILabel()
+    {
+        DelegateBridge _c__Hotfix0_ctor = Lua_UILabel._c__Hotfix0_ctor;
+        if (_c__Hotfix0_ctor != null)
+        {
+            _c__Hotfix0_ctor.__Gen_Delegate_Imp37(this);
+        }
+    }
+
+    public static void reg(IntPtr l)
+    {
+        DelegateBridge __Hotfix0_reg = Lua_UILabel.__Hotfix0_reg;
+        if (__Hotfix0_reg != null)
+        {
+            __Hotfix0_reg.__Gen_Delegate_Imp172(l);
+            return;
+        }
+        com.tencent.pandora.LuaObject.getTypeTable(l, "UILabel");
+        com.tencent.pandora.LuaObject.createTypeMetatable(l, null, typeof(UILabel), typeof(UIWidget));
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using XLua;
+
+public class Lua_UIPopupList_OpenOn : com.tencent.pandora.LuaObject
+{
+    private static DelegateBridge _c__Hotfix0_ctor;
+    private static DelegateBridge __Hotfix0_reg;
+
+    public Lua_UIPopupList_OpenOn()
+    {
+        DelegateBridge _c__Hotfix0_ctor = Lua_UIPopupList_OpenOn._c__Hotfix0_ctor;
+        if (_c__Hotfix0_ctor != null)
+        {
+            _c__Hotfix0_ctor.__Gen_Delegate_Imp37(this);
+        }
+    }
+
+    public static void reg(IntPtr l)
+    {
+        DelegateBridge __Hotfix0_reg = Lua_UIPopupList_OpenOn.__Hotfix0_reg;
+        if (__Hotfix0_reg != null)
+        {
+            __Hotfix0_reg.__Gen_Delegate_Imp172(l);
+            return;
+        }
+        com.tencent.pandora.LuaObject.getEnumTable(l, "UIPopupList.OpenOn");
+        com.tencent.pandora.LuaObject.addMember(l, 0, "ClickOrTap");
+        com.tencent.pandora.LuaObject.addMember(l, 1, "RightClick");
+        com.tencent.pandora.LuaObject.addMember(l, 2, "DoubleClick");
+        com.tencent.pandora.LuaObject.addMember(l, 3, "Manual");
+        com.tencent.pandora.LuaDLL.pua_pop(l, 1);
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using XLua;
+
+public class Lua_UITable_Direction : com.tencent.pandora.LuaObject
+{
+    private static DelegateBridge _c__Hotfix0_ctor;
+    private static DelegateBridge __Hotfix0_reg;
+
+    public Lua_UITable_Direction()
+    {
+        DelegateBridge _c__Hotfix0_ctor = Lua_UITable_Direction._c__Hotfix0_ctor;
+        if (_c__Hotfix0_ctor != null)
+        {
+            _c__Hotfix0_ctor.__Gen_Delegate_Imp37(this);
+        }
+    }
+
+    public static void reg(IntPtr l)
+    {
+        DelegateBridge __Hotfix0_reg = Lua_UITable_Direction.__Hotfix0_reg;
+        if (__Hotfix0_reg != null)
+        {
+            __Hotfix0_reg.__Gen_Delegate_Imp172(l);
+            return;
+        }
+        com.tencent.pandora.LuaObject.getEnumTable(l, "UITable.Direction");
+        com.tencent.pandora.LuaObject.addMember(l, 0, "Down");
+        com.tencent.pandora.LuaObject.addMember(l, 1, "Up");
+        com.tencent.pandora.LuaDLL.pua_pop(l, 1);
+    }
+}

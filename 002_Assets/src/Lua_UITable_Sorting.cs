@@ -1,0 +1,34 @@
+using System;
+using XLua;
+
+public class Lua_UITable_Sorting : com.tencent.pandora.LuaObject
+{
+    private static DelegateBridge _c__Hotfix0_ctor;
+    private static DelegateBridge __Hotfix0_reg;
+
+    public Lua_UITable_Sorting()
+    {
+        DelegateBridge _c__Hotfix0_ctor = Lua_UITable_Sorting._c__Hotfix0_ctor;
+        if (_c__Hotfix0_ctor != null)
+        {
+            _c__Hotfix0_ctor.__Gen_Delegate_Imp37(this);
+        }
+    }
+
+    public static void reg(IntPtr l)
+    {
+        DelegateBridge __Hotfix0_reg = Lua_UITable_Sorting.__Hotfix0_reg;
+        if (__Hotfix0_reg != null)
+        {
+            __Hotfix0_reg.__Gen_Delegate_Imp172(l);
+            return;
+        }
+        com.tencent.pandora.LuaObject.getEnumTable(l, "UITable.Sorting");
+        com.tencent.pandora.LuaObject.addMember(l, 0, "None");
+        com.tencent.pandora.LuaObject.addMember(l, 1, "Alphabetic");
+        com.tencent.pandora.LuaObject.addMember(l, 2, "Horizontal");
+        com.tencent.pandora.LuaObject.addMember(l, 3, "Vertical");
+        com.tencent.pandora.LuaObject.addMember(l, 4, "Custom");
+        com.tencent.pandora.LuaDLL.pua_pop(l, 1);
+    }
+}
