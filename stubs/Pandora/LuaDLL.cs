@@ -69,9 +69,6 @@ namespace com.tencent.pandora
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_tothread")]
         public static extern IntPtr pua_tothread(IntPtr l, int idx);
 
-        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_topointer")]
-        public static extern IntPtr pua_topointer(IntPtr l, int idx);
-
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl, EntryPoint = "lua_pushnil")]
         public static extern void pua_pushnil(IntPtr l);
 
@@ -140,14 +137,6 @@ namespace com.tencent.pandora
         public static int pua_pcall(IntPtr l, int nargs, int nresults, int errfunc)
         {
             return pua_pcallk(l, nargs, nresults, errfunc, IntPtr.Zero, IntPtr.Zero);
-        }
-
-        /// <summary>Loads and runs chunk; 0, or the error status with the message on the stack.</summary>
-        public static int puaL_dostring(IntPtr l, string chunk)
-        {
-            byte[] code = Encoding.UTF8.GetBytes(chunk);
-            int status = puaL_loadbufferx(l, code, (UIntPtr)code.Length, chunk, null);
-            return status != 0 ? status : pua_pcall(l, 0, LUA_MULTRET, 0);
         }
 
         public static void pua_pushstring(IntPtr l, string s)
