@@ -384,7 +384,7 @@ namespace Assets.Scripts.Framework
             if (LoginSubService != null)
             {
                 LoginSubService.RegisterLoginLogin(_OnAutoLoginEvent);
-                LoginSubService.Login(Platform.Guest);
+                LoginSubService.Login(Platform.AutoLogin);
             }
         }
 
@@ -480,14 +480,6 @@ namespace Assets.Scripts.Framework
         {
             switch (platform)
             {
-                case Platform.QQ:
-                    {
-                        Log.LogD("wtlogin not supported on mobile phone! current platform{0}", platform);
-                        PlatformLoginFailedEventArg arg;
-                        arg.result = PlatformResult.Empty;
-                        Singleton<EventService.EventService>.GetInstance().SendEvent(EventId.PlatformLoginFailed, arg);
-                        return;
-                    }
                 case Platform.None:
                 {
                     if(CustomOpenId == null)
