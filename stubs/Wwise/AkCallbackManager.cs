@@ -1,6 +1,7 @@
 // Stand-in for the Wwise sound engine: the callbacks of posted events. A post registers a package (callback and
-// cookie) under the package's hash code; the engine queues what is due, and PostCallbacks, called each frame by
-// AkInitializer, hands it to the game. A package is dropped after its end-of-event callback.
+// cookie) under the package's hash code; the engine queues each event's end for the frame after next, and PostCallbacks,
+// called each frame by AkInitializer, ends the events that are due and hands their callbacks to the game. A package is
+// dropped after its end-of-event callback.
 using System;
 using System.Collections.Generic;
 
@@ -78,6 +79,8 @@ public static class AkCallbackManager
         public int Cookie;
         public AkCallbackType Type;
         public object Info;
+        public uint PlayingID;
+        public int DueFrame;
     }
 
     private static readonly Dictionary<int, EventCallbackPackage> s_Packages = new Dictionary<int, EventCallbackPackage>();
@@ -106,23 +109,40 @@ public static class AkCallbackManager
         s_LastAdded = null;
     }
 
-    internal static void Enqueue(int cookie, AkCallbackType type, object info)
+    /// <summary>Queues a callback of a playing event (cookie 0: none is told) for the frame after next.</summary>
+    internal static void Enqueue(int cookie, AkCallbackType type, object info, uint playingID)
     {
         Pending pending = new Pending();
         pending.Cookie = cookie;
         pending.Type = type;
         pending.Info = info;
+        pending.PlayingID = playingID;
+        pending.DueFrame = UnityEngine.Time.frameCount + 2;
         s_Pending.Add(pending);
     }
 
-    /// <summary>Hands the queued callbacks to their packages, oldest first.</summary>
+    /// <summary>Makes the callbacks of a playing event (0: of every event) due at the next PostCallbacks.</summary>
+    internal static void EndNow(uint playingID)
+    {
+        for (int i = 0; i < s_Pending.Count; i++)
+        {
+            Pending pending = s_Pending[i];
+            if (playingID != 0 && pending.PlayingID != playingID) continue;
+            pending.DueFrame = 0;
+            s_Pending[i] = pending;
+        }
+    }
+
+    /// <summary>Ends the events that are due and hands their callbacks to their packages, oldest first.</summary>
     public static void PostCallbacks()
     {
         if (s_Pending.Count == 0) return;
-        Pending[] due = s_Pending.ToArray();
-        s_Pending.Clear();
+        int frame = UnityEngine.Time.frameCount;
+        List<Pending> due = s_Pending.FindAll(p => p.DueFrame <= frame);
+        s_Pending.RemoveAll(p => p.DueFrame <= frame);
         foreach (Pending pending in due)
         {
+            if (pending.Type == AkCallbackType.AK_EndOfEvent) AkSoundEngine.EndEvent(pending.PlayingID);
             EventCallbackPackage package;
             if (!s_Packages.TryGetValue(pending.Cookie, out package)) continue;
             if (pending.Type == AkCallbackType.AK_EndOfEvent)

@@ -1,7 +1,8 @@
 // Stand-in for the Wwise sound engine: the engine's calls. It keeps the banks loaded, the base paths, the language, the
-// RTPC values, the game objects and the listener with their positions, and the events posted. There is no audio device,
-// so a posted event plays nothing and ends at once (its end-of-event callback, when asked for, comes with the next
-// frame's callbacks).
+// RTPC values, the game objects and the listener with their positions, and the events posted. There is no audio device
+// and no sound to give an event a length: a posted event plays nothing through the next frame and ends with the
+// callbacks of the frame after it (StopPlayingID and StopAll end it with the next callbacks); its end-of-event callback,
+// when asked for, comes then.
 using System;
 using System.Collections.Generic;
 
@@ -16,12 +17,20 @@ public static class AkSoundEngine
     private static readonly Dictionary<string, float> s_RTPCValues = new Dictionary<string, float>();
     private static readonly List<string> s_PostedEvents = new List<string>();
     private static readonly Dictionary<uint, float[]> s_GameObjects = new Dictionary<uint, float[]>();
+    // The game object each playing event was posted on, by playing id.
+    private static readonly Dictionary<uint, uint> s_Playing = new Dictionary<uint, uint>();
     private static readonly float[] s_ListenerPosition = new float[3];
 
     /// <summary>The names of the events posted since the engine started, oldest first.</summary>
     public static IList<string> PostedEvents
     {
         get { return s_PostedEvents; }
+    }
+
+    /// <summary>The base paths added, oldest first.</summary>
+    public static IList<string> BasePaths
+    {
+        get { return s_BasePaths; }
     }
 
     public static bool IsInitialized()
@@ -44,6 +53,7 @@ public static class AkSoundEngine
         s_RTPCValues.Clear();
         s_PostedEvents.Clear();
         s_GameObjects.Clear();
+        s_Playing.Clear();
         AkCallbackManager.ClearAllCallback();
     }
 
@@ -106,6 +116,13 @@ public static class AkSoundEngine
         return AKRESULT.AK_Success;
     }
 
+    /// <summary>The value last set for an RTPC; 0 when none was.</summary>
+    public static float GetRTPCValue(string rtpcName)
+    {
+        float value;
+        return s_RTPCValues.TryGetValue(rtpcName, out value) ? value : 0f;
+    }
+
     /// <summary>Registers a game object that events can be posted on; it starts at the origin.</summary>
     public static AKRESULT RegisterGameObj(uint gameObjectID, string name)
     {
@@ -137,13 +154,27 @@ public static class AkSoundEngine
         return AKRESULT.AK_Success;
     }
 
-    /// <summary>Nothing plays, so there is nothing to stop.</summary>
+    /// <summary>Where a playing event sounds (the position of its game object); null when it is not playing.</summary>
+    public static float[] GetPlayingPosition(uint playingID)
+    {
+        uint gameObjectID;
+        float[] position;
+        return s_Playing.TryGetValue(playingID, out gameObjectID) && s_GameObjects.TryGetValue(gameObjectID, out position) ? (float[])position.Clone() : null;
+    }
+
     public static void StopPlayingID(uint playingID, int transitionDuration, AkCurveInterpolation fadeCurve)
     {
+        AkCallbackManager.EndNow(playingID);
     }
 
     public static void StopAll()
     {
+        AkCallbackManager.EndNow(0);
+    }
+
+    internal static void EndEvent(uint playingID)
+    {
+        s_Playing.Remove(playingID);
     }
 
     /// <summary>
@@ -155,14 +186,13 @@ public static class AkSoundEngine
         if (!s_Initialized || string.IsNullOrEmpty(eventName)) return 0;
         uint playingID = ++s_LastPlayingID;
         s_PostedEvents.Add(eventName);
-        if ((flags & (uint)AkCallbackType.AK_EndOfEvent) != 0 && cookie != 0)
-        {
-            AkCallbackManager.AkEventCallbackInfo info = new AkCallbackManager.AkEventCallbackInfo();
-            info.playingID = playingID;
-            info.eventID = GetIDFromString(eventName);
-            info.gameObjID = gameObjectID;
-            AkCallbackManager.Enqueue(cookie, AkCallbackType.AK_EndOfEvent, info);
-        }
+        s_Playing[playingID] = gameObjectID;
+        AkCallbackManager.AkEventCallbackInfo info = new AkCallbackManager.AkEventCallbackInfo();
+        info.playingID = playingID;
+        info.eventID = GetIDFromString(eventName);
+        info.gameObjID = gameObjectID;
+        bool told = (flags & (uint)AkCallbackType.AK_EndOfEvent) != 0 && cookie != 0;
+        AkCallbackManager.Enqueue(told ? cookie : 0, AkCallbackType.AK_EndOfEvent, info, playingID);
         return playingID;
     }
 
