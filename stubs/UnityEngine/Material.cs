@@ -57,6 +57,8 @@ namespace UnityEngine
         public void SetVector(int id, Vector4 value) { SetVector(Shader.IDToProperty(id), value); }
         public Texture GetTexture(string name) { return GetValue<Texture>(name, null); }
         public float GetFloat(string name) { return GetValue(name, 0f); }
+        public Color GetColor(string name) { return GetValue(name, new Color(0f, 0f, 0f, 0f)); }
+        public Vector4 GetVector(string name) { return GetValue(name, Vector4.zero); }
 
         private T GetValue<T>(string name, T fallback)
         {

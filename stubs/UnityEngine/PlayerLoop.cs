@@ -5,8 +5,9 @@
 //   PlayerLoop.ResetWorld()         destroys every GameObject, drops coroutines and pending destroys, sets Time back to zero
 // One frame: Time advances; Start runs for each newly enabled script; then FixedUpdate and Update on the active, enabled
 // scripts; coroutines resume (null: the next frame, WaitForSeconds: by Time.time, AsyncOperation: once done; a nested
-// IEnumerator or Coroutine resumes its caller when it ends); LateUpdate; coroutines waiting for WaitForEndOfFrame; last
-// the Destroy calls that are due (OnDisable, OnDestroy). Messages are found by reflection, whatever their access.
+// IEnumerator or Coroutine resumes its caller when it ends); LateUpdate; each enabled camera, lowest depth first, sends
+// OnPreRender and OnPostRender to the scripts on its object (nothing is drawn); coroutines waiting for
+// WaitForEndOfFrame; last the Destroy calls that are due (OnDisable, OnDestroy). Messages are found by reflection, whatever their access.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -37,6 +38,11 @@ namespace UnityEngine
             SendToStarted("Update");
             ResumeCoroutines(false);
             SendToStarted("LateUpdate");
+            foreach (Camera camera in System.Linq.Enumerable.OrderBy(Camera.allCameras, c => c.depth))
+            {
+                SendToCamera(camera, "OnPreRender");
+                SendToCamera(camera, "OnPostRender");
+            }
             ResumeCoroutines(true);
             for (int i = 0; i < s_PendingDestroys.Count;)
             {
@@ -70,6 +76,12 @@ namespace UnityEngine
         private static void SendToStarted(string message)
         {
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
+                if (mb.m_Started && mb.m_OnEnableCalled && !mb.m_Destroyed) Messages.Send(mb, message, null);
+        }
+
+        private static void SendToCamera(Camera camera, string message)
+        {
+            foreach (MonoBehaviour mb in camera.gameObject.GetComponents<MonoBehaviour>())
                 if (mb.m_Started && mb.m_OnEnableCalled && !mb.m_Destroyed) Messages.Send(mb, message, null);
         }
 

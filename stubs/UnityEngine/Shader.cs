@@ -17,6 +17,8 @@ namespace UnityEngine
         public static void SetGlobalFloat(string name, float value) { s_GlobalVectors[name] = new Vector4(value, 0f, 0f, 0f); }
         public static void EnableKeyword(string keyword) { if (!s_GlobalKeywords.Contains(keyword)) s_GlobalKeywords.Add(keyword); }
         public static void DisableKeyword(string keyword) { s_GlobalKeywords.Remove(keyword); }
+        public static bool IsKeywordEnabled(string keyword) { return s_GlobalKeywords.Contains(keyword); }
+        public static Vector4 GetGlobalVector(string name) { Vector4 v; s_GlobalVectors.TryGetValue(name, out v); return v; }
 
         /// <summary>The same id for the same property name, for the whole run.</summary>
         public static int PropertyToID(string name)

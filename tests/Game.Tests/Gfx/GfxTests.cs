@@ -1,0 +1,106 @@
+using System.Collections.Generic;
+using System.Text;
+using Assets.Plugins.Common;
+using Assets.Scripts.Framework.AssetService;
+using Assets.Scripts.Framework.GFX;
+using Assets.Scripts.Framework.GFX.RenderAdapter;
+using Game.Tests.Resource;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests.Gfx
+{
+    public class GfxTests
+    {
+        private class CountingPipe : ForwardRenderPipe, DeferredRenderPipe
+        {
+            public readonly List<string> Calls = new List<string>();
+            public void PreRender() { Calls.Add("pre"); }
+            public int GetForwardOrder() { return 0; }
+            public void PostRender() { Calls.Add("post"); }
+            public int GetDeferredOrder() { return 0; }
+        }
+
+        [Fact]
+        public void SettingsApplyPipesRunEachFrameAndTheShellEffectSetsItsMaterial()
+        {
+            PlayerLoop.ResetWorld();
+            Singleton<AssetService>.DestroyInstance();
+            Singleton<GfxService>.DestroyInstance();
+            SystemSetting.IsForceDeviceLevel = true;
+            SystemSetting.ForceDeviceLevel = SystemSetting.DeviceLevel.Highend;
+            try
+            {
+                // The scene's GfxSetting applies its fog and height fog while enabled, and takes the fog back after.
+                GameObject scene = new GameObject("Scene");
+                scene.SetActive(false);
+                GfxSetting setting = scene.AddComponent<GfxSetting>();
+                setting.FogSetting = setting.Fog = true;
+                setting.FogColor = Color.red;
+                setting.heightFogEnable = true;
+                setting.heightFogMaxHeight = 10f;
+                setting.heightFogDensity = 4f;
+                scene.SetActive(true);
+                Assert.True(RenderSettings.fog);
+                Assert.Equal(Color.red, RenderSettings.fogColor);
+                Assert.True(Shader.IsKeywordEnabled("HEIGHT_FOG"));
+                Assert.Equal(new Vector4(0f, 0.1f, 0.25f, 20f), Shader.GetGlobalVector("_heightFogParams"));
+
+                // Glow and another pipe on the camera's chain run before and after it draws, each frame, until detached.
+                GameObject main = new GameObject("Main");
+                main.AddComponent<Camera>();
+                Glow glow = main.AddComponent<Glow>();
+                CountingPipe pipe = new CountingPipe();
+                RenderPipeChain.AttachPrePipe(main, pipe);
+                RenderPipeChain.AttachPostPipe(main, pipe);
+                PlayerLoop.RunFrame();
+                PlayerLoop.RunFrame();
+                Assert.Equal(new[] { "pre", "post", "pre", "post" }, pipe.Calls);
+                Camera glowCamera = main.transform.Find("GlowCamera").GetComponent<Camera>();
+                Assert.Equal(glow.GetSplitLayer().value, glowCamera.cullingMask);
+                Assert.Equal("Hidden/Glow/Object", glowCamera.replacementShader.name);
+                RenderPipeChain.DetachPrePipe(main, pipe);
+                RenderPipeChain.DetachPostPipe(main, pipe);
+                glow.enabled = false;
+                PlayerLoop.RunFrame();
+                Assert.Equal(4, pipe.Calls.Count);
+                Assert.Null(main.transform.Find("GlowCamera"));
+
+                RenderTexture rt = new RenderTexture(64, 32, 0);
+                Singleton<GfxService>.GetInstance().BlurBox(rt, 2f, 4);
+                Assert.Equal(new Vector4(2f / 64, 2f / 32, 0f, 0f), Singleton<GfxService>.GetInstance().GetMaterial("Hidden/Blur/Box").GetVector("_BlurOffset"));
+
+                // A shell effect (its ShellEffectInfo asset) goes over the model's own material, tinted, with its texture.
+                ResourceFiles.WriteResource("ShellEffect/7.asset", Encoding.UTF8.GetBytes(
+                    "ShellEffectInfo\n{\"mainMat\": {\"name\": \"Frozen\"}, \"fakeGlowColor\": {\"r\": 0, \"g\": 0.5, \"b\": 1, \"a\": 1}, \"useMainTex\": true, \"isShellFX\": true}\n"));
+                GameObject model = new GameObject("Hero");
+                GameObject body = new GameObject("Body");
+                body.transform.SetParent(model.transform, false);
+                Texture2D skin = new Texture2D(4, 4);
+                MeshRenderer renderer = body.AddComponent<MeshRenderer>();
+                renderer.sharedMaterial = new Material(Shader.Find("AlphaGame/Hero_Show3")) { mainTexture = skin };
+                CharacterRenderAdapter adapter = model.AddComponent<CharacterRenderAdapter>();
+                adapter.SetShellEffect(7);
+                for (int i = 0; i < 10 && adapter.GetShellEffect() != 7; i++)
+                {
+                    PlayerLoop.RunFrame();
+                }
+                Assert.Equal(7, adapter.GetShellEffect());
+                Material[] materials = renderer.sharedMaterials;
+                Assert.Equal(2, materials.Length);
+                Assert.Same(skin, materials[0].mainTexture);
+                Assert.Equal(new Color(0f, 0.5f, 1f, 1f), materials[1].GetColor("_Tin_Color"));
+                Assert.Same(skin, materials[1].mainTexture);
+                adapter.Restore();
+                Assert.Single(renderer.sharedMaterials);
+
+                scene.SetActive(false);
+                Assert.False(RenderSettings.fog);
+            }
+            finally
+            {
+                SystemSetting.IsForceDeviceLevel = false;
+            }
+        }
+    }
+}
