@@ -1,6 +1,7 @@
 // Stand-in for the GameJoy recording SDK: its entry point. This machine has no recorder: a feature check answers that
-// there is no feature (SDKFeature.None) and a permission check that there is no permission, at once; recording calls do
-// nothing and nothing is ever recording. The notifications from the native recorder (On*, which GameJoyUnityNotify and
+// there is no feature (SDKFeature.None) and a permission check that there is no permission, at once; a moments
+// recording fails to start (RecordingStartStatus.Fail) and its end reports no recorded time, at once; the other
+// recording calls do nothing and nothing is ever recording. The notifications from the native recorder (On*, which GameJoyUnityNotify and
 // GameJoyAndroid call) go to the game's handlers through EventRouter.
 using System;
 using System.Collections.Generic;
@@ -45,10 +46,12 @@ public class GameJoy : Singleton<GameJoy>
 
     public void StartMomentsRecording()
     {
+        OnStartMomentsRecording((int)RecordingStartStatus.Fail);
     }
 
     public void EndMomentsRecording()
     {
+        OnStopMomentsRecording(0);
     }
 
     public void GenerateMomentsVideo(List<TimeStamp> timeStampList, string title, Dictionary<string, string> extraInfo)
