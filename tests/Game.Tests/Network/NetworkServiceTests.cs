@@ -60,6 +60,15 @@ namespace Game.Tests.Network
                 Assert.Equal(1u, tries);
                 Assert.Equal(new uint[] { 1, 3 }, answers);
 
+                // Past the most tries (3) the policy gives up.
+                tries = 3;
+                net.Server.CloseConnections();
+                RunFramesUntil(() => !network.IsLobbySrvConnected);
+                network.StartReconnect();
+                RunFrames(20);
+                Assert.Equal(4u, tries);
+                Assert.False(network.IsLobbySrvConnected || network._lobbySvr.Connecting);
+
                 network.CloseAllServerConnect();
                 Assert.False(network.IsLobbySrvConnected);
                 RunFrames(20);
