@@ -480,6 +480,14 @@ namespace Assets.Scripts.Framework
         {
             switch (platform)
             {
+                case Platform.PC_QQ:
+                    {
+                        Log.LogD("wtlogin not supported on mobile phone! current platform{0}", platform);
+                        PlatformLoginFailedEventArg arg;
+                        arg.result = PlatformResult.Empty;
+                        Singleton<EventService.EventService>.GetInstance().SendEvent(EventId.PlatformLoginFailed, arg);
+                        return;
+                    }
                 case Platform.None:
                 {
                     if(CustomOpenId == null)
