@@ -23,6 +23,15 @@ namespace AGE
         public ListView<TemplateObject> templateObjects = new ListView<TemplateObject>();
         public ListView<Track> tracks = new ListView<Track>();
 
+        // Play state: the time played so far, false while paused, true once it has ended or was stopped.
+        public float time;
+        public bool enabled = true;
+        public bool finished;
+        public float playSpeed = 1f;
+        // Effects made under the action's first object (ActionService's is_as_child), and the objects destroyed when it stops.
+        public bool asChild;
+        public ListView<GameObject> tempObjects = new ListView<GameObject>();
+
         public Action()
         {
             s_instanceCount++;
@@ -78,6 +87,120 @@ namespace AGE
                     gameObjects.Add(null);
                 }
             }
+        }
+
+        /// <summary>
+        /// Fills the slots in order with the given objects (more objects than slots add slots).
+        /// </summary>
+        public void SetGameObjects(GameObject[] _gameObjects)
+        {
+            ResetGameObjects();
+            for (int i = 0; _gameObjects != null && i < _gameObjects.Length; i++)
+            {
+                if (i < gameObjects.Count)
+                {
+                    gameObjects[i] = _gameObjects[i];
+                }
+                else
+                {
+                    gameObjects.Add(_gameObjects[i]);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Starts from time 0: every event hears OnActionStart; the first Update runs the events due at 0.
+        /// </summary>
+        public void Play()
+        {
+            time = 0f;
+            finished = false;
+            for (int i = 0; i < tracks.Count; i++)
+            {
+                tracks[i].Reset();
+                for (int j = 0; j < tracks[i].trackEvents.Count; j++)
+                {
+                    tracks[i].trackEvents[j].OnActionStart(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Plays on by deltaTime (times the play speed) unless paused or finished: the tracks of the device's LOD run
+        /// their events up to the new time. At its length the action ends, or starts over when it loops.
+        /// </summary>
+        public void Update(float deltaTime, int lod)
+        {
+            if (!enabled || finished)
+            {
+                return;
+            }
+            time += deltaTime * playSpeed;
+            float now = (length > 0f && time > length) ? length : time;
+            for (int i = 0; i < tracks.Count; i++)
+            {
+                if (tracks[i].enabled && tracks[i].lod <= lod)
+                {
+                    tracks[i].Process(now);
+                }
+            }
+            for (int i = 0; i < tracks.Count; i++)
+            {
+                if (tracks[i].enabled && tracks[i].lod <= lod)
+                {
+                    tracks[i].PostProcess(now);
+                }
+            }
+            if (time < length)
+            {
+                return;
+            }
+            if (loop && length > 0f)
+            {
+                for (int i = 0; i < tracks.Count; i++)
+                {
+                    tracks[i].LeaveAll();
+                    tracks[i].Reset();
+                }
+                time -= length;
+            }
+            else
+            {
+                Stop(false);
+            }
+        }
+
+        /// <summary>
+        /// Ends the action: the duration events still running leave and every event hears OnActionStop (on a forced
+        /// stop only the tracks marked to run it), then the objects it made are destroyed.
+        /// </summary>
+        public void Stop(bool forceStop)
+        {
+            if (finished)
+            {
+                return;
+            }
+            finished = true;
+            for (int i = 0; i < tracks.Count; i++)
+            {
+                if (forceStop && !tracks[i].execOnForceStopped)
+                {
+                    continue;
+                }
+                tracks[i].LeaveAll();
+                for (int j = 0; j < tracks[i].trackEvents.Count; j++)
+                {
+                    tracks[i].trackEvents[j].OnActionStop(this);
+                }
+            }
+            for (int i = 0; i < tempObjects.Count; i++)
+            {
+                if (tempObjects[i] != null)
+                {
+                    Object.Destroy(tempObjects[i]);
+                }
+            }
+            tempObjects.Clear();
         }
 
         /// <summary>

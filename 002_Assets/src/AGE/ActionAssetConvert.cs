@@ -8,7 +8,8 @@ namespace AGE
 {
     /// <summary>
     /// Builds an Action from its saved form (ActionScriptableAsset). Each track names its event
-    /// type; each saved event gives time, length and field values, a value being bytes read by its
+    /// type (a C# one, or a Lua one registered with AGELuaInteraction, whose fields go to its Lua
+    /// table); each saved event gives time, length and field values, a value being bytes read by its
     /// type tag (AGETypeString): numbers little-endian, strings UTF-8, vectors and quaternions as
     /// floats (x, y, z[, w]), enums, template and track objects as an int.
     /// </summary>
@@ -76,13 +77,20 @@ namespace AGE
         private static Track ConvertTrack(TrackSerialize ts, Action act, string actionName)
         {
             Type type = FindEventType(ts.typeName);
-            if (type == null)
+            BaseEvent luaEvent = (type == null) ? AGELuaInteraction.CreateLuaEvent(ts.typeName) : null;
+            if (luaEvent != null)
+            {
+                type = luaEvent.GetType();
+            }
+            else if (type == null)
             {
                 AgeLogger.LogError("[AGE.ActionAssetConvert]unknown event type", ts.typeName, actionName);
                 return null;
             }
             Track track = new Track(act, type);
             track.enabled = ts.enabled;
+            track.lod = ts.lod;
+            track.execOnForceStopped = ts.execOnForceStopped;
             if (ts.eventList == null)
             {
                 return track;
@@ -90,7 +98,7 @@ namespace AGE
             for (int i = 0; i < ts.eventList.Length; i++)
             {
                 BaseEventSerializer es = ts.eventList[i];
-                BaseEvent evt = (BaseEvent)Activator.CreateInstance(type);
+                BaseEvent evt = (luaEvent != null) ? AGELuaInteraction.CreateLuaEvent(ts.typeName) : (BaseEvent)Activator.CreateInstance(type);
                 evt.time = es.time;
                 DurationEvent duration = evt as DurationEvent;
                 if (duration != null)
@@ -110,6 +118,11 @@ namespace AGE
                     for (int j = 0; j < es.property.Length; j++)
                     {
                         PropertySerializer ps = es.property[j];
+                        if (luaEvent != null)
+                        {
+                            SetLuaField(evt, ps.name, ReadValue(ps.obj, null));
+                            continue;
+                        }
                         FieldInfo field = type.GetField(ps.name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
                         if (field == null)
                         {
@@ -124,7 +137,23 @@ namespace AGE
             return track;
         }
 
-        private static Type FindEventType(string typeName)
+        private static void SetLuaField(BaseEvent evt, string name, object value)
+        {
+            Lua.LuaTickEvent tick = evt as Lua.LuaTickEvent;
+            if (tick != null)
+            {
+                tick.SetField(name, value);
+            }
+            else
+            {
+                ((Lua.LuaDurationEvent)evt).SetField(name, value);
+            }
+        }
+
+        /// <summary>
+        /// The C# event type of that name (in namespace AGE or named in full); null for another name.
+        /// </summary>
+        internal static Type FindEventType(string typeName)
         {
             if (string.IsNullOrEmpty(typeName))
             {

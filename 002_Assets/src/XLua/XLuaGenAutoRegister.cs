@@ -25,6 +25,11 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.MoveSync.MoveToEventCache), AssetsScriptsLogicMoveSyncMoveToEventCacheWrap.__Register);
             translator.DelayWrapLoader(typeof(AGE.BaseEvent), AGEBaseEventWrap.__Register);
             translator.DelayWrapLoader(typeof(AGE.DurationEvent), AGEDurationEventWrap.__Register);
+            translator.DelayWrapLoader(typeof(AGE.ActionManager), AGEActionManagerWrap.__Register);
+            translator.DelayWrapLoader(typeof(AGE.ActionService), AGEActionServiceWrap.__Register);
+            translator.DelayWrapLoader(typeof(AGE.AGELuaInteraction), AGEAGELuaInteractionWrap.__Register);
+            translator.DelayWrapLoader(typeof(AGE.Lua.LuaTickEvent), AGELuaLuaTickEventWrap.__Register);
+            translator.DelayWrapLoader(typeof(AGE.Lua.LuaDurationEvent), AGELuaLuaDurationEventWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.AssetService.ModelAsset), AssetsScriptsFrameworkAssetServiceModelAssetWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.AssetService.ParticleAsset), AssetsScriptsFrameworkAssetServiceParticleAssetWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.AssetService.SpineAsset), AssetsScriptsFrameworkAssetServiceSpineAssetWrap.__Register);

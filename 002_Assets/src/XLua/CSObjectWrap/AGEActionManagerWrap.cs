@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using XLua;
+using Assets.Plugins.Common;
 using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua.CSObjectWrap

@@ -1,5 +1,6 @@
 using System;
 using XLua;
+using Assets.Plugins.Common;
 using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;
 using LuaCSFunction = XLua.LuaDLL.lua_CSFunction;
