@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using Assets.Plugins.Common;
-using XLua;
 
 namespace AGE
 {
@@ -73,66 +71,6 @@ namespace AGE
         {
             LuaEventType eventType;
             return typeName != null && s_eventTypes.TryGetValue(typeName, out eventType) && eventType.paramWithStartTime;
-        }
-
-        /// <summary>
-        /// The event's Lua table, made by the global table of its type with the given fields; null (logged) when Lua
-        /// has no such table or no New.
-        /// </summary>
-        internal static LuaTable NewLuaEvent(string typeName, BaseEvent evt, DictionaryView<string, object> fields)
-        {
-            LuaEnv luaEnv = LuaBaseEventMgr.LuaEnv;
-            LuaTable module = (luaEnv != null && !string.IsNullOrEmpty(typeName)) ? luaEnv.Global.GetInPath<LuaTable>(typeName) : null;
-            LuaBaseEventMgr.FuncStrEventTable create = module != null ? module.Get<LuaBaseEventMgr.FuncStrEventTable>("New") : null;
-            if (create == null)
-            {
-                AgeLogger.LogError("[AGE.AGELuaInteraction]no Lua event", typeName);
-                return null;
-            }
-            LuaTable table = create(module, typeName, evt);
-            foreach (KeyValuePair<string, object> field in fields)
-            {
-                table.Set(field.Key, field.Value);
-            }
-            return table;
-        }
-
-        /// <summary>
-        /// The function of that name of the event's type (its global table); null when the event has no Lua table or
-        /// its type no such function.
-        /// </summary>
-        internal static T GetFunc<T>(LuaBase luaEvent, string typeName, string name) where T : class
-        {
-            LuaTable module = (luaEvent != null && LuaBaseEventMgr.LuaEnv != null) ? LuaBaseEventMgr.LuaEnv.Global.GetInPath<LuaTable>(typeName) : null;
-            return module != null ? module.Get<T>(name) : null;
-        }
-
-        internal static List<string> ToStringList(List<object> list)
-        {
-            if (list == null)
-            {
-                return null;
-            }
-            List<string> result = new List<string>(list.Count);
-            for (int i = 0; i < list.Count; i++)
-            {
-                result.Add(list[i] as string);
-            }
-            return result;
-        }
-
-        internal static Dictionary<string, bool> ToResourceDictionary(Dictionary<object, object> dic)
-        {
-            if (dic == null)
-            {
-                return null;
-            }
-            Dictionary<string, bool> result = new Dictionary<string, bool>(dic.Count);
-            foreach (KeyValuePair<object, object> pair in dic)
-            {
-                result[pair.Key as string ?? pair.Key.ToString()] = pair.Value is bool && (bool)pair.Value;
-            }
-            return result;
         }
     }
 }

@@ -262,8 +262,9 @@ namespace AGE
         }
 
         /// <summary>
-        /// An asynchronous load completed (result 0: done): the effects waiting for it are made and handed to their
-        /// callbacks, an action is kept as the action of that name.
+        /// An asynchronous load completed (result 0: done; obj, the resource, or null when it waits in AssetService's
+        /// cache): the effects waiting for it are made and handed to their callbacks; an action is kept as the action
+        /// of that name.
         /// </summary>
         public void OnLoadResourceCompleted(string name, Object obj, int result)
         {
@@ -272,6 +273,7 @@ namespace AGE
                 CacheLoadedAsset(name, obj, true, false, m_lifeType);
                 return;
             }
+            bool effect = false;
             for (int i = m_effectRequests.Count - 1; i >= 0; i--)
             {
                 EffectRequest request = m_effectRequests[i];
@@ -280,10 +282,12 @@ namespace AGE
                     continue;
                 }
                 m_effectRequests.RemoveAt(i);
+                effect = true;
+                GameObject prefab = (obj as GameObject) ?? ((result == AssetLoadResult.Success) ? LoadGameObject(name) : null);
                 GameObject go = null;
-                if (result == AssetLoadResult.Success && obj is GameObject && request.holder != null)
+                if (prefab != null && request.holder != null)
                 {
-                    go = (GameObject)Object.Instantiate(obj);
+                    go = (GameObject)Object.Instantiate(prefab);
                     go.transform.parent = request.holder.transform;
                     go.transform.localPosition = Vector3.zero;
                     go.transform.localRotation = Quaternion.identity;
@@ -296,6 +300,10 @@ namespace AGE
                 {
                     request.callback.OnLoadCompleted(name, go != null ? AssetLoadResult.Success : AssetLoadResult.ResourceFail, go);
                 }
+            }
+            if (!effect && obj == null && result == AssetLoadResult.Success)
+            {
+                LoadAndCacheAssetAction(name, false, m_lifeType, true);
             }
         }
 
@@ -711,6 +719,7 @@ namespace AGE
                     pool[i].action.loop = template.loop;
                     pool[i].action.asChild = false;
                     pool[i].action.enabled = true;
+                    pool[i].action.playSpeed = 1f;
                     return pool[i].action;
                 }
             }
@@ -826,7 +835,7 @@ namespace AGE
             }
             if (isAsync)
             {
-                Singleton<AssetService>.GetInstance().LoadAsyn(0, Singleton<ActionService>.GetInstance(), AssetType.Age, _actionName, lifeType);
+                Singleton<AssetService>.GetInstance().LoadAsyn(LoadPriority.ImmediateShow, Singleton<ActionService>.GetInstance(), AssetType.Age, _actionName, lifeType);
                 return;
             }
             m_recordInfo.BeginTime(1);

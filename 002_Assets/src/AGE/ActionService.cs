@@ -48,7 +48,8 @@ namespace AGE
         }
 
         /// <summary>
-        /// An asynchronous load of the runtime completed: the manager keeps or makes what waited for it.
+        /// An asynchronous load of the runtime completed (type: its AssetLoadResult): the manager keeps or makes what
+        /// waited for it.
         /// </summary>
         public void OnLoadAssetCompleted(string name, int type, CResource resource)
         {

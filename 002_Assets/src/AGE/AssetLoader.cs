@@ -27,6 +27,6 @@ public class AssetLoader
 
     public virtual void LoadResourceAsync(string path, int lifeType)
     {
-        Singleton<AssetService>.GetInstance().LoadAsyn(0, Singleton<AGE.ActionService>.GetInstance(), AssetType.Primitive, path, lifeType);
+        Singleton<AssetService>.GetInstance().LoadAsyn(LoadPriority.ImmediateShow, Singleton<AGE.ActionService>.GetInstance(), AssetType.Primitive, path, lifeType);
     }
 }

@@ -54,6 +54,7 @@ namespace Game.Tests.Age
         public void Dispose()
         {
             Singleton<ActionService>.DestroyInstance();
+            Singleton<AssetService>.DestroyInstance();
             PlayerLoop.ResetWorld();
         }
 
@@ -150,6 +151,81 @@ namespace Game.Tests.Age
                 Time.timeScale = 1f;
                 Singleton<EventService>.GetInstance().RemoveEventHandler(listener);
             }
+        }
+
+        [Fact]
+        public void ALoopPlaysItsEventsAgainAndAForcedStopRunsOnlyTheMarkedTracksStop()
+        {
+            Action template = Template("Loop", 0.5f, new RecTick { time = 0.25f }, Duration(new RecDuration(), 0f, 1f));
+            template.loop = true;
+            Action action = ActionManager.Instance.PlayAction("Loop", true, false);
+            Frames(3);
+            Assert.Equal(new[] { "tick", "enter", "process 0.25", "process 0.5", "leave", "tick", "enter", "process 0.25" }, s_calls);
+
+            s_calls.Clear();
+            ActionManager.Instance.StopAction(action, true);
+            action = ActionManager.Instance.PlayAction("Loop", true, false);
+            Frames(1);
+            action.tracks[1].execOnForceStopped = true;
+            ActionManager.Instance.StopAction(action, true);
+            Assert.Equal(new[] { "tick", "enter", "process 0.25", "leave" }, s_calls);
+            Assert.False(ActionManager.Instance.IsActionValid(action));
+        }
+
+        [Fact]
+        public void CopiesComeBackFromThePoolAndTheObjectsAnActionHoldsStopItWhenDestroyedOrPlayedAgain()
+        {
+            Template("Held", 1f, Duration(new RecDuration(), 0f, 1f));
+            GameObject first = new GameObject("first"), second = new GameObject("second");
+
+            Action played = _service.PlayAction("Held", false, false, first);
+            Frames(1);
+            Action again = ActionManager.Instance.PlayAction("Held", true, true, first);
+            Assert.Same(played, again);
+            Assert.Equal(new[] { "enter", "process 0.25", "leave" }, s_calls);
+
+            Action transparent = _service.PlayActionWithAssociate("Held", false, false, true, second);
+            Action held = _service.PlayAction("Held", false, false, second);
+            Frames(1);
+            s_calls.Clear();
+            ActionManager.Instance.DestroyObject(second);
+            Assert.True(_service.IsActionValid(transparent));
+            Assert.False(_service.IsActionValid(held));
+            Assert.Equal(new[] { "leave" }, s_calls);
+        }
+
+        private class EffectCallback : IActionInstantiateLoadCallback
+        {
+            public readonly List<string> Loaded = new List<string>();
+            public GameObject Effect;
+
+            public void OnLoadCompleted(string assetName, int result, GameObject obj)
+            {
+                Loaded.Add(assetName + " " + result);
+                Effect = Effect ?? obj;
+            }
+        }
+
+        [Fact]
+        public void AnEffectLoadedAsynchronouslyIsMadeUnderItsHolderAndGoesWithItsAction()
+        {
+            ResourceFiles.WriteResource("Age/Fx.prefab", Encoding.UTF8.GetBytes("Fx\n  +ParticleSystem\n"));
+            Template("WithFx", 0.5f);
+            Action action = ActionManager.Instance.PlayAction("WithFx", true, false);
+            EffectCallback callback = new EffectCallback();
+
+            GameObject holder = ActionManager.Instance.AsynInstantiateParticleSystem("Age/Fx", callback, action, new Vector3(1f, 2f, 3f), null);
+            ActionManager.Instance.AsynInstantiateParticleSystem("Age/NoFx", callback, action, Vector3.zero, null);
+            Assert.Equal(new Vector3(1f, 2f, 3f), holder.transform.position);
+            for (int frame = 0; frame < 100 && callback.Loaded.Count < 2; frame++)
+            {
+                PlayerLoop.RunFrame();
+            }
+            Assert.Equal(new[] { "Age/Fx 0", "Age/NoFx " + AssetLoadResult.ResourceFail }, callback.Loaded);
+            Assert.Same(holder.transform, callback.Effect.transform.parent);
+            Assert.NotNull(callback.Effect.GetComponent<ParticleSystem>());
+            Frames(2);
+            Assert.True(holder == null);
         }
 
         private static string Value(string type, byte[] bytes)

@@ -1,16 +1,13 @@
 using System.Collections.Generic;
-using Assets.Plugins.Common;
-using XLua;
 
 namespace AGE.Lua
 {
     /// <summary>
-    /// A duration event written in Lua (see AGELuaInteraction): the functions of its Lua table do its work.
+    /// A duration event written in Lua (see AGELuaInteraction): the functions of its Lua type do its work.
     /// </summary>
     public class LuaDurationEvent : DurationEvent
     {
-        private string m_moduleName;
-        private readonly DictionaryView<string, object> m_fields = new DictionaryView<string, object>();
+        private readonly LuaEventBinding m_lua = new LuaEventBinding();
 
         public LuaDurationEvent()
         {
@@ -18,8 +15,7 @@ namespace AGE.Lua
 
         public LuaDurationEvent(string inModuleName)
         {
-            m_moduleName = inModuleName;
-            LuaBaseEvent = AGELuaInteraction.NewLuaEvent(inModuleName, this, m_fields);
+            LuaBaseEvent = m_lua.Create(inModuleName, this);
         }
 
         /// <summary>
@@ -27,25 +23,17 @@ namespace AGE.Lua
         /// </summary>
         internal void SetField(string name, object value)
         {
-            m_fields[name] = value;
-            if (LuaBaseEvent != null)
-            {
-                ((LuaTable)LuaBaseEvent).Set(name, value);
-            }
+            m_lua.SetField(name, value);
         }
 
         public override bool SupportEditMode()
         {
-            return AGELuaInteraction.SupportEditMode(m_moduleName);
+            return AGELuaInteraction.SupportEditMode(m_lua.typeName);
         }
 
         public override void Enter(Action action, Track track)
         {
-            LuaBaseEventMgr.FuncActionTrackVoid func = AGELuaInteraction.GetFunc<LuaBaseEventMgr.FuncActionTrackVoid>(LuaBaseEvent, m_moduleName, "Enter");
-            if (func != null)
-            {
-                func((LuaTable)LuaBaseEvent, action, track);
-            }
+            m_lua.Call("Enter", action, track);
         }
 
         /// <summary>
@@ -53,75 +41,45 @@ namespace AGE.Lua
         /// </summary>
         public override void Process(Action action, Track track, float fTime)
         {
-            LuaBaseEventMgr.FuncActionTrackFloatVoid func = AGELuaInteraction.GetFunc<LuaBaseEventMgr.FuncActionTrackFloatVoid>(LuaBaseEvent, m_moduleName, "Process");
-            if (func != null)
-            {
-                func((LuaTable)LuaBaseEvent, action, track, AGELuaInteraction.ParamWithStartTime(m_moduleName) ? fTime : fTime - Start);
-            }
+            m_lua.Call("Process", action, track, AGELuaInteraction.ParamWithStartTime(m_lua.typeName) ? fTime : fTime - Start);
         }
 
         public override void Leave(Action action, Track track)
         {
-            LuaBaseEventMgr.FuncActionTrackVoid func = AGELuaInteraction.GetFunc<LuaBaseEventMgr.FuncActionTrackVoid>(LuaBaseEvent, m_moduleName, "Leave");
-            if (func != null)
-            {
-                func((LuaTable)LuaBaseEvent, action, track);
-            }
+            m_lua.Call("Leave", action, track);
         }
 
         public override List<string> GetAssociatedAction()
         {
-            LuaBaseEventMgr.FuncVoidList func = AGELuaInteraction.GetFunc<LuaBaseEventMgr.FuncVoidList>(LuaBaseEvent, m_moduleName, "GetAssociatedAction");
-            return func != null ? AGELuaInteraction.ToStringList(func((LuaTable)LuaBaseEvent)) : null;
+            return m_lua.GetAssociatedAction();
         }
 
         public override Dictionary<string, bool> GetAssociatedResources()
         {
-            LuaBaseEventMgr.FuncVoidDic func = AGELuaInteraction.GetFunc<LuaBaseEventMgr.FuncVoidDic>(LuaBaseEvent, m_moduleName, "GetAssociatedResources");
-            return func != null ? AGELuaInteraction.ToResourceDictionary(func((LuaTable)LuaBaseEvent)) : null;
+            return m_lua.GetAssociatedResources();
         }
 
         public override void OnActionStart(Action action)
         {
-            LuaBaseEventMgr.FuncActionVoid func = AGELuaInteraction.GetFunc<LuaBaseEventMgr.FuncActionVoid>(LuaBaseEvent, m_moduleName, "OnActionStart");
-            if (func != null)
-            {
-                func((LuaTable)LuaBaseEvent, action);
-            }
+            m_lua.Call("OnActionStart", action);
         }
 
         public override void OnActionStop(Action action)
         {
-            LuaBaseEventMgr.FuncActionVoid func = AGELuaInteraction.GetFunc<LuaBaseEventMgr.FuncActionVoid>(LuaBaseEvent, m_moduleName, "OnActionStop");
-            if (func != null)
-            {
-                func((LuaTable)LuaBaseEvent, action);
-            }
+            m_lua.Call("OnActionStop", action);
         }
 
         protected override void CopyData(BaseEvent src)
         {
             base.CopyData(src);
-            LuaDurationEvent evt = src as LuaDurationEvent;
-            m_moduleName = evt.m_moduleName;
-            m_fields.Clear();
-            foreach (KeyValuePair<string, object> field in evt.m_fields)
-            {
-                m_fields.Add(field.Key, field.Value);
-            }
-            LuaBaseEvent = AGELuaInteraction.NewLuaEvent(m_moduleName, this, m_fields);
+            LuaBaseEvent = m_lua.CopyFrom(((LuaDurationEvent)src).m_lua, this);
         }
 
         protected override void ClearData()
         {
             base.ClearData();
-            if (LuaBaseEvent != null)
-            {
-                LuaBaseEvent.Dispose();
-                LuaBaseEvent = null;
-            }
-            m_moduleName = null;
-            m_fields.Clear();
+            m_lua.Clear();
+            LuaBaseEvent = null;
         }
     }
 }
