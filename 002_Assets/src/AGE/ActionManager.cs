@@ -66,6 +66,8 @@ namespace AGE
         // Copies are made for each play and dropped at its end instead of pooled.
         public bool IsDynamicInstActions;
 
+        // Hears the asynchronous loads: the ActionService that runs the manager.
+        internal IAssetLoadCallback loadCallback;
         private ELODTYPE m_lod = ELODTYPE.LOD_HIGH_END;
         private int m_lifeType = LifeType.Immediate;
         private GameObject m_assetParent;
@@ -257,7 +259,7 @@ namespace AGE
             request.holder = new GameObject(path);
             Place(request.holder, action, pos, rot, parent, destroyAtActionStop, layer, tag, scale);
             m_effectRequests.Add(request);
-            GetLoader().LoadResourceAsync(path, m_lifeType);
+            LoadAsync(path, AssetType.Primitive, m_lifeType);
             return request.holder;
         }
 
@@ -304,6 +306,21 @@ namespace AGE
             if (!effect && obj == null && result == AssetLoadResult.Success)
             {
                 LoadAndCacheAssetAction(name, false, m_lifeType, true);
+            }
+        }
+
+        /// <summary>
+        /// Through the loader, reported to the service that runs the manager; with none, done now.
+        /// </summary>
+        private void LoadAsync(string path, int assetType, int lifeType)
+        {
+            if (loadCallback != null)
+            {
+                GetLoader().LoadAsync(path, assetType, lifeType, loadCallback);
+            }
+            else
+            {
+                OnLoadResourceCompleted(path, null, AssetLoadResult.Success);
             }
         }
 
@@ -835,7 +852,7 @@ namespace AGE
             }
             if (isAsync)
             {
-                Singleton<AssetService>.GetInstance().LoadAsyn(LoadPriority.ImmediateShow, Singleton<ActionService>.GetInstance(), AssetType.Age, _actionName, lifeType);
+                LoadAsync(_actionName, AssetType.Age, lifeType);
                 return;
             }
             m_recordInfo.BeginTime(1);

@@ -24,6 +24,7 @@ namespace AGE
         public override bool Initialize()
         {
             ActionManager.Instance.ForceStart();
+            ActionManager.Instance.loadCallback = this;
             this.AddUpdate();
             return true;
         }
@@ -32,6 +33,7 @@ namespace AGE
         {
             this.RemoveAllSchedule();
             ActionManager.Instance.ForceStop();
+            ActionManager.Instance.loadCallback = null;
             m_actions.Clear();
         }
 

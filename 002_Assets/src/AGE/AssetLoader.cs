@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// Loads what the AGE action manager plays (ActionManager.ResLoader; the manager makes the class its assetLoaderClass
 /// names when none is set): actions as AssetService's AGE assets, prefabs, textures and materials as its plain assets,
-/// at the life type given. An asynchronous load reports to ActionService, which hands it to the manager.
+/// at the life type given.
 /// </summary>
 public class AssetLoader
 {
@@ -25,8 +25,11 @@ public class AssetLoader
         return (asset != null && asset.Resource != null) ? asset.Resource.Content : null;
     }
 
-    public virtual void LoadResourceAsync(string path, int lifeType)
+    /// <summary>
+    /// An asset of that type (AssetType) loaded in the background; the callback hears when it is done.
+    /// </summary>
+    public virtual void LoadAsync(string path, int assetType, int lifeType, IAssetLoadCallback callback)
     {
-        Singleton<AssetService>.GetInstance().LoadAsyn(LoadPriority.ImmediateShow, Singleton<AGE.ActionService>.GetInstance(), AssetType.Primitive, path, lifeType);
+        Singleton<AssetService>.GetInstance().LoadAsyn(LoadPriority.ImmediateShow, callback, assetType, path, lifeType);
     }
 }
