@@ -643,14 +643,20 @@ namespace AGE
         /// </summary>
         internal void UpdateActions(float deltaTime)
         {
-            m_recordInfo.BeginTime(0);
+            if (enableRecordInfo)
+            {
+                m_recordInfo.BeginTime(0);
+            }
             ListView<Action> playing = new ListView<Action>(actionSet);
             for (int i = 0; i < playing.Count; i++)
             {
                 playing[i].Update(deltaTime, (int)m_lod);
                 RemoveIfFinished(playing[i]);
             }
-            m_recordInfo.EndTime(0);
+            if (enableRecordInfo)
+            {
+                m_recordInfo.EndTime(0);
+            }
         }
 
         private void RemoveIfFinished(Action action)
@@ -855,9 +861,15 @@ namespace AGE
                 LoadAsync(_actionName, AssetType.Age, lifeType);
                 return;
             }
-            m_recordInfo.BeginTime(1);
+            if (enableRecordInfo)
+            {
+                m_recordInfo.BeginTime(1);
+            }
             AgeAsset asset = GetLoader().LoadAction(_actionName, lifeType, loadAssociate);
-            m_recordInfo.EndTime(1);
+            if (enableRecordInfo)
+            {
+                m_recordInfo.EndTime(1);
+            }
             if (asset == null || asset.Act == null)
             {
                 AgeLogger.LogError("[AGE.ActionManager]action not found", _actionName);
