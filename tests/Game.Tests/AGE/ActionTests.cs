@@ -10,7 +10,6 @@ using Assets.Scripts.Framework.Lua;
 using Assets.Scripts.Logic.Declare;
 using Game.Tests.Resource;
 using UnityEngine;
-using XLua;
 using Xunit;
 using Action = AGE.Action;
 
