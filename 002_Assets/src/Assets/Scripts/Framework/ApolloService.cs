@@ -384,7 +384,7 @@ namespace Assets.Scripts.Framework
             if (LoginSubService != null)
             {
                 LoginSubService.RegisterLoginLogin(_OnAutoLoginEvent);
-                LoginSubService.Login(Platform.Guest);
+                LoginSubService.Login(Platform.AutoLogin);
             }
         }
 
@@ -480,7 +480,7 @@ namespace Assets.Scripts.Framework
         {
             switch (platform)
             {
-                case Platform.QQ:
+                case Platform.PC_QQ:
                     {
                         Log.LogD("wtlogin not supported on mobile phone! current platform{0}", platform);
                         PlatformLoginFailedEventArg arg;
