@@ -436,28 +436,25 @@ public static class NGUITools
     /// <summary>Gives the widgets the depths 0, 1, 2, ... in the order of their depths (equal depths stay equal).</summary>
     public static void NormalizeWidgetDepths(UIWidget[] list)
     {
-        UIWidget[] sorted = (UIWidget[])list.Clone();
-        System.Array.Sort(sorted, (a, b) => a.depth.CompareTo(b.depth));
-        int last = int.MinValue, depth = -1;
-        foreach (UIWidget w in sorted)
-        {
-            if (w.depth != last) depth++;
-            last = w.depth;
-            w.depth = depth;
-        }
+        Normalize(list, w => w.depth, (w, d) => w.depth = d);
     }
 
     /// <summary>As NormalizeWidgetDepths, for the panels.</summary>
     public static void NormalizePanelDepths()
     {
-        UIPanel[] sorted = UIPanel.list.ToArray();
-        System.Array.Sort(sorted, (a, b) => a.depth.CompareTo(b.depth));
+        Normalize(UIPanel.list.ToArray(), p => p.depth, (p, d) => p.depth = d);
+    }
+
+    private static void Normalize<T>(T[] items, System.Func<T, int> depthOf, System.Action<T, int> setDepth)
+    {
+        T[] sorted = (T[])items.Clone();
+        System.Array.Sort(sorted, (a, b) => depthOf(a).CompareTo(depthOf(b)));
         int last = int.MinValue, depth = -1;
-        foreach (UIPanel p in sorted)
+        foreach (T item in sorted)
         {
-            if (p.depth != last) depth++;
-            last = p.depth;
-            p.depth = depth;
+            if (depthOf(item) != last) depth++;
+            last = depthOf(item);
+            setDepth(item, depth);
         }
     }
 
