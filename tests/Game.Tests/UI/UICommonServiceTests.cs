@@ -43,12 +43,15 @@ namespace Game.Tests.UI
             Assert.True(UICamera.Click(box.Find("Buttons/Confirm").gameObject));
             Assert.Null(Top());
 
-            ui.ShowMsgBox("Buy", "Buy it?", UIMsgBoxStyle.ConformAndCancel, handler);
+            bool sure = false;
+            ui.ShowMsgBox("Buy", "Buy it?", UIMsgBoxStyle.ConformAndCancel, (id, index, data) => { clicks.Add(index); return sure; });
+            Assert.True(UICamera.Click(Top().Find("Buttons/Confirm").gameObject));
+            sure = true;
             Assert.True(UICamera.Click(Top().Find("Buttons/Confirm").gameObject));
             uint open = ui.ShowMsgBox("Wait", "Connecting", UIMsgBoxStyle.ConformAndCancel, handler);
             ui.CloseMsgBox(open);
             Assert.Null(Top());
-            Assert.Equal(new[] { UIMsgBoxClickIndex.Cancel, UIMsgBoxClickIndex.Confirm }, clicks);
+            Assert.Equal(new[] { UIMsgBoxClickIndex.Cancel, UIMsgBoxClickIndex.Confirm, UIMsgBoxClickIndex.Confirm }, clicks);
         }
 
         [Fact]

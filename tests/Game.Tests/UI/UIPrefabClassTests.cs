@@ -34,6 +34,12 @@ namespace Game.Tests.UI
             Assert.Equal(7, item.Index);
             Assert.Same(item.RootTf.Find("Root"), item.PrefabClass.RootTf.parent);
             UIResourceService.DisposePrefabClass(ref item);
+
+            UIAsynItem cancelled = UIResourceService.CreatePrefabClass<UIAsynItem>();
+            cancelled.CreateInnerPrefabClass<UIRedPointSign>();
+            UIResourceService.DisposePrefabClass(ref cancelled);
+            RunFrames(10);
+            Assert.DoesNotContain(Object.FindObjectsOfType<UIPrefab>(), p => p.name.StartsWith("RedPointSign"));
         }
     }
 }
