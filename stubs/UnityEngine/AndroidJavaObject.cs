@@ -1,7 +1,9 @@
 // Part of the stand-in of the Unity engine: a handle to a Java object. There is no Java VM here, so it keeps nothing,
 // calls nothing, and every call that returns a value returns the default of its type (a Java object asked for is
-// another such plain handle, so chained calls go through).
+// another such plain handle, so chained calls go through). One exception: ReadFileInAssets, the game's Java helper that
+// reads a file of the APK's assets, reads it from Application.streamingAssetsPath (null when it is not there).
 using System;
+using System.IO;
 
 namespace UnityEngine
 {
@@ -17,7 +19,15 @@ namespace UnityEngine
 
         public void CallStatic(string methodName, params object[] args) { }
 
-        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return Plain<ReturnType>(); }
+        public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
+        {
+            if (methodName == "ReadFileInAssets" && typeof(ReturnType) == typeof(byte[]))
+            {
+                string path = Path.Combine(Application.streamingAssetsPath, (string)args[0]);
+                return (ReturnType)(object)(File.Exists(path) ? File.ReadAllBytes(path) : null);
+            }
+            return Plain<ReturnType>();
+        }
 
         public FieldType GetStatic<FieldType>(string fieldName) { return Plain<FieldType>(); }
 

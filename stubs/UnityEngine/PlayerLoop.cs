@@ -21,6 +21,9 @@ namespace UnityEngine
         internal static bool s_QuitRequested;
         private static bool s_HasQuit;
 
+        /// <summary>Whether the application has quit (Application.Quit, then the frame's end).</summary>
+        public static bool HasQuit { get { return s_HasQuit; } }
+
         /// <summary>Length of a frame run by RunFrame().</summary>
         private const float FrameDeltaTime = 1f / 30f;
 

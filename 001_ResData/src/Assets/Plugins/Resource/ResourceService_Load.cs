@@ -119,6 +119,8 @@ namespace Assets.Plugins.Resource
 				}
 			}
 
+			// Only the children decide once there are any, so this makes a request with nothing to preload done.
+			bundle.isDone = true;
 			return bundle;
 		}
 

@@ -1,15 +1,14 @@
 using System.Collections;
 using Assets.Plugins.Common;
 using Assets.Scripts.Framework.EventService;
-using Assets.Scripts.Framework.Lua;
 using Assets.Scripts.Logic.Declare;
 using Assets.Scripts.Logic.Update;
 
 namespace Assets.Scripts.Logic.Boot
 {
     /// <summary>
-    /// The boot sequence after the framework is up: launch screen (first start only), the update flows, then the
-    /// Lua framework and the logic layer, as LevelEditorBoot does once its preload is done.
+    /// The boot sequence after the framework is up: launch screen (first start only), the update flows (InitGame
+    /// starts the Lua framework), then the logic layer, as LevelEditorBoot does once its preload is done.
     /// </summary>
     public class BootFlow : SimpleSingleton<BootFlow>
     {
@@ -28,7 +27,6 @@ namespace Assets.Scripts.Logic.Boot
                 yield return null;
             }
 
-            MonoSingleton<LuaService>.GetInstance().InitFramework(true);
             Boot.InitLogic(true);
             Singleton<EventService>.GetInstance().SendEvent(EventId.BootInitComplete);
             Boot.InitFinally();

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Assets.Scripts.Framework.CoroutinesService;
 using Assets.Scripts.Framework.AssetService;
+using Assets.Scripts.Framework.Lua;
 using Assets.Scripts.Framework.UI;
 using Assets.Scripts.Framework.UI.MsgBox;
 using Assets.Scripts.Logic.Boot;
@@ -126,6 +127,9 @@ namespace Assets.Scripts.Logic.Update
                 if (succeed)
                 {
                     SceneMaterialSerializeMgr.LoadSceneMaterials();
+                    // The Lua scripts start once the preload is done, as in the level editor's boot, and before
+                    // ResourcesVerify checks their hashes.
+                    MonoSingleton<LuaService>.GetInstance().InitFramework(true);
 
                     isDone = true;
                 }

@@ -7,6 +7,11 @@ namespace Assets.Scripts.Logic.Update
     public class UpdateConfigure
     {
         public ApolloServerType ApolloType = ApolloServerType.Normal;
+        /// <summary>
+        /// The update server, as the address of its version file: a setting, UPDATE_URL in the environment, else the
+        /// version file shipped in StreamingAssets, which names the package's own version.
+        /// </summary>
+        public string UpdateUrl = System.Environment.GetEnvironmentVariable("UPDATE_URL") ?? FileManager.GetStreamingAssetsPathWithHeader("Update/version.txt");
         public string AppVersion = string.Empty;
         public string ResVersion = string.Empty;
         public string ResourcePath = string.Empty;

@@ -28,11 +28,12 @@ namespace Assets.Scripts.Logic.Update
 
         protected virtual void OnUpdated() { }
 
-        /// <summary>A request of that type from the app's version and the given resource version.</summary>
+        /// <summary>A request of that type to the update server, from the app's version and the given resource version.</summary>
         protected BrivaNixUpdateInfo NewUpdateInfo(VersionUpdateType type, string sourceVersion)
         {
             BrivaNixUpdateInfo info = BrivaNixUpdateInfo.CreateBrivaNixUpdateInfo();
             info.updateType = type;
+            info.gameUpdateUrl = _configure.UpdateUrl;
             info.programVersion = _configure.AppVersion;
             info.sourceVersion = sourceVersion;
             return info;
