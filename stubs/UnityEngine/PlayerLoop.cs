@@ -2,7 +2,8 @@
 //   PlayerLoop.RunFrame()           runs one frame of 1/30 s
 //   PlayerLoop.RunFrame(deltaTime)  runs one frame of the given length
 //   PlayerLoop.Quit()               sends OnApplicationQuit and saves PlayerPrefs (after Application.Quit, the frame does it)
-//   PlayerLoop.ResetWorld()         destroys every GameObject, drops coroutines and pending destroys, sets Time back to zero
+//   PlayerLoop.ResetWorld()         destroys every GameObject, forgets loaded assets, drops coroutines and pending destroys,
+//                                   sets Time back to zero
 // One frame: Time advances; Start runs for each newly enabled script; then FixedUpdate and Update on the active, enabled
 // scripts; coroutines resume (null: the next frame, WaitForSeconds: by Time.time, AsyncOperation: once done; a nested
 // IEnumerator or Coroutine resumes its caller when it ends); LateUpdate; coroutines waiting for WaitForEndOfFrame; last
@@ -171,7 +172,7 @@ namespace UnityEngine
             PlayerPrefs.Save();
         }
 
-        /// <summary>For tests: destroys every object (with OnDisable/OnDestroy), forgets coroutines and pending destroys, resets Time.</summary>
+        /// <summary>For tests: destroys every object (with OnDisable/OnDestroy), forgets the loaded assets, coroutines and pending destroys, resets Time.</summary>
         public static void ResetWorld()
         {
             foreach (GameObject go in GameObjects.ToArray())
@@ -181,6 +182,7 @@ namespace UnityEngine
             Compact();
             GameObjects.Clear();
             s_Behaviours.Clear();
+            Resources.s_Loaded.Clear();
             Time.Reset();
             s_QuitRequested = false;
             s_HasQuit = false;

@@ -10,7 +10,7 @@ namespace UnityEngine
     /// (its size, see Texture2D.LoadImage) when in .png or .jpg; the same path gives the same object until it is unloaded.</summary>
     public static class Resources
     {
-        private static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
+        internal static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
 

@@ -172,6 +172,10 @@ end
 function BehaviourService.Invoke(id, flag)
 end
 
+-- The level editor's entry: there is no editor to open here; it notes that it was started.
+LevelEditor = { started = false }
+
 function __LevelEditorBoot()
+    LevelEditor.started = true
     print("__LevelEditorBoot")
 end

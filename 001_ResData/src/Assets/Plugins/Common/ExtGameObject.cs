@@ -17,14 +17,17 @@ namespace Assets.Plugins.Common
         }
 
         /// <summary>
-        /// Adds a T; with getIfExist the one already there is returned instead of adding another.
+        /// Adds a T; with getIfExist the one already there is returned instead of adding another, unless it is a
+        /// singleton that the manager has released (state 0): that one is destroyed at the frame's end, so a singleton
+        /// rebuilt in the same frame gets a new component.
         /// </summary>
         public static T ExtAddComponent<T>(this GameObject go, bool getIfExist = true) where T : Component
         {
             if (getIfExist)
             {
                 T exist = go.GetComponent<T>();
-                if (exist != null)
+                CMonoSingleton singleton = exist as CMonoSingleton;
+                if (exist != null && (singleton == null || singleton.SingletonState != 0))
                 {
                     return exist;
                 }
