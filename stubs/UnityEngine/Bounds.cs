@@ -26,7 +26,15 @@ namespace UnityEngine
         /// <summary>Slab test: true when the ray (forward of its origin) meets the box.</summary>
         public bool IntersectRay(Ray ray)
         {
+            float distance;
+            return IntersectRay(ray, out distance);
+        }
+
+        /// <summary>The same, with the distance along the ray to where it enters the box (0 from inside).</summary>
+        public bool IntersectRay(Ray ray, out float distance)
+        {
             float tMin = 0f, tMax = float.PositiveInfinity;
+            distance = 0f;
             Vector3 o = ray.origin, d = ray.direction, lo = min, hi = max;
             float[] os = { o.x, o.y, o.z }, ds = { d.x, d.y, d.z }, los = { lo.x, lo.y, lo.z }, his = { hi.x, hi.y, hi.z };
             for (int i = 0; i < 3; i++)
@@ -37,6 +45,7 @@ namespace UnityEngine
                 tMax = Mathf.Min(tMax, Mathf.Max(t1, t2));
                 if (tMin > tMax) return false;
             }
+            distance = tMin;
             return true;
         }
 

@@ -1,4 +1,4 @@
-// Part of the stand-in of the Unity engine: what a ray cast hit (no physics runs, so nothing fills it).
+// Part of the stand-in of the Unity engine: what a ray cast hit (Physics fills the point, distance and collider).
 namespace UnityEngine
 {
     public struct RaycastHit

@@ -1,16 +1,35 @@
 // Part of the stand-in of the Unity engine: ScriptableObject assets (.asset files) read from the stand-in's own text format
 // (a Unity .asset file is not read): the first line is the type's full name, the rest a JSON object of its fields, whose
-// names and nesting are those of the type's serialized fields (byte arrays in base64); fields not named keep their defaults.
+// names and nesting are those of the type's serialized fields (public, or private with [SerializeField]; byte arrays in
+// base64); fields not named keep their defaults.
 using System;
 using System.IO;
 using System.Reflection;
 using System.Text.Json;
+using System.Text.Json.Serialization.Metadata;
 
 namespace UnityEngine
 {
     internal static class ScriptableAsset
     {
-        private static readonly JsonSerializerOptions s_Options = new JsonSerializerOptions { IncludeFields = true };
+        private static readonly JsonSerializerOptions s_Options = new JsonSerializerOptions
+        {
+            IncludeFields = true,
+            TypeInfoResolver = new DefaultJsonTypeInfoResolver { Modifiers = { AddSerializeFields } }
+        };
+
+        private static void AddSerializeFields(JsonTypeInfo info)
+        {
+            if (info.Kind != JsonTypeInfoKind.Object) return;
+            foreach (FieldInfo f in info.Type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                if (!f.IsDefined(typeof(SerializeField), false)) continue;
+                JsonPropertyInfo p = info.CreateJsonPropertyInfo(f.FieldType, f.Name);
+                p.Get = f.GetValue;
+                p.Set = f.SetValue;
+                info.Properties.Add(p);
+            }
+        }
 
         internal static ScriptableObject Read(string file)
         {

@@ -12,7 +12,7 @@ namespace Game.Tests.Boot
     /// Starts the game as the host does (the repository's 002_Assets, a persistent folder of the test's own) and reads
     /// its log; Quit ends the run as the game's quit and the end of the process do, so the next start is a new one.
     /// </summary>
-    public sealed class BootWorld : IDisposable
+    public class BootWorld : IDisposable
     {
         public readonly string Persistent = Path.Combine(TestSetup.Root, "Boot-" + Guid.NewGuid().ToString("N"));
         private readonly TextWriter _out = Console.Out;

@@ -1,0 +1,115 @@
+using System.Reflection;
+using System.Threading;
+using Assets.Plugins.Common;
+using Assets.Scripts.Framework.EventService;
+using Assets.Scripts.Framework.Lua;
+using Assets.Scripts.Logic;
+using Assets.Scripts.Logic.Declare;
+using Assets.Scripts.Logic.EntityBehaviorHost;
+using Assets.Scripts.Logic.ModuleService;
+using Assets.Scripts.Logic.MoveSync;
+using Assets.Scripts.Logic.SceneHost;
+using Assets.Scripts.Logic.VersionUpdate;
+using Game.Tests.Boot;
+using UnityEngine;
+using XLua;
+using Xunit;
+
+namespace Game.Tests.Logic
+{
+    /// <summary>The logic layer of a booted game, driven by the frames as the game's Lua modules drive it.</summary>
+    public class LogicHostTests : BootWorld
+    {
+        private MovementBehaviorHost _mover;
+
+        public LogicHostTests()
+        {
+            Start(false);
+            RunFramesUntil("BootFlow - Run(): finished.");
+        }
+
+        // The scene's Lua listener starts each remote move on its entity's host.
+        private void OnSceneRemoteMoveSync(EventArg arg)
+        {
+            CMList<MoveToEventCache> moves = ((EventDeclare.SceneRemoteMoveSyncArg)arg).MoveToEventCacheList;
+            for (int i = 0; i < moves.Count; i++)
+            {
+                if (moves[i].Id == _mover.EntityID)
+                {
+                    _mover.StartMove(moves[i].Evt);
+                }
+            }
+        }
+
+        [Fact]
+        public void HostUpdatorDrivesTheHostsAndARemoteMoveReachesItsTarget()
+        {
+            LuaEnv lua = MonoSingleton<LuaService>.GetInstance().LuaEnv;
+            lua.DoString(@"
+                Sent = {}
+                local function Sender(name)
+                    local record = function(self, msg) Sent[#Sent + 1] = name .. '.' .. msg end
+                    return { SendMessageToRegister = record, NotifySlaveScript = record, SendMessageToRegisterUsrData = record, NotifySlaveScriptUsrData = record }
+                end
+                MoveSender, SyncSender, ViewSender, CameraSender = Sender('move'), Sender('sync'), Sender('view'), Sender('camera')
+                MoveData = { Pos = { x = 0, y = 0, z = 0 }, PathLen = 2, MoveTime = 0, State = 1,
+                    Path = { { SpeedRate = 100, Pos = { x = 200, y = 0, z = 0 } }, { SpeedRate = 100, Pos = { x = 200, y = 0, z = 100 } } } }");
+            // The first scene's GlobalDebug holds the move-sync settings, which Lua sets through InitConstValue.
+            GlobalDebug.MoveSyncDebugConfig = ScriptableObject.CreateInstance<MoveSyncDebugConfig>();
+            GameObject ground = new GameObject("Ground");
+            ground.layer = 22;
+            ground.AddComponent<BoxCollider>().size = new Vector3(100, 1, 100);
+            SceneRemoteHost scene = new SceneRemoteHost();
+            scene.vInitialize();
+            scene.InitConstValue(lua.DoString("return { [5] = 16, [6] = 100, [10] = 1000, [13] = 0, [14] = 0, [15] = 0, [26] = 5, [27] = 10 }")[0] as LuaTable);
+            _mover = new MovementBehaviorHost(lua.Global.Get<LuaTable>("MoveSender"), Vector3.zero, 7, false, 0);
+            _mover.Initialize();
+            new MovementSyncBehaviorHost(lua.Global.Get<LuaTable>("SyncSender")).Initialize();
+            ViewBehaviorHost view = new ViewBehaviorHost(lua.Global.Get<LuaTable>("ViewSender"));
+            view.Initialize();
+            view.TweenRotation(Quaternion.identity, Quaternion.Euler(0, 90, 0), 900, true);
+            Transform cameraTf = new GameObject("Camera").transform;
+            cameraTf.position = new Vector3(0, 10, -10);
+            NormalCameraBehaviorHost camera = new NormalCameraBehaviorHost(lua.Global.Get<LuaTable>("CameraSender"), cameraTf, Vector3.zero, new Vector3(0, 10, -10),
+                Vector3.zero, 10, Vector3.one, 90, 1, Vector3.zero, (int)NormalCameraType.Follow);
+            camera.Initialize();
+            camera.Enable = true;
+            Singleton<EventService>.GetInstance().AddEventHandler(EventId.SceneRemoteMoveSync, this, "OnSceneRemoteMoveSync");
+
+            scene.ProcessMoveNtf(7, 1, null, 3000, lua.Global.Get<LuaTable>("MoveData"));
+            Assert.Single(scene.MoveToEventCacheList);
+            PlayerLoop.RunFrame();
+            Assert.Empty(scene.MoveToEventCacheList);
+            Assert.True(_mover.IsMoving());
+            camera.TargetPos = new Vector3(2, 0, 1);
+            camera.TargetSpeed = 30;
+            camera.IsTargetMoving = true;
+            for (int i = 0; i < 300 && _mover.IsMoving(); i++)
+            {
+                Thread.Sleep(2);
+                PlayerLoop.RunFrame();
+            }
+
+            Assert.False(_mover.IsMoving());
+            Assert.Equal(new Vector3(2, 0.5f, 1), _mover.GetPosition());
+            Assert.True(Quaternion.Euler(0, 90, 0) == view.OrignRotation);
+            Assert.NotEqual(new Vector3(0, 10, -10), cameraTf.position);
+            string sent = string.Join(",", lua.DoString("return table.concat(Sent, ',')"));
+            foreach (string message in new[] { "move.MoveStateBegin", "move.MoveStateEnd", "sync.UpdateMovementPkg", "view.RotChange" })
+            {
+                Assert.Contains(message, sent);
+            }
+            scene.vUnInitialize();
+            Assert.Empty(Singleton<HostUpdator>.GetInstance()._movementhosts);
+
+            // The logic layer's modules: created with ModuleService, destroyed with it.
+            FieldInfo modules = typeof(ModuleService).GetField("_modules", BindingFlags.Instance | BindingFlags.NonPublic);
+            ModuleService service = Singleton<ModuleService>.GetInstance();
+            Assert.IsType<VersionUpdateLuaModule>(((CMList<ModuleBase>)modules.GetValue(service))[0]);
+            Singleton<ModuleService>.DestroyInstance();
+            Assert.Null(modules.GetValue(service));
+            GlobalDebug.MoveSyncDebugConfig = null;
+            Assert.DoesNotContain("Exception", Log);
+        }
+    }
+}
