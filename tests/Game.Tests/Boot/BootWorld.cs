@@ -28,6 +28,7 @@ namespace Game.Tests.Boot
             {
                 root = Path.GetDirectoryName(root);
             }
+            NewProcess();
             _log = new StringWriter();
             Console.SetOut(_log);
             Console.SetError(_log);
@@ -55,6 +56,14 @@ namespace Game.Tests.Boot
             GameBoot.InitLogic(false);
             GameBoot.InitFramework(false);
             GameBoot.InitCommon(false);
+            NewProcess();
+            Console.SetOut(_out);
+            Console.SetError(_error);
+        }
+
+        /// <summary>What a process starts without: singletons, objects, the versions read, another region's settings.</summary>
+        private static void NewProcess()
+        {
             SingletonManager.Clear();
             PlayerLoop.ResetWorld();
             foreach (FieldInfo f in typeof(VersionInfo).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
@@ -65,8 +74,7 @@ namespace Game.Tests.Boot
                 }
             }
             VersionInfo.PkgExtVersions.Clear();
-            Console.SetOut(_out);
-            Console.SetError(_error);
+            ReleaseVersionInfoDefine.RegionName = VersionInfo.RegionName.EUR_US;
         }
 
         public void Dispose()

@@ -67,7 +67,7 @@ namespace Game.Tests.Logic
             new MovementSyncBehaviorHost(lua.Global.Get<LuaTable>("SyncSender")).Initialize();
             ViewBehaviorHost view = new ViewBehaviorHost(lua.Global.Get<LuaTable>("ViewSender"));
             view.Initialize();
-            view.TweenRotation(Quaternion.identity, Quaternion.Euler(0, 90, 0), 900, true);
+            view.TweenRotation(Quaternion.identity, Quaternion.Euler(0, 90, 0), 9000, true);
             Transform cameraTf = new GameObject("Camera").transform;
             cameraTf.position = new Vector3(0, 10, -10);
             NormalCameraBehaviorHost camera = new NormalCameraBehaviorHost(lua.Global.Get<LuaTable>("CameraSender"), cameraTf, Vector3.zero, new Vector3(0, 10, -10),
