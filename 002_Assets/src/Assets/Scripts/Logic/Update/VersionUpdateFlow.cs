@@ -9,7 +9,7 @@ namespace Assets.Scripts.Logic.Update
     /// <summary>
     /// An update step run by the platform's version-update service: it starts the service with the step's
     /// update info, ticks it, shows its progress and is done on its success. Without the service the step
-    /// has nothing to do and is done at once; on an error the player may retry.
+    /// has nothing to do and is done at once; on an error the player is told what failed and may retry.
     /// </summary>
     public abstract class VersionUpdateFlow : FlowBase
     {
@@ -107,7 +107,7 @@ namespace Assets.Scripts.Logic.Update
             error = string.Format("{0} {1} error {2}", GetType().Name, curVersionStage, errorCode);
             Log.LogE(error);
             Singleton<UICommonService>.GetInstance().ShowMsgBox(Localize.GetString("Prompt"),
-                Localize.GetString("UpdateError"), UIMsgBoxStyle.JustConfirm, OnRetry);
+                VersionUpdateFunction.GetErrorResult(errorCode), UIMsgBoxStyle.JustConfirm, OnRetry);
         }
 
         private void OnSuccess()
