@@ -1,6 +1,7 @@
 // Part of the stand-in of the Unity engine: ScriptableObject assets (.asset files) read from the stand-in's own text format
 // (a Unity .asset file is not read): the first line is the type's full name, the rest a JSON object of its fields, whose
-// names and nesting are those of the type's serialized fields (byte arrays in base64); fields not named keep their defaults.
+// names and nesting are those of the type's serialized fields (public, or private with [SerializeField]; byte arrays in
+// base64); fields not named keep their defaults.
 using System;
 using System.IO;
 using System.Reflection;
