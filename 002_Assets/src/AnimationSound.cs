@@ -50,7 +50,7 @@ public class AnimationSound : MonoBehaviour, IScheduleHandler
     {
         // Ids are compared so a callback from a removed timer is ignored after the id is reset to
         // zero.
-        if (type == ScheduleType.FrameTime && _scheduleID == id)
+        if (type == ScheduleType.Timer && _scheduleID == id)
         {
             CheckVoice();
         }

@@ -1,7 +1,7 @@
 using Assets.Plugins.Common;
 using Assets.Scripts.Framework.EventService;
 using Assets.Scripts.Logic.Declare;
-using Assets.Scripts.Logic.Declare.EventDeclare;
+using static Assets.Scripts.Logic.Declare.EventDeclare;
 using Assets.Scripts.UI;
 
 public class FilterCrashService : MonoSingleton<FilterCrashService>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Assets.Plugins.Common;
-using Assets.Scripts.Framework.ResourceService;
 using UnityEngine;
 
 public class GlobalAlphaManager : Singleton<GlobalAlphaManager> {

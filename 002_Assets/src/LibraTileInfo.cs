@@ -1,4 +1,5 @@
 using UnityEngine;
+using Assets.Plugins.Common;
 
 public class LibraTileInfo : MonoBehaviour 
 {

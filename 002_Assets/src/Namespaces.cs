@@ -65,6 +65,7 @@ namespace ClientSystemConfig { }
 namespace CodeGenerated { }
 namespace Common { }
 namespace Common.Utils { }
+namespace Config.Config { }
 namespace Crocodile.Protocol { }
 namespace DataModel { }
 namespace DataTable { }
@@ -93,6 +94,8 @@ namespace TableData { }
 namespace UAEventSDKPlugin { }
 namespace UnityEngine.Analytics { }
 namespace UnityEngine.EventSystems { }
+namespace UnityEngine.Rendering { }
 namespace UnityEngine.UI { }
+namespace XUPorterJSON { }
 namespace base_action { }
 namespace common { }

@@ -3,7 +3,6 @@ using Config.Config;
 using UnityEngine;
 using Assets.Plugins.Common;
 using Assets.Scripts.Logic;
-using Assets.Scripts.Framework.ResourceService;
 
 public static class NpcEditorHelper
 {

@@ -38,6 +38,24 @@ public class SystemSetting : SimpleSingleton<SystemSetting>
         public const int Glow = 3;
     }
 
+    /// <summary>
+    /// The model shadow's names of the outline and shadow features.
+    /// </summary>
+    public static class ERenderingFeature
+    {
+        public const int PhotoShadow = RenderFeatureType.RFT_SHADOW;
+        public const int Outline = RenderFeatureType.CUSTOM_TOON_OUTLINE;
+    }
+
+    /// <summary>
+    /// The post effects' features (PostBloom, PostStack).
+    /// </summary>
+    public static class RenderPostFeature
+    {
+        public const int Bloom = 6;
+        public const int GuideLighting = 7;
+    }
+
     public static bool IsLowEnergyMode = false;
     public static bool IsGmVisible = false;
     public static bool IsForceDeviceLevel = false;

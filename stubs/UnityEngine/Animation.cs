@@ -1,4 +1,5 @@
-// Part of the stand-in of the Unity engine: the legacy Animation component keeps its clips by name; nothing is animated.
+// Part of the stand-in of the Unity engine: the legacy Animation component keeps its clips by name; nothing is animated, but
+// a clip played counts as playing for its length (at its state's speed) from the time it was played.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -7,6 +8,8 @@ namespace UnityEngine
     public sealed class Animation : Behaviour
     {
         private readonly Dictionary<string, AnimationState> m_States = new Dictionary<string, AnimationState>();
+        private AnimationState m_Playing;
+        private float m_PlayTime;
 
         public AnimationClip clip { get; set; }
         public bool playAutomatically { get; set; } = true;
@@ -27,10 +30,14 @@ namespace UnityEngine
             m_States[newName] = new AnimationState { clip = clip, name = newName };
         }
 
-        /// <summary>True when a clip was added under name (nothing is animated).</summary>
+        /// <summary>True when a clip was added under name; it plays from its start (nothing is animated).</summary>
         public bool Play(string animation)
         {
-            return this[animation] != null;
+            AnimationState state = this[animation];
+            if (state == null) return false;
+            m_Playing = state;
+            m_PlayTime = Time.time;
+            return true;
         }
 
         public bool Play(string animation, PlayMode mode) { return Play(animation); }
@@ -40,10 +47,13 @@ namespace UnityEngine
         /// <summary>Poses the model at the states' times: nothing is animated.</summary>
         public void Sample() { }
 
-        public void Stop() { }
+        public void Stop() { m_Playing = null; }
 
-        /// <summary>Nothing is animated, so no clip is ever playing.</summary>
-        public bool isPlaying { get { return false; } }
+        /// <summary>While the clip played last has not reached its end.</summary>
+        public bool isPlaying
+        {
+            get { return m_Playing != null && (Time.time - m_PlayTime) * m_Playing.speed < m_Playing.length; }
+        }
 
         public AnimationClip GetClip(string name)
         {
@@ -51,10 +61,9 @@ namespace UnityEngine
             return state == null ? null : state.clip;
         }
 
-        /// <summary>Nothing is animated, so no clip is ever playing.</summary>
         public bool IsPlaying(string name)
         {
-            return false;
+            return isPlaying && m_Playing.name == name;
         }
 
         public IEnumerator GetEnumerator()

@@ -7,5 +7,6 @@ namespace UnityEngine
         public string name { get; set; }
         public float time { get; set; }
         public float speed { get; set; } = 1f;
+        public float length { get { return clip == null ? 0f : clip.length; } }
     }
 }

@@ -37,10 +37,32 @@ namespace UnityEngine
             set { m_ProjectionMatrix = value; }
         }
 
+        /// <summary>Back to the matrix of the camera's settings.</summary>
+        public void ResetProjectionMatrix() { m_ProjectionMatrix = null; }
+
+        /// <summary>worldToCameraMatrix always follows the transform here: nothing to reset.</summary>
+        public void ResetWorldToCameraMatrix() { }
+
         public Shader replacementShader { get; private set; }
 
-        /// <summary>Renders the camera once by hand; the stand-in draws nothing.</summary>
-        public void Render() { }
+        /// <summary>
+        /// Renders the camera once: its object's scripts get OnPreCull, OnPreRender and OnPostRender, as they do each frame
+        /// for the enabled cameras (PlayerLoop); the stand-in draws nothing.
+        /// </summary>
+        public void Render()
+        {
+            foreach (string message in new[] { "OnPreCull", "OnPreRender", "OnPostRender" })
+                foreach (MonoBehaviour mb in gameObject.GetComponents<MonoBehaviour>())
+                    if (mb.enabled && !mb.m_Destroyed) Messages.Send(mb, message, null);
+        }
+
+        /// <summary>The frame's rendering: the enabled cameras on active objects, by depth.</summary>
+        internal static void RenderAll()
+        {
+            Camera[] cameras = allCameras;
+            System.Array.Sort(cameras, (a, b) => a.depth.CompareTo(b.depth));
+            foreach (Camera c in cameras) if (c && c.enabled) c.Render();
+        }
         public void SetReplacementShader(Shader shader, string replacementTag) { replacementShader = shader; }
 
         public void CopyFrom(Camera other)
@@ -72,6 +94,9 @@ namespace UnityEngine
         {
             get { return Matrix4x4.Scale(new Vector3(1f, 1f, -1f)) * transform.worldToLocalMatrix; }
         }
+
+        /// <summary>The old name of main.</summary>
+        public static Camera mainCamera { get { return main; } }
 
         /// <summary>The first enabled camera tagged MainCamera on an active object.</summary>
         public static Camera main

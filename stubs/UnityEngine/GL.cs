@@ -7,6 +7,21 @@ namespace UnityEngine
         {
         }
 
+        public static void Clear(bool clearDepth, bool clearColor, Color backgroundColor, float depth)
+        {
+        }
+
+        /// <summary>Whether back faces are culled instead of front faces (kept; nothing is drawn).</summary>
+        public static bool invertCulling { get; set; }
+
+        /// <summary>The old setter of invertCulling.</summary>
+        public static void SetRevertBackfacing(bool revertBackFaces) { invertCulling = revertBackFaces; }
+
+        /// <summary>The pixel rectangle drawn into (kept; nothing is drawn).</summary>
+        public static Rect viewport { get; private set; }
+
+        public static void Viewport(Rect pixelRect) { viewport = pixelRect; }
+
         public static void PushMatrix()
         {
         }

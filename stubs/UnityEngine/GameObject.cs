@@ -43,6 +43,18 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>An object named after the shape, with a mesh filter (a mesh of that name, no geometry kept) and a renderer.</summary>
+        public static GameObject CreatePrimitive(PrimitiveType type)
+        {
+            GameObject go = new GameObject(type.ToString());
+            go.AddComponent<MeshFilter>().sharedMesh = new Mesh { name = type.ToString() };
+            go.AddComponent<MeshRenderer>();
+            return go;
+        }
+
+        /// <summary>The old shortcut to the object's camera.</summary>
+        public Camera camera { get { return GetComponent<Camera>(); } }
+
         [Obsolete("GameObject.active is obsolete. Use GameObject.SetActive(), GameObject.activeSelf or GameObject.activeInHierarchy.")]
         public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 

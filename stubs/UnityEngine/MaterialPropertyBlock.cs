@@ -13,6 +13,7 @@ namespace UnityEngine
         public void SetMatrix(string name, Matrix4x4 value) { m_Properties[name] = value; }
         public void SetFloat(int id, float value) { SetFloat(Shader.IDToProperty(id), value); }
         public void SetColor(int id, Color value) { SetColor(Shader.IDToProperty(id), value); }
+        public float GetFloat(int id) { object value; return m_Properties.TryGetValue(Shader.IDToProperty(id), out value) ? (float)value : 0f; }
         public void Clear() { m_Properties.Clear(); }
 
         internal void CopyFrom(MaterialPropertyBlock other)

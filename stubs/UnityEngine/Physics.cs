@@ -9,6 +9,11 @@ namespace UnityEngine
             return false;
         }
 
+        public static bool Raycast(Ray ray, float maxDistance, int layerMask)
+        {
+            return false;
+        }
+
         public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
         {
             return new RaycastHit[0];

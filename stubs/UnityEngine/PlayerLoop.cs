@@ -5,7 +5,8 @@
 //   PlayerLoop.ResetWorld()         destroys every GameObject, drops coroutines and pending destroys, sets Time back to zero
 // One frame: Time advances; Start runs for each newly enabled script; then FixedUpdate and Update on the active, enabled
 // scripts; coroutines resume (null: the next frame, WaitForSeconds: by Time.time, AsyncOperation: once done; a nested
-// IEnumerator or Coroutine resumes its caller when it ends); LateUpdate; coroutines waiting for WaitForEndOfFrame; last
+// IEnumerator or Coroutine resumes its caller when it ends); LateUpdate; the enabled cameras render (Camera.Render);
+// coroutines waiting for WaitForEndOfFrame; last
 // the Destroy calls that are due (OnDisable, OnDestroy). Messages are found by reflection, whatever their access.
 using System.Collections;
 using System.Collections.Generic;
@@ -37,6 +38,7 @@ namespace UnityEngine
             SendToStarted("Update");
             ResumeCoroutines(false);
             SendToStarted("LateUpdate");
+            Camera.RenderAll();
             ResumeCoroutines(true);
             for (int i = 0; i < s_PendingDestroys.Count;)
             {

@@ -8,6 +8,21 @@ namespace UnityEngine
 
         public Material[] sharedMaterials { get; set; } = new Material[0];
         public bool enabled { get; set; } = true;
+        /// <summary>The lightmap the renderer samples (-1: none) and the scale (xy) and offset (zw) of its uv2 in it.</summary>
+        public int lightmapIndex { get; set; } = -1;
+        public Vector4 lightmapTilingOffset { get; set; } = new Vector4(1f, 1f, 0f, 0f);
+
+        /// <summary>The world box of the object's mesh: its bounds through the transform's position and scale (rotation ignored).</summary>
+        public Bounds bounds
+        {
+            get
+            {
+                MeshFilter filter = GetComponent<MeshFilter>();
+                Bounds local = filter != null && filter.sharedMesh != null ? filter.sharedMesh.bounds : new Bounds();
+                Vector3 s = transform.lossyScale, z = local.size;
+                return new Bounds(transform.TransformPoint(local.center), new Vector3(Mathf.Abs(z.x * s.x), Mathf.Abs(z.y * s.y), Mathf.Abs(z.z * s.z)));
+            }
+        }
         private MaterialPropertyBlock m_PropertyBlock;
 
         /// <summary>Fills dest with the renderer's per-renderer values (empty when none were set).</summary>

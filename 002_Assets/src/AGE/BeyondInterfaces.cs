@@ -471,6 +471,7 @@ public enum ShenZiState
     Extend = 1,
     Grab = 2,
     Shorten = 3,
+    Reset = 4,
 }
 
 public enum AkActionOnEventType

@@ -36,13 +36,18 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.Network.DateTimeService), AssetsScriptsFrameworkNetworkDateTimeServiceWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.UI.MixItemSV), AssetsScriptsFrameworkUIMixItemSVWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Framework.UI.UIModelShowWidget), AssetsScriptsFrameworkUIUIModelShowWidgetWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.Battle.BattleUtility.ChooseActorOverlapStruct), AssetsScriptsLogicBattleBattleUtilityChooseActorOverlapStructWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.DataService.HeroResInfo), AssetsScriptsLogicDataServiceHeroResInfoWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.EntityBehaviorHost.MovementBehaviorHost), AssetsScriptsLogicEntityBehaviorHostMovementBehaviorHostWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.EntityBehaviorHost.NormalCameraBehaviorHost), AssetsScriptsLogicEntityBehaviorHostNormalCameraBehaviorHostWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.EntityBehaviorHost.ViewBehaviorHost), AssetsScriptsLogicEntityBehaviorHostViewBehaviorHostWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.LevelEditor.ActionEventScriptableInfo), AssetsScriptsLogicLevelEditorActionEventScriptableInfoWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.LevelEditor.TriggerEntityScriptableInfo), AssetsScriptsLogicLevelEditorTriggerEntityScriptableInfoWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.SceneHost.SceneRemoteHost), AssetsScriptsLogicSceneHostSceneRemoteHostWrap.__Register);
+            translator.DelayWrapLoader(typeof(BattleCutSceneControl), BattleCutSceneControlWrap.__Register);
+            translator.DelayWrapLoader(typeof(CApolloVoiceSys), CApolloVoiceSysWrap.__Register);
             translator.DelayWrapLoader(typeof(LotteryStarSignsPicture), LotteryStarSignsPictureWrap.__Register);
+            translator.DelayWrapLoader(typeof(MissileShoot), MissileShootWrap.__Register);
             translator.DelayWrapLoader(typeof(TweenAlpha), TweenAlphaWrap.__Register);
             translator.DelayWrapLoader(typeof(UISlider), UISliderWrap.__Register);
         }

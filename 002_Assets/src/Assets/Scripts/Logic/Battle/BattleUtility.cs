@@ -23,6 +23,19 @@ namespace Assets.Scripts.Logic.Battle
 
         public delegate void SnackTrack_ReadTrackFile(LuaTable self, string path, string name);
 
+        /// <summary>
+        /// The overlap record of an actor to choose, which Lua reads and writes: shown or not, its Y offset, its
+        /// rect, its head point on screen, valid or not.
+        /// </summary>
+        public class ChooseActorOverlapStruct
+        {
+            public bool IsShow;
+            public float OffsetY;
+            public Rect Rect;
+            public Vector3 HeadPointSP;
+            public bool IsValid;
+        }
+
         public static LuaEnv LuaEnv { get; private set; }
 
         public static void Initialize(LuaEnv lua)

@@ -98,6 +98,18 @@ namespace Assets.Scripts.Logic.MoveSync
         }
 
         /// <summary>
+        /// The other way: a position in the server's units, rounded.
+        /// </summary>
+        public static CSDT_POINT3D TransVector3ToPoint3DSvr(Vector3 position)
+        {
+            CSDT_POINT3D point = new CSDT_POINT3D();
+            point.x = Mathf.RoundToInt(position.x * SvrScale);
+            point.y = Mathf.RoundToInt(position.y * SvrScale);
+            point.z = Mathf.RoundToInt(position.z * SvrScale);
+            return point;
+        }
+
+        /// <summary>
         /// The server's move data as a pooled MoveToEvent (the pool may give null). The actor id is
         /// not part of the event.
         /// </summary>
