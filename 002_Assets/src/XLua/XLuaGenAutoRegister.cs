@@ -39,6 +39,7 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.Battle.BattleUtility.ChooseActorOverlapStruct), AssetsScriptsLogicBattleBattleUtilityChooseActorOverlapStructWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.DataService.HeroResInfo), AssetsScriptsLogicDataServiceHeroResInfoWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.EntityBehaviorHost.MovementBehaviorHost), AssetsScriptsLogicEntityBehaviorHostMovementBehaviorHostWrap.__Register);
+            translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.EntityBehaviorHost.LocalControlBehaviorHost), AssetsScriptsLogicEntityBehaviorHostLocalControlBehaviorHostWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.EntityBehaviorHost.NormalCameraBehaviorHost), AssetsScriptsLogicEntityBehaviorHostNormalCameraBehaviorHostWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.EntityBehaviorHost.ViewBehaviorHost), AssetsScriptsLogicEntityBehaviorHostViewBehaviorHostWrap.__Register);
             translator.DelayWrapLoader(typeof(Assets.Scripts.Logic.LevelEditor.ActionEventScriptableInfo), AssetsScriptsLogicLevelEditorActionEventScriptableInfoWrap.__Register);
