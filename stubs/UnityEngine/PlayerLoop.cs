@@ -3,8 +3,8 @@
 //   PlayerLoop.RunFrame(deltaTime)  runs one frame of the given length
 //   PlayerLoop.Quit()               sends OnApplicationQuit and saves PlayerPrefs (after Application.Quit, the frame does it)
 //   PlayerLoop.ResetWorld()         destroys every GameObject, drops coroutines and pending destroys, sets Time back to zero
-// One frame: Time advances; Start runs for each newly enabled script; then FixedUpdate and Update on the active, enabled
-// scripts; coroutines resume (null: the next frame, WaitForSeconds: by Time.time, AsyncOperation: once done; a nested
+// One frame: Time advances; Start runs for each newly enabled script; then FixedUpdate, the trigger step
+// (Physics.UpdateTriggers) and Update on the active, enabled scripts; coroutines resume (null: the next frame, WaitForSeconds: by Time.time, AsyncOperation: once done; a nested
 // IEnumerator or Coroutine resumes its caller when it ends); LateUpdate; the enabled cameras render (Camera.Render);
 // coroutines waiting for WaitForEndOfFrame; last
 // the Destroy calls that are due (OnDisable, OnDestroy). Messages are found by reflection, whatever their access.
@@ -35,6 +35,7 @@ namespace UnityEngine
             Time.Advance(deltaTime);
             RunStarts();
             SendToStarted("FixedUpdate");
+            Physics.UpdateTriggers();
             SendToStarted("Update");
             ResumeCoroutines(false);
             SendToStarted("LateUpdate");
