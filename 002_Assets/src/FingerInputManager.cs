@@ -314,6 +314,9 @@ public class FingerInputManager : Singleton<FingerInputManager>
         recognizer3.OnDragBegin += PerFinger_OnDragBegin;
         recognizer3.OnDragMove += PerFinger_OnDragMove;
         recognizer3.OnDragEnd += PerFinger_OnDragEnd;
+        LongPressGestureRecognizer recognizer4 = fingerObject.AddComponent<LongPressGestureRecognizer>();
+        recognizer4.TouchFilter = filter;
+        recognizer4.OnLongPress += PerFinger_OnLongPress;
     }
 
     /// <summary>
@@ -429,10 +432,6 @@ public class FingerInputManager : Singleton<FingerInputManager>
         }
     }
 
-    /// <summary>
-    /// No recognizer is subscribed to this handler in InitPerFingerGesture, so OnFingerLongPress is
-    /// never raised from here.
-    /// </summary>
     private void PerFinger_OnLongPress(LongPressGestureRecognizer source)
     {
         Finger fingerFromTouchFilter = GetFingerFromTouchFilter(source);

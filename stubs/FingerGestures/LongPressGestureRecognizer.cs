@@ -1,9 +1,13 @@
 // Stands in for the finger-gesture library: one finger held within MoveTolerance pixels for Duration seconds; the
-// gesture is in progress from then until the finger lifts, and Position is where it was held.
+// gesture is in progress from then until the finger lifts (OnLongPress as it begins), and Position is where it was held.
 using UnityEngine;
 
 public class LongPressGestureRecognizer : GestureRecognizer
 {
+    public delegate void LongPressEventDelegate(LongPressGestureRecognizer source);
+
+    public event LongPressEventDelegate OnLongPress;
+
     public float Duration = 1f;
     public float MoveTolerance = 5f;
 
@@ -21,6 +25,7 @@ public class LongPressGestureRecognizer : GestureRecognizer
         if (Time.time - finger.StartTime >= Duration && CanBeginGesture(touches))
         {
             Position = finger.Position;
+            if (OnLongPress != null) OnLongPress(this);
             return GestureState.InProgress;
         }
         return GestureState.Ready;
