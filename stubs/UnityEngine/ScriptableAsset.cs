@@ -5,12 +5,32 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Text.Json;
+using System.Text.Json.Serialization.Metadata;
 
 namespace UnityEngine
 {
     internal static class ScriptableAsset
     {
-        private static readonly JsonSerializerOptions s_Options = new JsonSerializerOptions { IncludeFields = true };
+        private static readonly JsonSerializerOptions s_Options = new JsonSerializerOptions
+        {
+            IncludeFields = true,
+            TypeInfoResolver = new DefaultJsonTypeInfoResolver { Modifiers = { AddSerializeFields } },
+        };
+
+        // The private fields marked [SerializeField] are serialized too, as Unity does.
+        private static void AddSerializeFields(JsonTypeInfo info)
+        {
+            if (info.Kind != JsonTypeInfoKind.Object) return;
+            for (Type t = info.Type; t != null && t != typeof(object); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (!f.IsDefined(typeof(SerializeField), false)) continue;
+                    JsonPropertyInfo property = info.CreateJsonPropertyInfo(f.FieldType, f.Name);
+                    property.Get = f.GetValue;
+                    property.Set = f.SetValue;
+                    info.Properties.Add(property);
+                }
+        }
 
         internal static ScriptableObject Read(string file)
         {
