@@ -17,8 +17,8 @@ namespace UnityEngine
 
         public RenderTextureFormat format { get; set; } = RenderTextureFormat.Default;
         public bool generateMips { get; set; }
-        public int width { get; set; }
-        public int height { get; set; }
+        public override int width { get; set; }
+        public override int height { get; set; }
         public int depth { get; set; }
 
         /// <summary>The render target that rendering goes to; null for the screen.</summary>
