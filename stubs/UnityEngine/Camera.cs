@@ -46,22 +46,12 @@ namespace UnityEngine
         public Shader replacementShader { get; private set; }
 
         /// <summary>
-        /// Renders the camera once: its object's scripts get OnPreCull, OnPreRender and OnPostRender, as they do each frame
-        /// for the enabled cameras (PlayerLoop); the stand-in draws nothing.
+        /// Renders the camera once by hand: its object's scripts get OnPreCull, OnPreRender and OnPostRender, as they do
+        /// each frame for the enabled cameras (PlayerLoop); the stand-in draws nothing.
         /// </summary>
         public void Render()
         {
-            foreach (string message in new[] { "OnPreCull", "OnPreRender", "OnPostRender" })
-                foreach (MonoBehaviour mb in gameObject.GetComponents<MonoBehaviour>())
-                    if (mb.enabled && !mb.m_Destroyed) Messages.Send(mb, message, null);
-        }
-
-        /// <summary>The frame's rendering: the enabled cameras on active objects, by depth.</summary>
-        internal static void RenderAll()
-        {
-            Camera[] cameras = allCameras;
-            System.Array.Sort(cameras, (a, b) => a.depth.CompareTo(b.depth));
-            foreach (Camera c in cameras) if (c && c.enabled) c.Render();
+            foreach (string message in new[] { "OnPreCull", "OnPreRender", "OnPostRender" }) PlayerLoop.SendToCamera(this, message);
         }
         public void SetReplacementShader(Shader shader, string replacementTag) { replacementShader = shader; }
 

@@ -5,8 +5,9 @@
 //   PlayerLoop.ResetWorld()         destroys every GameObject, drops coroutines and pending destroys, sets Time back to zero
 // One frame: Time advances; Start runs for each newly enabled script; then FixedUpdate, the trigger step
 // (Physics.UpdateTriggers) and Update on the active, enabled scripts; coroutines resume (null: the next frame, WaitForSeconds: by Time.time, AsyncOperation: once done; a nested
-// IEnumerator or Coroutine resumes its caller when it ends); LateUpdate; the enabled cameras render (Camera.Render);
-// coroutines waiting for WaitForEndOfFrame; last
+// IEnumerator or Coroutine resumes its caller when it ends); LateUpdate; each enabled camera, lowest depth first, sends
+// OnPreCull, OnPreRender and OnPostRender to the scripts on its object (nothing is drawn); coroutines waiting for
+// WaitForEndOfFrame; last
 // the Destroy calls that are due (OnDisable, OnDestroy). Messages are found by reflection, whatever their access.
 using System.Collections;
 using System.Collections.Generic;
@@ -39,7 +40,12 @@ namespace UnityEngine
             SendToStarted("Update");
             ResumeCoroutines(false);
             SendToStarted("LateUpdate");
-            Camera.RenderAll();
+            foreach (Camera camera in System.Linq.Enumerable.OrderBy(Camera.allCameras, c => c.depth))
+            {
+                SendToCamera(camera, "OnPreCull");
+                SendToCamera(camera, "OnPreRender");
+                SendToCamera(camera, "OnPostRender");
+            }
             ResumeCoroutines(true);
             for (int i = 0; i < s_PendingDestroys.Count;)
             {
@@ -73,6 +79,12 @@ namespace UnityEngine
         private static void SendToStarted(string message)
         {
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
+                if (mb.m_Started && mb.m_OnEnableCalled && !mb.m_Destroyed) Messages.Send(mb, message, null);
+        }
+
+        internal static void SendToCamera(Camera camera, string message)
+        {
+            foreach (MonoBehaviour mb in camera.gameObject.GetComponents<MonoBehaviour>())
                 if (mb.m_Started && mb.m_OnEnableCalled && !mb.m_Destroyed) Messages.Send(mb, message, null);
         }
 
@@ -174,8 +186,13 @@ namespace UnityEngine
         /// <summary>For tests: destroys every object (with OnDisable/OnDestroy), forgets coroutines and pending destroys, resets Time.</summary>
         public static void ResetWorld()
         {
-            foreach (GameObject go in GameObjects.ToArray())
-                if (!go.m_Destroyed && (object)go.transform.m_Parent == null) DestroyNow(go);
+            // An object made while the others are destroyed (an OnDisable that calls a singleton) is destroyed too.
+            for (int pass = 0, left = 1; left > 0 && pass < 10; pass++)
+            {
+                left = 0;
+                foreach (GameObject go in GameObjects.ToArray())
+                    if (!go.m_Destroyed && (object)go.transform.m_Parent == null) { DestroyNow(go); left++; }
+            }
             foreach (Coroutine c in s_Coroutines) c.m_Done = true;
             s_PendingDestroys.Clear();
             Compact();
