@@ -10,6 +10,12 @@ using UnityEngine;
 public class GouZi : MonoBehaviour
 {
     public ShenZi shenzi;
+
+    void OnTriggerEnter(Collider other)
+    {
+        OnTriggerColliderMy(other.gameObject);
+    }
+
     public void OnTriggerColliderMy(GameObject other)
     {
         if (other == null)
