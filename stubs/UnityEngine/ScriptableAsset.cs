@@ -6,12 +6,32 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Text.Json;
+using System.Text.Json.Serialization.Metadata;
 
 namespace UnityEngine
 {
     internal static class ScriptableAsset
     {
-        private static readonly JsonSerializerOptions s_Options = new JsonSerializerOptions { IncludeFields = true };
+        private static readonly JsonSerializerOptions s_Options = new JsonSerializerOptions
+        {
+            IncludeFields = true,
+            TypeInfoResolver = new DefaultJsonTypeInfoResolver { Modifiers = { AddSerializeFields } },
+        };
+
+        // The private fields marked [SerializeField] are serialized too, as Unity does.
+        private static void AddSerializeFields(JsonTypeInfo info)
+        {
+            if (info.Kind != JsonTypeInfoKind.Object) return;
+            for (Type t = info.Type; t != null && t != typeof(object); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (!f.IsDefined(typeof(SerializeField), false)) continue;
+                    JsonPropertyInfo property = info.CreateJsonPropertyInfo(f.FieldType, f.Name);
+                    property.Get = f.GetValue;
+                    property.Set = f.SetValue;
+                    info.Properties.Add(property);
+                }
+        }
 
         internal static ScriptableObject Read(string file)
         {
@@ -24,14 +44,6 @@ namespace UnityEngine
             if (type == null || !typeof(ScriptableObject).IsAssignableFrom(type)) throw new InvalidDataException(file + ": no ScriptableObject type '" + typeName + "'");
             string json = end < 0 ? "{}" : text.Substring(end + 1);
             ScriptableObject asset = (ScriptableObject)JsonSerializer.Deserialize(json, type, s_Options);
-            // The serializer fills public fields; the private ones marked [SerializeField] are filled here.
-            using (JsonDocument document = JsonDocument.Parse(json))
-            {
-                for (Type t = type; t != typeof(ScriptableObject); t = t.BaseType)
-                    foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        if (f.IsDefined(typeof(SerializeField), false) && document.RootElement.TryGetProperty(f.Name, out JsonElement value))
-                            f.SetValue(asset, value.Deserialize(f.FieldType, s_Options));
-            }
             Messages.Send(asset, "Awake", null);
             Messages.Send(asset, "OnEnable", null);
             return asset;
