@@ -1,7 +1,7 @@
 // The start: plays the engine's part of opening the first scene, and no more. It sets Application's paths, creates the
 // boot GameObject with BootBridge (LevelEditorBoot with --level-editor) and runs frames at the target frame rate until
 // Application.Quit, or for the number of frames given with --frames. The engine stand-in prints the log.
-//   dotnet run --project host [-- --level-editor] [--frames N] [--data DIR] [--persistent DIR] [--cache DIR]
+//   dotnet run --project host -- [--level-editor] [--frames N] [--data DIR] [--persistent DIR] [--cache DIR]
 using System;
 using System.Diagnostics;
 using System.IO;

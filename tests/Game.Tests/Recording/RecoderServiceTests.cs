@@ -37,9 +37,9 @@ namespace Game.Tests.Recording
                 recorder.StartMomentsRecording(null);
                 Assert.False(recorder.isRecordingMoments);
                 recorder.EndMomentsRecording(null);
-                // The free space is asked of the device, which is not there: no space, so no recording.
+                // The cache has room, and the feature check finds no recorder on this machine.
                 recorder.CheckCanRecord();
-                Assert.Equal(new long[] { (long)RecordingStartStatus.Fail, 0, (long)RecoderService.CheckResult.NoEnoughSpaceFree }, listener.Answers);
+                Assert.Equal(new long[] { (long)RecordingStartStatus.Fail, 0, (long)RecoderService.CheckResult.NoAnyFeature }, listener.Answers);
             }
             finally
             {
