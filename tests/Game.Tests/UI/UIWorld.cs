@@ -11,10 +11,6 @@ namespace Game.Tests.UI
     /// Resources folder, and no UI or asset service; it ends with them released.</summary>
     public abstract class UIWorld : IDisposable
     {
-        /// <summary>The UI root that the boot ships (part H), written here while it is not shipped.</summary>
-        private const string Root = "UIRoot\n  BlurModal\n    +UIPanel\n    Texture\n      +UITexture\n  BlackModal\n    +UIPanel\n"
-            + "    Texture\n      +UITexture\n    Button\n      +UIButton\n  FullScreenModal\n    +UIPanel\n  CutInput\n";
-
         protected UIWorld()
         {
             Release();
@@ -27,12 +23,6 @@ namespace Game.Tests.UI
                 string target = Path.Combine(resources, Path.GetRelativePath(shipped, file));
                 Directory.CreateDirectory(Path.GetDirectoryName(target));
                 File.Copy(file, target, true);
-            }
-            string root = Path.Combine(resources, "UIFixed", "Root", "UIRoot.prefab");
-            if (!File.Exists(root))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(root));
-                File.WriteAllText(root, Root);
             }
         }
 
