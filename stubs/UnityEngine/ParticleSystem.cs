@@ -5,8 +5,6 @@ namespace UnityEngine
     {
         public float time { get; set; }
 
-        public float playbackSpeed { get; set; } = 1f;
-
         public void Play() { }
 
         public void Play(bool withChildren) { }

@@ -27,7 +27,6 @@ namespace AGE
         public float time;
         public bool enabled = true;
         public bool finished;
-        public float playSpeed = 1f;
         // Effects made under the action's first object (ActionService's is_as_child), and the objects destroyed when it stops.
         public bool asChild;
         public ListView<GameObject> tempObjects = new ListView<GameObject>();
@@ -126,7 +125,7 @@ namespace AGE
         }
 
         /// <summary>
-        /// Plays on by deltaTime (times the play speed) unless paused or finished: the tracks of the device's LOD run
+        /// Plays on by deltaTime unless paused or finished: the tracks of the device's LOD run
         /// their events up to the new time. At its length the action ends, or starts over when it loops.
         /// </summary>
         public void Update(float deltaTime, int lod)
@@ -135,7 +134,7 @@ namespace AGE
             {
                 return;
             }
-            time += deltaTime * playSpeed;
+            time += deltaTime;
             float now = (length > 0f && time > length) ? length : time;
             for (int i = 0; i < tracks.Count; i++)
             {

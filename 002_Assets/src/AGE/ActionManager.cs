@@ -33,7 +33,6 @@ namespace AGE
             public IActionInstantiateLoadCallback callback;
             public GameObject holder;
             public Action action;
-            public bool applySpeed;
         }
 
         public const string ActionSuffix = ".bytes";
@@ -212,8 +211,8 @@ namespace AGE
 
         /// <summary>
         /// An effect made now from its prefab: at pos and rot (under parent when given), on the layer and with the tag
-        /// when set, scaled when scale is given. It runs at the action's speed and is destroyed when the action stops,
-        /// as the flags say. Null with noEffect or a missing prefab.
+        /// when set, scaled when scale is given, and destroyed when the action stops as the flag says (no action has a
+        /// speed of its own to apply to it). Null with noEffect or a missing prefab.
         /// </summary>
         public GameObject InstantiateParticleSystem(string path, Action action, Vector3 pos, Quaternion? rot, Transform parent = null,
             bool destroyAtActionStop = true, bool applyActionSpeedToParticle = true, int layer = -1, string tag = "", Vector3? scale = null)
@@ -231,10 +230,6 @@ namespace AGE
             }
             GameObject go = (GameObject)Object.Instantiate(prefab);
             Place(go, action, pos, rot, parent, destroyAtActionStop, layer, tag, scale);
-            if (applyActionSpeedToParticle)
-            {
-                ApplySpeed(go, action);
-            }
             return go;
         }
 
@@ -255,7 +250,6 @@ namespace AGE
             request.path = path;
             request.callback = callback;
             request.action = action;
-            request.applySpeed = applyActionSpeedToParticle;
             request.holder = new GameObject(path);
             Place(request.holder, action, pos, rot, parent, destroyAtActionStop, layer, tag, scale);
             m_effectRequests.Add(request);
@@ -293,10 +287,6 @@ namespace AGE
                     go.transform.parent = request.holder.transform;
                     go.transform.localPosition = Vector3.zero;
                     go.transform.localRotation = Quaternion.identity;
-                    if (request.applySpeed)
-                    {
-                        ApplySpeed(go, request.action);
-                    }
                 }
                 if (request.callback != null)
                 {
@@ -358,19 +348,6 @@ namespace AGE
             if (destroyAtActionStop && action != null)
             {
                 action.tempObjects.Add(go);
-            }
-        }
-
-        private static void ApplySpeed(GameObject go, Action action)
-        {
-            if (action == null)
-            {
-                return;
-            }
-            ParticleSystem[] particles = go.GetComponentsInChildren<ParticleSystem>(true);
-            for (int i = 0; i < particles.Length; i++)
-            {
-                particles[i].playbackSpeed = action.playSpeed;
             }
         }
 
@@ -742,7 +719,6 @@ namespace AGE
                     pool[i].action.loop = template.loop;
                     pool[i].action.asChild = false;
                     pool[i].action.enabled = true;
-                    pool[i].action.playSpeed = 1f;
                     return pool[i].action;
                 }
             }
