@@ -61,7 +61,7 @@ namespace Game.Tests.Boot
             Console.SetError(_error);
         }
 
-        /// <summary>What a process starts without: singletons, objects, the versions read, another region's settings.</summary>
+        /// <summary>What a process starts without: singletons, objects, the versions read, a started SDK, another region's settings.</summary>
         private static void NewProcess()
         {
             SingletonManager.Clear();
@@ -74,6 +74,7 @@ namespace Game.Tests.Boot
                 }
             }
             VersionInfo.PkgExtVersions.Clear();
+            Assets.Plugins.PlatformService.CoreInitSubService.QuarenoInitSubService.Inited = false;
             ReleaseVersionInfoDefine.RegionName = VersionInfo.RegionName.EUR_US;
         }
 
