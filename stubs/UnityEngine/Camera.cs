@@ -51,7 +51,7 @@ namespace UnityEngine
         /// </summary>
         public void Render()
         {
-            foreach (string message in new[] { "OnPreCull", "OnPreRender", "OnPostRender" }) PlayerLoop.SendToCamera(this, message);
+            PlayerLoop.RenderCamera(this);
         }
         public void SetReplacementShader(Shader shader, string replacementTag) { replacementShader = shader; }
 

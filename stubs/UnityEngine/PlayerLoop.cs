@@ -44,12 +44,7 @@ namespace UnityEngine
             SendToStarted("Update");
             ResumeCoroutines(false);
             SendToStarted("LateUpdate");
-            foreach (Camera camera in System.Linq.Enumerable.OrderBy(Camera.allCameras, c => c.depth))
-            {
-                SendToCamera(camera, "OnPreCull");
-                SendToCamera(camera, "OnPreRender");
-                SendToCamera(camera, "OnPostRender");
-            }
+            foreach (Camera camera in System.Linq.Enumerable.OrderBy(Camera.allCameras, c => c.depth)) RenderCamera(camera);
             ResumeCoroutines(true);
             for (int i = 0; i < s_PendingDestroys.Count;)
             {
@@ -86,10 +81,12 @@ namespace UnityEngine
                 if (mb.m_Started && mb.m_OnEnableCalled && !mb.m_Destroyed) Messages.Send(mb, message, null);
         }
 
-        internal static void SendToCamera(Camera camera, string message)
+        /// <summary>One render of the camera: its object's scripts get OnPreCull, OnPreRender and OnPostRender.</summary>
+        internal static void RenderCamera(Camera camera)
         {
-            foreach (MonoBehaviour mb in camera.gameObject.GetComponents<MonoBehaviour>())
-                if (mb.m_Started && mb.m_OnEnableCalled && !mb.m_Destroyed) Messages.Send(mb, message, null);
+            foreach (string message in new[] { "OnPreCull", "OnPreRender", "OnPostRender" })
+                foreach (MonoBehaviour mb in camera.gameObject.GetComponents<MonoBehaviour>())
+                    if (mb.m_Started && mb.m_OnEnableCalled && !mb.m_Destroyed) Messages.Send(mb, message, null);
         }
 
         private static void ResumeCoroutines(bool endOfFrame)
