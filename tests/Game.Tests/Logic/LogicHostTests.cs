@@ -111,5 +111,42 @@ namespace Game.Tests.Logic
             GlobalDebug.MoveSyncDebugConfig = null;
             Assert.DoesNotContain("Exception", Log);
         }
+
+        [Fact]
+        public void AnAutomaticMoveEndsAtItsDestinationAndAForcedStopComesWithTheNextUpdate()
+        {
+            LuaEnv lua = MonoSingleton<LuaService>.GetInstance().LuaEnv;
+            lua.DoString("Sender = { SendMessageToRegisterUsrData = function(self, name, msg) LastPos = msg.Pos end }");
+            GameObject ground = new GameObject("Ground");
+            ground.layer = 22;
+            ground.AddComponent<BoxCollider>().size = new Vector3(100, 1, 100);
+            LocalControlBehaviorHost host = new LocalControlBehaviorHost(lua.Global.Get<LuaTable>("Sender"), 0, Vector3.zero);
+            host.Initialize();
+            host.CurSpeed = 100;
+            Vector3 dest = new Vector3(2, 0, 3.5f);
+            bool refused = false;
+            host.MoveToDest(ref dest, 0, false, ref refused);
+            for (int i = 0; i < 300 && host.IsMoving; i++)
+            {
+                Thread.Sleep(2);
+                PlayerLoop.RunFrame();
+            }
+
+            Assert.False(host.IsMoving || host.IsAutoMoveToDest);
+            Assert.Equal(new Vector3(2, 0.5f, 3.5f), host._curPos);
+            Assert.Equal(host._curPos, lua.DoString("return LastPos")[0]);
+
+            Vector3 far = new Vector3(2, 0, 40);
+            host.MoveToDest(ref far, 0, false, ref refused);
+            host.ForceStopMove(true);
+            for (int i = 0; i < 3; i++)
+            {
+                Thread.Sleep(2);
+                PlayerLoop.RunFrame();
+            }
+            Assert.False(host.IsMoving || host.IsAutoMoveToDest);
+            Assert.Equal(dest, host._curPos);
+            host.UnInitialize();
+        }
     }
 }

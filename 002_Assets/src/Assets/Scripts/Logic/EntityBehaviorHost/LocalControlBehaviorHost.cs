@@ -23,7 +23,6 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
         public float _curBaseSpeedFactor = 1f;
         public Vector3 _curPos;
         public float _maxSpeed;
-        public Vector3 _deadPosOffset;
 
         // Settings and state the scripts read and write; the methods below use the ones they name.
         public int MaxValue;
@@ -61,7 +60,6 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
             : base(msgSender)
         {
             _maxSpeed = maxSpeed;
-            _deadPosOffset = deadPosOffset;
         }
 
         public override void Initialize()
@@ -87,10 +85,15 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
         /// <summary>
         /// Speed is in units a second, capped by the ctor's maxSpeed when that is set; the height
         /// comes from the ground under the new x/z, and a spot with no ground under it is not
-        /// taken.
+        /// taken. A forced stop asked for is carried out first; an automatic move that reaches its
+        /// destination in this step ends on it and stops.
         /// </summary>
         public void _UpdateInternel(uint elapseTime)
         {
+            if (_executeForceStopMove)
+            {
+                ForceStopMoveInternal();
+            }
             if (!Enable || !_isMoving)
             {
                 return;
@@ -103,6 +106,14 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
             Vector3 dir = _paddleDir;
             dir.y = 0;
             Vector3 next = _curPos + dir * (speed * elapseTime / 1000f);
+            Vector3 left = _autoMoveDest - _curPos;
+            left.y = 0;
+            if (_isAutoMoveToDest && (next - _curPos).sqrMagnitude >= left.sqrMagnitude)
+            {
+                next = _autoMoveDest;
+                CancelAutoMove();
+                StopMove();
+            }
             MoveSyncUtil.Result3DPos result = MoveSyncUtil.Get3DPosFrom2DPos(next.x, next.z);
             if (result.Suc)
             {
@@ -149,7 +160,7 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
         }
 
         /// <summary>
-        /// Asks for a forced stop (or takes the request back); ForceStopMoveInternal carries it out.
+        /// Asks for a forced stop (or takes the request back); the next update carries it out (ForceStopMoveInternal).
         /// </summary>
         public void ForceStopMove(bool bStop)
         {
