@@ -108,13 +108,19 @@ namespace Game.Tests.AutoTest
             Assert.False(File.Exists(CaseFile));
         }
 
-        [Fact]
-        public void AnUncertainUnitClicksUntilItsTargetStaysAway()
+        // A target that goes after its third click completes the unit; one that stays is clicked MaxRunTime times
+        // and the run ends blocked.
+        [Theory]
+        [InlineData(false, 3)]
+        [InlineData(true, 30)]
+        public void AnUncertainUnitClicksUntilItsTargetStaysAwayOrIsBlocked(bool stays, int expectedClicks)
         {
             WriteCase("UnCertainOperationParser");
+            string status = Path.Combine(Path.GetDirectoryName(CaseFile), "profileStatus.txt");
+            File.Delete(status);
             UIButton button = BuildUI();
             int clicks = 0;
-            EventDelegate.Add(button.onClick, () => button.gameObject.SetActive(++clicks < 3));
+            EventDelegate.Add(button.onClick, () => button.gameObject.SetActive(++clicks < 3 || stays));
             new GameObject("AutoTest").AddComponent<AutoTestService>();
             bool done = false;
             global::AutoTest.EventService.addEventListener(EventEnum.AllParserComplete, arg => done = true);
@@ -123,8 +129,9 @@ namespace Game.Tests.AutoTest
             {
                 PlayerLoop.RunFrame(0.2f);
             }
-            Assert.True(done);
-            Assert.Equal(3, clicks);
+            Assert.Equal(!stays, done);
+            Assert.Equal(expectedClicks, clicks);
+            Assert.Equal(stays, File.Exists(status));
         }
     }
 }

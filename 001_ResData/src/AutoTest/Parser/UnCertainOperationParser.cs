@@ -4,21 +4,24 @@ namespace AutoTest.Parser
 {
     /// <summary>
     /// Clicks its operation nodes in turn, over and over, for as long as the clicks go on growing:
-    /// how many there are is not known beforehand. Once MaxRunTime ticks pass without a click it
-    /// completes, where CertainOperationParser would be blocked.
+    /// how many there are is not known beforehand. Once MaxIdleTime ticks pass without a click it
+    /// completes; a node still there after MaxRunTime clicks marks it blocked, as
+    /// CertainOperationParser marks a step that runs MaxRunTime ticks.
     /// </summary>
     class UnCertainOperationParser : BaseOperationParser
     {
         int operationIndex;
         int idleCount;
+        int clickCount;
 
+        int MaxIdleTime = 30;
         int MaxRunTime = 30;
 
         public override AutoTestInfo RunOnceTime()
         {
             // An empty list completes on the first tick, as in CertainOperationParser.
             idleCount++;
-            if (operationNodeList.Count == 0 || idleCount >= MaxRunTime)
+            if (operationNodeList.Count == 0 || idleCount >= MaxIdleTime)
             {
                 testInfo.parserStatus = ParserStatus.Complete;
                 return testInfo;
@@ -30,13 +33,18 @@ namespace AutoTest.Parser
             // first comes again.
             if (operationNode != null)
             {
-                if (NodeFinded)
+                if (clickCount >= MaxRunTime)
+                {
+                    IsBlocked = true;
+                }
+                else if (NodeFinded)
                 {
                     operationNode.Excute(testInfo.operationNode.Type);
                     testInfo.parserStatus = ParserStatus.Normal;
                     operationIndex = (operationIndex + 1) % operationNodeList.Count;
                     NodeFinded = false;
                     idleCount = 0;
+                    clickCount++;
                 }
                 else
                 {
