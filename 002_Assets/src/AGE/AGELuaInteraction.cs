@@ -49,16 +49,17 @@ namespace AGE
         }
 
         /// <summary>
-        /// A new event of a registered Lua event type; null for a name Lua has not registered.
+        /// The event class of a registered Lua event type, made with the type's name; null for a name Lua has not
+        /// registered.
         /// </summary>
-        internal static BaseEvent CreateLuaEvent(string typeName)
+        internal static System.Type FindLuaEventType(string typeName)
         {
             LuaEventType eventType;
             if (typeName == null || !s_eventTypes.TryGetValue(typeName, out eventType))
             {
                 return null;
             }
-            return eventType.isDuration ? (BaseEvent)new Lua.LuaDurationEvent(typeName) : new Lua.LuaTickEvent(typeName);
+            return eventType.isDuration ? typeof(Lua.LuaDurationEvent) : typeof(Lua.LuaTickEvent);
         }
 
         internal static bool SupportEditMode(string typeName)

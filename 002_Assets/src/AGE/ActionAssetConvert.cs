@@ -77,10 +77,10 @@ namespace AGE
         private static Track ConvertTrack(TrackSerialize ts, Action act, string actionName)
         {
             Type type = FindEventType(ts.typeName);
-            BaseEvent luaEvent = (type == null) ? AGELuaInteraction.CreateLuaEvent(ts.typeName) : null;
-            if (luaEvent != null)
+            Type luaType = (type == null) ? AGELuaInteraction.FindLuaEventType(ts.typeName) : null;
+            if (luaType != null)
             {
-                type = luaEvent.GetType();
+                type = luaType;
             }
             else if (type == null)
             {
@@ -98,7 +98,7 @@ namespace AGE
             for (int i = 0; i < ts.eventList.Length; i++)
             {
                 BaseEventSerializer es = ts.eventList[i];
-                BaseEvent evt = (luaEvent != null) ? AGELuaInteraction.CreateLuaEvent(ts.typeName) : (BaseEvent)Activator.CreateInstance(type);
+                BaseEvent evt = (luaType != null) ? (BaseEvent)Activator.CreateInstance(type, ts.typeName) : (BaseEvent)Activator.CreateInstance(type);
                 evt.time = es.time;
                 DurationEvent duration = evt as DurationEvent;
                 if (duration != null)
@@ -118,7 +118,7 @@ namespace AGE
                     for (int j = 0; j < es.property.Length; j++)
                     {
                         PropertySerializer ps = es.property[j];
-                        if (luaEvent != null)
+                        if (luaType != null)
                         {
                             SetLuaField(evt, ps.name, ReadValue(ps.obj, null));
                             continue;

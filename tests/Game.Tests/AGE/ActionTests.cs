@@ -297,10 +297,10 @@ namespace Game.Tests.Age
             try
             {
                 lua.LuaEnv.DoString(@"
-                    calls = {}
+                    calls, news = {}, 0
                     local function event(name)
                         local class = {}
-                        function class:New(typeName, evt) return setmetatable({ name = typeName }, { __index = class }) end
+                        function class:New(typeName, evt) news = news + 1 return setmetatable({ name = typeName }, { __index = class }) end
                         _G[name] = class
                         return class
                     end
@@ -325,6 +325,8 @@ namespace Game.Tests.Age
                 Assert.Equal(new object[] { "enter", "process 0.0", "LuaHit 7", "process 0.25", "leave" },
                     lua.LuaEnv.DoString("return table.unpack(calls)"));
                 Assert.Empty(ActionManager.Instance.actionSet);
+                // New once for each event made of a Lua track: loaded, AssetService's copy, the played copy.
+                Assert.Equal(6L, lua.LuaEnv.DoString("return news")[0]);
             }
             finally
             {
