@@ -1,6 +1,7 @@
 // The start: plays the engine's part of opening the first scene, and no more. It sets Application's paths, creates the
-// boot GameObject with BootBridge (LevelEditorBoot with --level-editor) and runs frames at the target frame rate until
-// Application.Quit, or for the number of frames given with --frames. The engine stand-in prints the log.
+// scene's GlobalDebug (from its prefab in Resources) and the boot GameObject with BootBridge (LevelEditorBoot with
+// --level-editor) and runs frames at the target frame rate until Application.Quit, or for the number of frames given
+// with --frames. The engine stand-in prints the log.
 //   dotnet run --project host -- [--level-editor] [--frames N] [--data DIR] [--persistent DIR] [--cache DIR]
 using System;
 using System.Diagnostics;
@@ -61,9 +62,11 @@ namespace Host
             Application.temporaryCachePath = cache;
         }
 
-        /// <summary>The first scene's object: BootBridge, or LevelEditorBoot for the level editor.</summary>
+        /// <summary>The first scene's objects: GlobalDebug (its prefab, with the settings it names) and BootBridge, or
+        /// LevelEditorBoot for the level editor.</summary>
         public static GameObject CreateBoot(bool levelEditor)
         {
+            GameObject.Instantiate(Resources.Load<GameObject>("GlobalDebug")).name = "GlobalDebug";
             GameObject boot = new GameObject(levelEditor ? "LevelEditorBoot" : "BootBridge");
             if (levelEditor)
             {

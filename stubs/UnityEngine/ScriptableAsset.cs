@@ -33,6 +33,12 @@ namespace UnityEngine
                 }
         }
 
+        /// <summary>A value of the type from JSON of its serialized fields (a prefab's field values, see Prefab).</summary>
+        internal static object ReadJson(string json, Type type)
+        {
+            return JsonSerializer.Deserialize(json, type, s_Options);
+        }
+
         internal static ScriptableObject Read(string file)
         {
             string text = File.ReadAllText(file);
@@ -43,7 +49,7 @@ namespace UnityEngine
                 type = type ?? assembly.GetType(typeName);
             if (type == null || !typeof(ScriptableObject).IsAssignableFrom(type)) throw new InvalidDataException(file + ": no ScriptableObject type '" + typeName + "'");
             string json = end < 0 ? "{}" : text.Substring(end + 1);
-            ScriptableObject asset = (ScriptableObject)JsonSerializer.Deserialize(json, type, s_Options);
+            ScriptableObject asset = (ScriptableObject)ReadJson(json, type);
             Messages.Send(asset, "Awake", null);
             Messages.Send(asset, "OnEnable", null);
             return asset;

@@ -1,16 +1,16 @@
 using System.Collections.Generic;
 using System.Text;
 using Assets.Plugins.Common;
-using Assets.Scripts.Framework.AssetService;
 using Assets.Scripts.Framework.GFX;
 using Assets.Scripts.Framework.GFX.RenderAdapter;
+using Assets.Scripts.Framework.UI;
 using Game.Tests.Resource;
 using UnityEngine;
 using Xunit;
 
 namespace Game.Tests.Gfx
 {
-    public class GfxTests
+    public class GfxTests : UI.UIWorld
     {
         private class CountingPipe : ForwardRenderPipe, DeferredRenderPipe
         {
@@ -24,8 +24,6 @@ namespace Game.Tests.Gfx
         [Fact]
         public void SettingsApplyPipesRunEachFrameAndTheShellEffectSetsItsMaterial()
         {
-            PlayerLoop.ResetWorld();
-            Singleton<AssetService>.DestroyInstance();
             Singleton<GfxService>.DestroyInstance();
             SystemSetting.IsForceDeviceLevel = true;
             SystemSetting.ForceDeviceLevel = SystemSetting.DeviceLevel.Highend;
@@ -101,6 +99,31 @@ namespace Game.Tests.Gfx
             {
                 SystemSetting.IsForceDeviceLevel = false;
             }
+        }
+
+        [Fact]
+        public void TheCommonOverlaysShowTheCaptureUntilStopped()
+        {
+            Singleton<GfxService>.DestroyInstance();
+            GfxService gfx = Singleton<GfxService>.GetInstance();
+            Transform uiRoot = Singleton<UIPrefabLayerService>.GetInstance().UIRootTransform;
+
+            Material material = gfx.PlayCommon("Hidden/Blur/Box", 0.5f);
+            Assert.NotNull(material);
+            Assert.Same(uiRoot, gfx.CommonAsset.RootTf.parent);
+            Assert.Same(material, gfx.CommonAsset.RootGo.GetComponentInChildren<UITexture>().material);
+            Assert.IsType<RenderTexture>(material.mainTexture);
+
+            RenderTexture capture = gfx.PlayCommonWithCamera(5f, 0.5f);
+            Assert.NotNull(capture);
+            Assert.Equal(5f, gfx.CommonWithCameraAdapter.Camera[0].depth);
+            Assert.True(gfx.CommonWithCameraAdapter.gameObject.activeSelf);
+
+            gfx.Stop();
+            Assert.False(gfx.CommonAsset.RootGo.activeSelf);
+            Assert.False(gfx.CommonWithCameraAdapter.gameObject.activeSelf);
+            Assert.Null(material.mainTexture);
+            Singleton<GfxService>.DestroyInstance();
         }
     }
 }

@@ -54,8 +54,6 @@ namespace Game.Tests.Logic
                 MoveSender, SyncSender, ViewSender, CameraSender = Sender('move'), Sender('sync'), Sender('view'), Sender('camera')
                 MoveData = { Pos = { x = 0, y = 0, z = 0 }, PathLen = 2, MoveTime = 0, State = 1,
                     Path = { { SpeedRate = 100, Pos = { x = 200, y = 0, z = 0 } }, { SpeedRate = 100, Pos = { x = 200, y = 0, z = 100 } } } }");
-            // The first scene's GlobalDebug holds the move-sync settings, which Lua sets through InitConstValue.
-            GlobalDebug.MoveSyncDebugConfig = ScriptableObject.CreateInstance<MoveSyncDebugConfig>();
             GameObject ground = new GameObject("Ground");
             ground.layer = 22;
             ground.AddComponent<BoxCollider>().size = new Vector3(100, 1, 100);
@@ -108,7 +106,6 @@ namespace Game.Tests.Logic
             Assert.IsType<VersionUpdateLuaModule>(((CMList<ModuleBase>)modules.GetValue(service))[0]);
             Singleton<ModuleService>.DestroyInstance();
             Assert.Null(modules.GetValue(service));
-            GlobalDebug.MoveSyncDebugConfig = null;
             Assert.DoesNotContain("Exception", Log);
         }
     }

@@ -23,6 +23,18 @@ namespace Game.Tests.Resource
             Write(Path.Combine(Application.dataPath, "Resources", path), data);
         }
 
+        /// <summary>The game's shipped Resources (002_Assets/Resources), copied over the engine's Resources folder.</summary>
+        public static void CopyShipped()
+        {
+            string shipped = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(shipped, "Game.sln"))) shipped = Path.GetDirectoryName(shipped);
+            shipped = Path.Combine(shipped, "002_Assets", "Resources");
+            foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
+            {
+                WriteResource(Path.GetRelativePath(shipped, file), File.ReadAllBytes(file));
+            }
+        }
+
         /// <summary>A config table: the 136-byte header (count at 12, data offset at 128), then each row after its length.</summary>
         public static byte[] Table(int count, params Action<TdrWriteBuf>[] rows)
         {

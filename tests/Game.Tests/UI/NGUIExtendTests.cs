@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Assets.Plugins.Common;
 using Assets.Scripts.Framework.UI;
 using Assets.Scripts.Framework.UI.NGUIExtend;
+using Game.Tests.Resource;
 using UnityEngine;
 using Xunit;
 
@@ -111,11 +112,10 @@ namespace Game.Tests.UI
         [Fact]
         public void AListAnimationMovesItsItemsInOneAfterAnother()
         {
+            ResourceFiles.CopyShipped();
             GameObject go = new GameObject("List");
             for (int i = 0; i < 3; i++) Child("Item" + i, go.transform);
             UIListAnimation animation = go.AddComponent<UIListAnimation>();
-            animation.IsPreset = false;
-            animation.Curve = AnimationCurve.Linear(0f, 0f, 0.2f, 1f);
             animation.StartOffset = new Vector3(-100f, 0f, 0f);
             animation.PerItemDelayTime = 0.2f;
             animation.Play();
@@ -126,7 +126,7 @@ namespace Game.Tests.UI
             Assert.Equal(0f, go.transform.GetChild(0).localPosition.x);
             float second = go.transform.GetChild(1).localPosition.x;
             Assert.True(second > -100f && second < 0f, "second moving: " + second);
-            RunFrames(10);
+            RunFrames(12);
             Assert.Equal(0f, go.transform.GetChild(2).localPosition.x);
         }
     }

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using Assets.Plugins.Common;
+using Assets.Scripts.Framework.EventService;
 using Assets.Scripts.Framework.UI;
 using Assets.Scripts.Framework.UI.MsgBox;
+using Assets.Scripts.Logic.Declare;
 using CSProtocol;
 using UnityEngine;
 using Xunit;
@@ -52,6 +54,25 @@ namespace Game.Tests.UI
             ui.CloseMsgBox(open);
             Assert.Null(Top());
             Assert.Equal(new[] { UIMsgBoxClickIndex.Cancel, UIMsgBoxClickIndex.Confirm, UIMsgBoxClickIndex.Confirm }, clicks);
+        }
+
+        [Fact]
+        public void ASystemMessageBoxShowsItsTextAndClosesOnAClickOrTheSystemCloseEvent()
+        {
+            UICommonService ui = Singleton<UICommonService>.GetInstance();
+            List<UIMsgBoxClickIndex> clicks = new List<UIMsgBoxClickIndex>();
+            ui.ShowMsgBox(" ", "Quit the editor?", UIMsgBoxStyle.ConformAndCancel, (id, index, data) => { clicks.Add(index); return true; }, null, null, null, true);
+            Transform box = Top();
+            Assert.Equal("Quit the editor?", Text(box, "Content"));
+            Assert.Equal("Cancel", Text(box, "Buttons/Cancel/Label"));
+            Assert.True(UICamera.Click(box.Find("Buttons/Confirm").gameObject));
+            Assert.Equal(new[] { UIMsgBoxClickIndex.Confirm }, clicks);
+            Assert.Null(Top());
+
+            ui.ShowMsgBox("Update", "Restart to update", UIMsgBoxStyle.JustConfirm, null, null, null, null, true);
+            Assert.NotNull(Top());
+            Singleton<EventService>.GetInstance().SendEvent(EventId.SystemMsgBoxClose, new EventDeclare.SystemMsgBoxCloseArg());
+            Assert.Null(Top());
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace Game.Tests.UI
             Singleton<FingerInputManager>.GetInstance();
             GameObject go = new GameObject("ModelShow");
             go.SetActive(false);
-            go.transform.SetParent(new GameObject("UIRoot").AddComponent<UIRoot>().transform, false);
+            go.transform.SetParent(Singleton<UIPrefabLayerService>.GetInstance().UIRootTransform, false);
             go.AddComponent<UIPanel>();
             UIModelShowWidget widget = go.AddComponent<UIModelShowWidget>();
             widget.mUse3DCamera = true;

@@ -1,8 +1,8 @@
 using System;
-using System.IO;
 using Assets.Plugins.Common;
 using Assets.Scripts.Framework.AssetService;
 using Assets.Scripts.Framework.UI;
+using Game.Tests.Resource;
 using UnityEngine;
 
 namespace Game.Tests.UI
@@ -14,16 +14,7 @@ namespace Game.Tests.UI
         protected UIWorld()
         {
             Release();
-            string shipped = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(shipped, "Game.sln"))) shipped = Path.GetDirectoryName(shipped);
-            shipped = Path.Combine(shipped, "002_Assets", "Resources");
-            string resources = Path.Combine(Application.dataPath, "Resources");
-            foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(resources, Path.GetRelativePath(shipped, file));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target, true);
-            }
+            ResourceFiles.CopyShipped();
         }
 
         public void Dispose()

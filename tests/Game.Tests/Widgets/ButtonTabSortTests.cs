@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Game.Tests.Resource;
 using UnityEngine;
 using Xunit;
 
@@ -8,23 +9,24 @@ namespace Game.Tests.Widgets
     public class ButtonTabSortTests : WidgetWorld
     {
         [Fact]
-        public void ClickRunsTheButtonsHandlersButNotWhenDisabled()
+        public void ClickRunsTheHandlersWithThePresetSoundAPressScalesOnThePresetCurveAndDisabledTakesNoClick()
         {
+            ResourceFiles.CopyShipped();
             GameObject go = new GameObject("Button");
             go.AddComponent<BoxCollider>();
             CMButton button = go.AddComponent<CMButton>();
-            button.AudioType = CMButton.BehaviorType.Custom;
-            button.AudioBankName = new[] { "UI" };
-            button.AudioEventName = "Click";
             List<string> played = new List<string>();
             int clicks = 0;
             UIEventListener.Get(go).onClick = g => clicks++;
-            CMButton.PlayAudioHandler = (banks, name) => played.Add(name);
+            CMButton.PlayAudioHandler = (banks, name) => played.Add(banks[0] + "/" + name);
             try
             {
                 Assert.True(UICamera.Click(go));
-                Assert.Equal(new[] { "Click" }, played);
+                Assert.Equal(new[] { "UI/UI_Click" }, played);
                 Assert.Equal(1, clicks);
+                button.state = UIButtonColor.State.Pressed;
+                PlayerLoop.RunFrame(0.05f);
+                Assert.Equal(0.95f, go.transform.localScale.x, 3);
 
                 button.isEnabled = false;
                 Assert.Equal(UIButtonColor.State.Disabled, button.state);
