@@ -7,6 +7,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -17,10 +18,10 @@ namespace XLua
 {
     public class ObjectTranslator
     {
-        // Lua helpers: C# functions are wrapped so that their errors are raised in Lua; member lookup of objects and
-        // classes; the CS namespace tree; xlua.hotfix.
+        // Lua helpers: C# functions are wrapped so that their errors are raised in Lua; member lookup of objects (a key
+        // that no type of the object's chain has goes to its indexer) and classes; the CS namespace tree; xlua.hotfix.
         private const string InitChunk = @"
-local marker, import_type, set_hotfix = ...
+local marker, import_type, set_hotfix, get_item, set_item = ...
 local function check(first, ...)
     if first == marker then error((...), 0) end
     return first, ...
@@ -28,7 +29,7 @@ end
 local function wrap(f)
     return function(...) return check(f(...)) end
 end
-import_type, set_hotfix = wrap(import_type), wrap(set_hotfix)
+import_type, set_hotfix, get_item, set_item = wrap(import_type), wrap(set_hotfix), wrap(get_item), wrap(set_item)
 local function obj_index(methods, getters, base)
     return function(o, k)
         local v = methods[k]
@@ -36,6 +37,7 @@ local function obj_index(methods, getters, base)
         v = getters[k]
         if v ~= nil then return v(o) end
         if base then return base(o, k) end
+        return get_item(o, k)
     end
 end
 local function obj_newindex(setters, base)
@@ -43,7 +45,7 @@ local function obj_newindex(setters, base)
         local s = setters[k]
         if s ~= nil then return s(o, v) end
         if base then return base(o, k, v) end
-        error('cannot set ' .. tostring(k) .. ' of ' .. tostring(o), 2)
+        if not set_item(o, k, v) then error('cannot set ' .. tostring(k) .. ' of ' .. tostring(o), 2) end
     end
 end
 local function cls_index(getters)
@@ -101,11 +103,14 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
         private readonly HashSet<Type> m_loaded = new HashSet<Type>();
         private readonly Dictionary<Type, int> m_typeMetaRefs = new Dictionary<Type, int>();
         private readonly Dictionary<Type, int> m_classRefs = new Dictionary<Type, int>();
+        private readonly Dictionary<(IntPtr, Type), Delegate> m_delegates = new Dictionary<(IntPtr, Type), Delegate>();
         private readonly lua_CSFunction m_gc;
         private readonly lua_CSFunction m_toString;
         private readonly lua_CSFunction m_importType;
         private readonly lua_CSFunction m_setHotfix;
         private readonly lua_CSFunction m_callDelegate;
+        private readonly lua_CSFunction m_getItem;
+        private readonly lua_CSFunction m_setItem;
         private int m_wrapRef, m_objIndexRef, m_objNewIndexRef, m_clsIndexRef, m_clsNewIndexRef, m_cacheRef;
         internal int getInPathRef;
 
@@ -117,6 +122,8 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
             m_importType = ImportType;
             m_setHotfix = SetHotfix;
             m_callDelegate = CallDelegate;
+            m_getItem = l => ReflectionWrap.Item(this, l, false);
+            m_setItem = l => ReflectionWrap.Item(this, l, true);
         }
 
         /// <summary>Runs the Lua helpers; returns the reference of the error handler for protected calls.</summary>
@@ -130,7 +137,9 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
             Lua.lua_pushlightuserdata(L, Lua.ErrorMarker);
             Lua.xlua_pushcsfunction(L, m_importType);
             Lua.xlua_pushcsfunction(L, m_setHotfix);
-            CallHelper(L, 3, 8);
+            Lua.xlua_pushcsfunction(L, m_getItem);
+            Lua.xlua_pushcsfunction(L, m_setItem);
+            CallHelper(L, 5, 8);
             int errorFuncRef = Ref(L);
             m_cacheRef = Ref(L);
             getInPathRef = Ref(L);
@@ -219,9 +228,19 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
             Lua.lua_createtable(L, 0, 0);
         }
 
+        /// <summary>Ends a class table (the wrapper's or the reflection path's); the type's public nested types are among
+        /// its static getters, each loaded when first read.</summary>
         internal void EndClassRegister(Type type, IntPtr L)
         {
             int cls = Lua.lua_absindex(L, -4);
+            foreach (Type nested in type.GetNestedTypes(BindingFlags.Public).Where(t => !t.IsGenericTypeDefinition))
+            {
+                Utils.RegisterFunc(L, cls + 2, nested.Name, l =>
+                {
+                    PushClassTable(l, nested);
+                    return 1;
+                });
+            }
             Lua.lua_pushstring(L, "__index");
             Lua.lua_rawgeti(L, Lua.LUA_REGISTRYINDEX, m_clsIndexRef);
             Lua.lua_pushvalue(L, cls + 2);
@@ -605,21 +624,36 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
             return luaType == LuaTypes.LUA_TUSERDATA ? FastGetCSObj(L, index) as T : null;
         }
 
-        /// <summary>A delegate of type that calls the Lua function at index, built by the generated DelegateBridge.</summary>
+        /// <summary>A delegate of type that calls the Lua function at index, built by the generated DelegateBridge: its
+        /// GetDelegateByType, else the generated __Gen_Delegate_Imp adapter whose parameters and return are the type's.
+        /// One function is one delegate of a type (the bridge's reference keeps the function), so a removal finds it.</summary>
         private Delegate CreateDelegate(IntPtr L, int index, Type type)
         {
+            Delegate d;
+            if (m_delegates.TryGetValue((Lua.lua_topointer(L, index), type), out d))
+            {
+                return d;
+            }
             s_bridgeType = s_bridgeType ?? FindType("XLua.DelegateBridge");
             if (s_bridgeType == null)
             {
                 throw new InvalidCastException("no XLua.DelegateBridge is loaded to call a Lua function as " + type);
             }
             DelegateBridgeBase bridge = (DelegateBridgeBase)Activator.CreateInstance(s_bridgeType, RefAt(L, index), m_luaEnv);
-            Delegate d = bridge.GetDelegateByType(type);
+            d = bridge.GetDelegateByType(type);
+            if (d == null)
+            {
+                MethodInfo invoke = type.GetMethod("Invoke");
+                MethodInfo adapter = s_bridgeType.GetMethods().FirstOrDefault(m => invoke != null && m.Name.StartsWith("__Gen_Delegate_Imp")
+                    && m.ReturnType == invoke.ReturnType && m.GetParameters().Select(p => p.ParameterType).SequenceEqual(invoke.GetParameters().Select(p => p.ParameterType)));
+                d = adapter != null ? Delegate.CreateDelegate(type, bridge, adapter) : null;
+            }
             if (d == null)
             {
                 bridge.Dispose();
                 throw new InvalidCastException("no DelegateBridge adapter for " + type);
             }
+            m_delegates[(Lua.lua_topointer(L, index), type)] = d;
             return d;
         }
 

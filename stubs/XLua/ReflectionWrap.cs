@@ -1,9 +1,11 @@
 // Stand-in of xLua's core (over KeraLua's Lua 5.4): the reflection path for a type that has no generated wrapper. It
 // builds through Utils the Lua side that a generated __Register builds: the public instance methods, fields and
 // properties on the objects' metatable; the constructors, static methods, fields and properties, enum values and
-// nested types on the class table. A call takes the first overload whose parameters the Lua arguments fit (converted
-// as the wrapped path converts them; optional and params parameters as C# fills them); ref and out parameters come
-// back after the result. A C# exception becomes a Lua error "c# exception:...", as in the wrappers.
+// nested types on the class table; events as functions of '+' or '-' and a handler; indexers as get_Item and
+// set_Item, which obj[key] also reaches, as it reaches an array's element at its C# index. A call takes the first
+// overload whose parameters the Lua arguments fit (converted as the wrapped path converts them; optional and params
+// parameters as C# fills them); ref and out parameters come back after the result. A C# exception becomes a Lua error
+// "c# exception:...", as in the wrappers.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,6 +28,7 @@ namespace XLua
                 Utils.RegisterFunc(L, Utils.METHOD_IDX, name, l => Call(translator, l, type, name, overloads, 2));
             }
             RegisterValues(translator, L, type.GetFields(Declared), type.GetProperties(Declared), Utils.GETTER_IDX, Utils.SETTER_IDX, 1);
+            RegisterEvents(translator, L, type, type.GetEvents(Declared), Utils.METHOD_IDX, 2);
             Utils.EndObjectRegister(type, L, translator, null, null, null, null, null);
 
             MethodBase[] constructors = type.GetConstructors();
@@ -37,20 +40,42 @@ namespace XLua
                 Utils.RegisterFunc(L, Utils.CLS_IDX, name, l => Call(translator, l, type, name, overloads, 1));
             }
             RegisterValues(translator, L, type.GetFields(Statics), type.GetProperties(Statics), Utils.CLS_GETTER_IDX, Utils.CLS_SETTER_IDX, 0);
-            foreach (Type nested in type.GetNestedTypes(BindingFlags.Public).Where(t => !t.IsGenericTypeDefinition))
-            {
-                Utils.RegisterFunc(L, Utils.CLS_GETTER_IDX, nested.Name, l =>
-                {
-                    translator.PushClassTable(l, nested);
-                    return 1;
-                });
-            }
+            RegisterEvents(translator, L, type, type.GetEvents(Statics), Utils.CLS_IDX, 1);
             Utils.EndClassRegister(type, L, translator);
         }
 
+        /// <summary>Methods but property and event accessors (an indexer's get_Item and set_Item are methods, as in xLua).</summary>
         private static bool Callable(MethodInfo method)
         {
-            return !method.IsSpecialName && !method.ContainsGenericParameters;
+            return (!method.IsSpecialName || method.Name == "get_Item" || method.Name == "set_Item") && !method.ContainsGenericParameters;
+        }
+
+        /// <summary>o[k], or with set o[k] = v: an array's element at the C# index k, else the indexer of o's class
+        /// (get_Item / set_Item) that k fits. Nil, or false when setting, where none does.</summary>
+        internal static int Item(ObjectTranslator translator, IntPtr L, bool set)
+        {
+            object o = translator.FastGetCSObj(L, 1);
+            Array array = o as Array;
+            if (array != null && Lua.lua_isinteger(L, 2) != 0)
+            {
+                long index = Lua.lua_tointegerx(L, 2, IntPtr.Zero);
+                if (!set)
+                {
+                    return Push(translator, L, array.GetValue(index));
+                }
+                array.SetValue(translator.GetObject(L, 3, array.GetType().GetElementType()), index);
+                return Push(translator, L, true);
+            }
+            foreach (MethodInfo method in o.GetType().GetMember(set ? "set_Item" : "get_Item", MemberTypes.Method, BindingFlags.Public | BindingFlags.Instance))
+            {
+                object[] args = Args(translator, L, 2, method.GetParameters());
+                if (args != null)
+                {
+                    object result = Invoke(method, o, args);
+                    return Push(translator, L, set ? true : result);
+                }
+            }
+            return Push(translator, L, set ? (object)false : null);
         }
 
         /// <summary>Getters and setters of fields and properties; self is 1 where the object comes first, else 0.</summary>
@@ -85,6 +110,34 @@ namespace XLua
                         return 0;
                     });
                 }
+            }
+        }
+
+        /// <summary>Each event as a function, as the wrappers make them: (the object first when first is 2) '+' or '-' and a
+        /// function or delegate, which is added to or removed from the event.</summary>
+        private static void RegisterEvents(ObjectTranslator translator, IntPtr L, Type type, EventInfo[] events, int idx, int first)
+        {
+            foreach (EventInfo evt in events)
+            {
+                Utils.RegisterFunc(L, idx, evt.Name, l =>
+                {
+                    object target = first == 2 ? translator.FastGetCSObj(l, 1) : null;
+                    Delegate handler = translator.GetObject(l, first + 1, evt.EventHandlerType) as Delegate;
+                    string op = Lua.lua_tostring(l, first);
+                    if (handler == null || (op != "+" && op != "-") || (first == 2 && !type.IsInstanceOfType(target)))
+                    {
+                        return Lua.luaL_error(l, "invalid arguments to " + type.FullName.Replace('+', '.') + "." + evt.Name + "!");
+                    }
+                    if (op == "+")
+                    {
+                        evt.AddEventHandler(target, handler);
+                    }
+                    else
+                    {
+                        evt.RemoveEventHandler(target, handler);
+                    }
+                    return 0;
+                });
             }
         }
 

@@ -66,6 +66,9 @@ namespace XLua.LuaDLL
         public static extern IntPtr lua_tothread(IntPtr L, int idx);
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
+        public static extern IntPtr lua_topointer(IntPtr L, int idx);
+
+        [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern UIntPtr lua_rawlen(IntPtr L, int idx);
 
         [DllImport(LUADLL, CallingConvention = CallingConvention.Cdecl)]

@@ -332,5 +332,22 @@ namespace Game.Tests.Age
                 MonoSingleton<LuaService>.DestroyInstance();
             }
         }
+
+        [Fact]
+        public void LuaReadsTheTemplateObjectsOfAnActionByIndex()
+        {
+            WriteAction("Age/Objects", 1f);
+            try
+            {
+                object[] r = MonoSingleton<LuaService>.GetInstance().LuaEnv.DoString(@"local manager = CS.AGE.ActionManager.Instance
+                    local list, array = manager:GetTemplateObjectsForLua('Age/Objects', nil), manager:GetActionTemplateObjects('Age/Objects')
+                    return list.Count, list[0].name, array.Length, array[0].name");
+                Assert.Equal(new object[] { 1L, "target", 1L, "target" }, r);
+            }
+            finally
+            {
+                MonoSingleton<LuaService>.DestroyInstance();
+            }
+        }
     }
 }

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using Assets.Plugins.Common;
+using Assets.Scripts.Framework.Lua;
 using Game.Tests.Widgets;
 using UnityEngine;
+using XLua;
 using Xunit;
 
 namespace Game.Tests.Components
@@ -90,6 +92,27 @@ namespace Game.Tests.Components
 
             Assert.Equal(new[] { "map drag (30.0, 10.0)", "mouse drag (10.0, 10.0)", "map end (30.0, 10.0)", "mouse end (30.0, 10.0)",
                 "mouse drag (10.0, 10.0)", "mouse end (30.0, 10.0)" }, _calls);
+        }
+
+        [Fact]
+        public void LuaAddsAndRemovesAHandlerOfTheGesturesEvent()
+        {
+            LuaEnv lua = MonoSingleton<LuaService>.GetInstance().LuaEnv;
+            try
+            {
+                lua.Global.Set("gesture", Singleton<FingerInputManager>.GetInstance().Gesture);
+                lua.DoString(@"updates = 0
+                    function count() updates = updates + 1 end
+                    gesture:OnFingersUpdated('+', count)");
+                RunFrames(2);
+                lua.DoString("gesture:OnFingersUpdated('-', count)");
+                RunFrames(1);
+                Assert.Equal(2, lua.Global.Get<int>("updates"));
+            }
+            finally
+            {
+                MonoSingleton<LuaService>.DestroyInstance();
+            }
         }
     }
 }

@@ -174,5 +174,15 @@ namespace Game.Tests.Lua
             Assert.Contains("bad id", Assert.Throws<LuaException>(() => isNet(-1)).Message);
             Assert.True(isNet(7));
         }
+
+        [Fact]
+        public void ANestedTypeOfAWrappedClassResolves()
+        {
+            UIScrollView scrollView = new GameObject("list").AddComponent<UIScrollView>();
+            _lua.Global.Set("scrollView", scrollView);
+            _lua.DoString(@"local MixItemSV = CS.Assets.Scripts.Framework.UI.MixItemSV
+                MixItemSV():Initialize(MixItemSV.ArrangeDirection.Left_to_Right, scrollView, 100, 50, 0)");
+            Assert.Equal(UIScrollView.Movement.Horizontal, scrollView.movement);
+        }
     }
 }

@@ -244,5 +244,25 @@ namespace Game.Tests.Map
                 MonoSingleton<LuaService>.DestroyInstance();
             }
         }
+
+        [Fact]
+        public void ALuaFunctionIsAButtonsClickedCallback()
+        {
+            LuaEnv lua = MonoSingleton<LuaService>.GetInstance().LuaEnv;
+            try
+            {
+                new AScene();
+                AButton button = (AButton)lua.DoString(@"clicks = 0
+                    local button = CS.Brivanix.Map.AButton()
+                    button:AddClickedCallback(function() clicks = clicks + 1 end)
+                    return button")[0];
+                Raise(UKTargetType.Button, button.ObjectId, 0, null);
+                Assert.Equal(1, lua.Global.Get<int>("clicks"));
+            }
+            finally
+            {
+                MonoSingleton<LuaService>.DestroyInstance();
+            }
+        }
     }
 }
