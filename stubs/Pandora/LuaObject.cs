@@ -7,8 +7,9 @@
 //   createTypeMetatable makes the class table at the type's dotted name in _G (calling it runs the constructor) and the
 //   metatable of its objects, both falling back to the base type's (the nearest registered one of parent's chain).
 // - getEnumTable pushes the table at the enum's dotted name, for addMember's name = value pairs.
-// - A C# object goes to Lua as a userdata with the metatable of its nearest registered type; numbers, booleans,
-//   strings and enums (as integers) go as Lua values. Lua tables come back as arrays, functions as delegates.
+// - A C# object goes to Lua as a userdata with the metatable of its nearest registered type (an array with one that
+//   reads a[1] .. a[a.Length]); numbers, booleans, strings and enums (as integers) go as Lua values. Lua tables come
+//   back as arrays, functions as delegates.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -19,7 +20,7 @@ namespace com.tencent.pandora
     public class LuaObject
     {
         private const string InitChunk = @"
-local gc, eq, tostr = ...
+local gc, eq, tostr, item = ...
 local function check(ok, ...)
     if ok == false then error((...), 0) end
     return ...
@@ -27,7 +28,7 @@ end
 local function wrap(f)
     return function(...) return check(f(...)) end
 end
-gc, eq, tostr = wrap(gc), wrap(eq), wrap(tostr)
+gc, eq, tostr, item = wrap(gc), wrap(eq), wrap(tostr), wrap(item)
 local types = {}
 local function path(name)
     local t = _G
@@ -73,16 +74,17 @@ local function close(t, con, key, parent)
         __newindex = newindex(t.name, t.ssetters, bmeta and bmeta.__newindex) })
     types[key] = { meta = meta, cls = cls }
 end
-return wrap, newtype, close, path, types, { __pandora = 'object', __gc = gc, __eq = eq, __tostring = tostr }, {}
+return wrap, newtype, close, path, types, { __pandora = 'object', __gc = gc, __eq = eq, __tostring = tostr }, {},
+    { __pandora = 'array', __gc = gc, __eq = eq, __tostring = tostr, __index = item }
 ";
         private const string RegistryKey = "com.tencent.pandora.LuaObject";
-        internal const int WRAP = 1, NEWTYPE = 2, CLOSE = 3, PATH = 4, TYPES = 5, DEFAULTMETA = 6, DELEGATES = 7;
+        internal const int WRAP = 1, NEWTYPE = 2, CLOSE = 3, PATH = 4, TYPES = 5, DEFAULTMETA = 6, DELEGATES = 7, ARRAYMETA = 8;
 
         private static readonly List<LuaCSFunction> s_functions = new List<LuaCSFunction>();
         private static readonly Dictionary<LuaCSFunction, int> s_functionIds = new Dictionary<LuaCSFunction, int>();
         private static readonly LuaCSFunction s_dispatcher = dispatch;
         private static readonly IntPtr s_dispatcherPtr = Marshal.GetFunctionPointerForDelegate(s_dispatcher);
-        private static readonly LuaCSFunction s_gc = gc, s_eq = eq, s_tostring = tostring;
+        private static readonly LuaCSFunction s_gc = gc, s_eq = eq, s_tostring = tostring, s_item = item;
 
         private static readonly List<object> s_objects = new List<object>();
         private static readonly Stack<int> s_freeIds = new Stack<int>();
@@ -399,7 +401,7 @@ return wrap, newtype, close, path, types, { __pandora = 'object', __gc = gc, __e
             Marshal.WriteInt32(LuaDLL.pua_newuserdatauv(l, (UIntPtr)4, 0), id);
             pushHelper(l, TYPES);
             bool found = false;
-            for (Type t = o.GetType(); t != null && !found; t = t.BaseType)
+            for (Type t = o is Array ? null : o.GetType(); t != null && !found; t = t.BaseType)
             {
                 LuaDLL.pua_pushstring(l, typeKey(t));
                 found = LuaDLL.pua_rawget(l, -2) == LuaDLL.LUA_TTABLE;
@@ -421,7 +423,7 @@ return wrap, newtype, close, path, types, { __pandora = 'object', __gc = gc, __e
             else
             {
                 LuaDLL.pua_pop(l, 1);
-                pushHelper(l, DEFAULTMETA);
+                pushHelper(l, o is Array ? ARRAYMETA : DEFAULTMETA);
             }
             LuaDLL.pua_setmetatable(l, -2);
         }
@@ -506,9 +508,10 @@ return wrap, newtype, close, path, types, { __pandora = 'object', __gc = gc, __e
             pushRawFunction(l, s_gc);
             pushRawFunction(l, s_eq);
             pushRawFunction(l, s_tostring);
-            callHelper(l, 3, DELEGATES);
-            LuaDLL.pua_createtable(l, DELEGATES, 0);
-            for (int field = DELEGATES; field >= 1; field--)
+            pushRawFunction(l, s_item);
+            callHelper(l, 4, ARRAYMETA);
+            LuaDLL.pua_createtable(l, ARRAYMETA, 0);
+            for (int field = ARRAYMETA; field >= 1; field--)
             {
                 LuaDLL.pua_rotate(l, -2, 1);
                 LuaDLL.pua_rawseti(l, -2, field);
@@ -546,6 +549,17 @@ return wrap, newtype, close, path, types, { __pandora = 'object', __gc = gc, __e
         {
             pushValue(l, true);
             pushValue(l, Equals(toObject(l, 1), toObject(l, 2)));
+            return 2;
+        }
+
+        /// <summary>a[i] of an array: its element i counted from 1, as Lua counts; a.Length its length.</summary>
+        private static int item(IntPtr l)
+        {
+            Array a = (Array)toObject(l, 1);
+            object v = LuaDLL.pua_type(l, 2) == LuaDLL.LUA_TSTRING && LuaDLL.pua_tostring(l, 2) == "Length"
+                ? a.Length : a.GetValue((int)getValue(l, 2, typeof(int)) - 1);
+            pushValue(l, true);
+            pushValue(l, v);
             return 2;
         }
 

@@ -142,5 +142,20 @@ namespace Game.Tests.Lua
             go.SetActive(true);
             Assert.Same(font, label.trueTypeFont);
         }
+
+        [Fact]
+        public void ALuaPlayAudioHandlerReadsTheBankNamesOfAClickedButton()
+        {
+            Bind();
+            CMButton button = new GameObject("button").AddComponent<CMButton>();
+            button.gameObject.AddComponent<BoxCollider>();
+            button.AudioType = CMButton.BehaviorType.Custom;
+            button.AudioBankName = new[] { "ui", "hall" };
+            button.AudioEventName = "click";
+            Run("CMButton.PlayAudioHandler = function(bank, evt) played = bank.Length .. ' ' .. bank[1] .. ' ' .. bank[2] .. ' ' .. evt end");
+            Assert.True(UICamera.Click(button.gameObject));
+            Assert.Equal(new object[] { "2 ui hall click" }, Run("return played"));
+            CMButton.PlayAudioHandler = null;
+        }
     }
 }
