@@ -33,12 +33,6 @@ public class EventDelegate
         get { return mCachedCallback != null || (mTarget != null && !string.IsNullOrEmpty(mMethodName)); }
     }
 
-    /// <summary>Valid, and its target script (if it has one) enabled.</summary>
-    public bool isEnabled
-    {
-        get { return isValid && (mTarget == null || mTarget.enabled); }
-    }
-
     public void Set(Callback call)
     {
         mCachedCallback = call;
@@ -62,8 +56,9 @@ public class EventDelegate
     /// <summary>Where exceptions thrown by callbacks are reported (besides the log).</summary>
     public static void RegisterExceptionReport(ExceptionReport report) { mExceptionReport = report; }
 
-    /// <summary>Runs the enabled delegates of the list in order; one-shot ones are removed after running. An
-    /// exception thrown by a callback is logged and reported, and the others still run.</summary>
+    /// <summary>Runs the delegates of the list in order, whether or not their target script is enabled (a tween has
+    /// disabled itself when its onFinished runs); one-shot ones are removed after running. An exception thrown by a
+    /// callback is logged and reported, and the others still run.</summary>
     public static void Execute(List<EventDelegate> list)
     {
         if (list == null) return;
@@ -73,7 +68,7 @@ public class EventDelegate
             if (del == null) { list.RemoveAt(i); continue; }
             try
             {
-                if (del.isEnabled) del.Execute();
+                del.Execute();
             }
             catch (Exception e)
             {

@@ -129,5 +129,18 @@ namespace Game.Tests.UI
             RunFrames(10);
             Assert.Equal(0f, go.transform.GetChild(2).localPosition.x);
         }
+
+        [Fact]
+        public void AProgressQueuePlaysEachStepAndThenTellsAllAniFinished()
+        {
+            UIProgressBar bar = new GameObject("Bar").AddComponent<UIProgressBar>();
+            TweenProgress tween = bar.gameObject.AddComponent<TweenProgress>();
+            int finished = -1;
+            tween.AllAniFinished = code => finished = code;
+            TweenProgress.BeginQueue(bar.gameObject, new[] { 1f, 0f }, new[] { 0.5f, 0.8f }, new[] { 0.2f, 0.2f });
+            for (int i = 0; i < 6; i++) PlayerLoop.RunFrame(0.1f);
+            Assert.Equal((int)TweenProgressQueueErrorID.QueueErrorSucceseed, finished);
+            Assert.Equal(0.8f, bar.value, 3);
+        }
     }
 }
