@@ -7,7 +7,8 @@ namespace UnityEngine
 {
     /// <summary>A file found by its path without extension is loaded as a TextAsset (its bytes), as a prefab (a
     /// GameObject, see Prefab) when it ends in .prefab, a ScriptableObject (see ScriptableAsset) when in .asset, a Texture2D
-    /// (its size, see Texture2D.LoadImage) when in .png or .jpg; the same path gives the same object until it is unloaded.</summary>
+    /// (its size, see Texture2D.LoadImage) when in .png or .jpg, a Material of the shader the file names when in .mat; the
+    /// same path gives the same object until it is unloaded.</summary>
     public static class Resources
     {
         internal static readonly Dictionary<string, Object> s_Loaded = new Dictionary<string, Object>();
@@ -28,7 +29,8 @@ namespace UnityEngine
                 Array.Sort(files, StringComparer.Ordinal);
                 string ext = Path.GetExtension(files[0]);
                 asset = ext == ".prefab" ? Prefab.Read(files[0]) : ext == ".asset" ? ScriptableAsset.Read(files[0])
-                    : ext == ".png" || ext == ".jpg" ? LoadTexture(File.ReadAllBytes(files[0])) : (Object)new TextAsset(File.ReadAllBytes(files[0]));
+                    : ext == ".png" || ext == ".jpg" ? LoadTexture(File.ReadAllBytes(files[0]))
+                    : ext == ".mat" ? new Material(Shader.Find(File.ReadAllText(files[0]).Trim())) : (Object)new TextAsset(File.ReadAllBytes(files[0]));
                 asset.name = Path.GetFileName(path);
                 s_Loaded[path] = asset;
             }

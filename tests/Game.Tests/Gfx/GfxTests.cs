@@ -118,11 +118,14 @@ namespace Game.Tests.Gfx
             Assert.NotNull(capture);
             Assert.Equal(5f, gfx.CommonWithCameraAdapter.Camera[0].depth);
             Assert.True(gfx.CommonWithCameraAdapter.gameObject.activeSelf);
+            Material screen = gfx.CommonWithCameraAdapter.ScreenRender[0].sharedMaterial;
+            Assert.Same(capture, screen.mainTexture);
 
             gfx.Stop();
             Assert.False(gfx.CommonAsset.RootGo.activeSelf);
             Assert.False(gfx.CommonWithCameraAdapter.gameObject.activeSelf);
             Assert.Null(material.mainTexture);
+            Assert.Null(screen.mainTexture);
             Singleton<GfxService>.DestroyInstance();
         }
     }
