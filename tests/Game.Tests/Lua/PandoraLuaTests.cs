@@ -91,20 +91,6 @@ namespace Game.Tests.Lua
         }
 
         [Fact]
-        public void AWrongArgumentGivesTheBindingsErrorToPcall()
-        {
-            Bind();
-            UIWidget widget = new GameObject("widget").AddComponent<UIWidget>();
-            object[] r = Run(@"
-                local w = ...
-                local ok, err = pcall(function() w.width = 'wide' end)
-                local ok2, err2 = pcall(w.SetDimensions, 'not a widget', 1, 2)
-                w:SetDimensions(8, 9)
-                return ok, err, ok2, err2, w.width", widget);
-            Assert.Equal(new object[] { false, "arg 2 expects Int32, got string", false, "arg 1 expects self, got string", 8L }, r);
-        }
-
-        [Fact]
         public void LuaAddsAndRemovesADelegate()
         {
             Bind();

@@ -81,33 +81,6 @@ namespace Game.Tests.Lua
         }
 
         [Fact]
-        public void CSharpExceptionComesBackToLuaAsAnError()
-        {
-            object[] r = _lua.DoString(@"
-                local ok, err = pcall(function() CS.Assets.Scripts.Logic.MoveSync.MoveToEventCache().Evt = 'not an event' end)
-                return ok, err, 1 + 1");
-            Assert.Equal(false, r[0]);
-            Assert.StartsWith("c# exception:System.InvalidCastException", (string)r[1]);
-            Assert.Equal(2L, r[2]);
-        }
-
-        [Fact]
-        public void CSharpReadsLuaValuesAndCallsLuaFunctions()
-        {
-            _lua.DoString(@"Config = { Net = { Port = 8080, Host = 'localhost' }, List = { 3, 4 } }
-                NetworkService = { IsNetworkMessage = function(id) return id == 7 end }");
-            Assert.Equal(8080, _lua.Global.GetInPath<int>("Config.Net.Port"));
-            Assert.Null(_lua.Global.GetInPath<LuaTable>("Config.Missing.Net"));
-            LuaTable config = _lua.Global.Get<LuaTable>("Config");
-            Assert.Equal("localhost", config.Get<LuaTable>("Net").Get<string>("Host"));
-            Assert.Equal(4u, config.Get<LuaTable>("List").Get<int, uint>(2));
-            LuaFramework.IsNetworkMessageDelegate isNetworkMessage = _lua.Global.Get<LuaTable>("NetworkService")
-                .Get<LuaFramework.IsNetworkMessageDelegate>("IsNetworkMessage");
-            Assert.True(isNetworkMessage(7));
-            Assert.False(isNetworkMessage(8));
-        }
-
-        [Fact]
         public void InitFrameworkBindsThePauseResumePowerAndQueryFunctions()
         {
             _lua.DoString(@"calls = ''

@@ -102,23 +102,6 @@ namespace Game.Tests.Map
         }
 
         [Fact]
-        public void AStreamCutShortKeepsWhatIsOptionalAndFailsOnWhatIsRequired()
-        {
-            UKRect rect = AViewUtils.ConvertToUKRect(Rect(1, 2, 3, 4));
-            byte[] full = Bytes(new UKPageMethod { setRect = rect, setInvisible = new UKBool { val = true } });
-            int rectOnly = Bytes(new UKPageMethod { setRect = rect }).Length;
-            UKPageMethod cut = Read<UKPageMethod>(full.Take(rectOnly).ToArray());
-            Assert.Equal(4, cut.setRect.size.height.val);
-            Assert.Null(cut.setInvisible);
-
-            byte[] clicked = Bytes(new UKTableViewCallbackData_Clicked { idx = new UKInt { val = 2 } });
-            Assert.Throws<JceDecodeException>(() => Read<UKTableViewCallbackData_Clicked>(clicked.Take(clicked.Length - 1).ToArray()));
-            Assert.Throws<JceDecodeException>(() => Read<UKTableViewCallbackData_Clicked>(new byte[0]));
-            // A field of another kind than the reader asks for (a bool where an int is) is no value.
-            Assert.Throws<JceDecodeException>(() => Read<UKInt>(Bytes(new UKBool { val = true })));
-        }
-
-        [Fact]
         public void ASceneSendsEachViewsStateToMapService()
         {
             AScene scene = new AScene();

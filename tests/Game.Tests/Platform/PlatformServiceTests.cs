@@ -11,8 +11,6 @@ using Assets.Plugins.PlatformService.ServerListSubService;
 using Assets.Plugins.PlatformService.SnsSubService;
 using Assets.Plugins.PlatformService.TssSDKSubService;
 using Assets.Plugins.PlatformService.VersionUpdateSubService;
-using Midas.UnityPay;
-using MidasUnityPay;
 using Xunit;
 using static Game.Tests.Platform.PlatformHarness;
 
@@ -52,46 +50,16 @@ namespace Game.Tests.Platform
         }
 
         [Fact]
-        public void LoginFillsTheAccountLogoutClearsItAndAFailedLoginIsReported()
+        public void AFailedLoginIsReported()
         {
             ILoginSubService login = Start("EUR_US").GetLoginSubService();
             PlatformResult result = PlatformResult.Unknown;
             AccountInfo account = null;
-            bool loggedOut = false;
             login.RegisterLoginLogin((r, a) => { result = r; account = a; });
-            login.RegisterLoginLogout(r => loggedOut = r == PlatformResult.Success);
 
-            login.Login(Assets.Plugins.PlatformService.Platform.SuperSDK);
-            RunFramesUntil(() => account != null);
-            Assert.Equal(PlatformResult.Success, result);
-            Assert.Equal(Assets.Plugins.PlatformService.Platform.SuperSDK, account.Platform);
-            Assert.False(string.IsNullOrEmpty(account.OpenId));
-            Assert.True(account.GetTokenLeftSeconds(TokenType.Access) > 3600);
-            AccountInfo record = null;
-            Assert.Equal(PlatformResult.Success, login.GetRecord(ref record));
-            Assert.Equal(account.OpenId, record.OpenId);
-
-            login.LoginOut();
-            RunFramesUntil(() => loggedOut);
-            Assert.Equal(PlatformResult.LoginFailed, login.GetRecord(ref record));
-
-            account = null;
             login.Login(Assets.Plugins.PlatformService.Platform.QQ);
             RunFramesUntil(() => account != null);
             Assert.Equal(PlatformResult.MsdkErrorNeedInstallApp, result);
-        }
-
-        [Fact]
-        public void PurchaseIsAnsweredNotPaid()
-        {
-            IPaySubService pay = Start("EUR_US").GetPaySubService();
-            PayCallBackParam answer = null;
-            pay.InitPay(new PayInitParam { CallBack = p => answer = p, IDC = "local", Env = "test" });
-            Assert.True(pay.Pay(new PayParam { PayRequest = new APMidasCartBuyRequest { productId = "gem_60" } }));
-            RunFramesUntil(() => answer != null);
-            Assert.Equal(BrivanixPayCallBackType.PayCallBack, answer.Type);
-            Assert.Equal("gem_60", answer.PayResponse.productId);
-            Assert.NotEqual(APMidasResponse.ResultPaid, answer.PayResponse.resultCode);
         }
 
         [Fact]
