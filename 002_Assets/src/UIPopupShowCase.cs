@@ -3,7 +3,7 @@ using MarkTool;
 using Framework.UI;
 using XLua;
 
-[LuaCallCSharp]
+[CustomLuaClass]
 public class UIPopupShowCase : IPopupShowCase
 {
 	string _mName;
