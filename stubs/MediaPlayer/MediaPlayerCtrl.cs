@@ -5,8 +5,6 @@ public class MediaPlayerCtrl : MonoBehaviour
 {
     public enum MEDIAPLAYER_ERROR
     {
-        MEDIAPLAYER_ERROR_UNKNOWN = 1,
-        MEDIAPLAYER_ERROR_SERVER_DIED = 100,
     }
 
     public static bool MultiThreadedRendering;

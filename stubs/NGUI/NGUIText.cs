@@ -7,9 +7,7 @@ public static class NGUIText
     {
         Automatic,
         Left,
-        Center,
-        Right,
-        Justified,
+        Right = 3,
     }
 
     /// <summary>The font the next calls work with.</summary>

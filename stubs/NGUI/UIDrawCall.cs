@@ -7,9 +7,7 @@ public class UIDrawCall : MonoBehaviour
     public enum Clipping
     {
         None = 0,
-        TextureMask = 1,
         SoftClip = 3,
-        ConstrainButDontClip = 4,
     }
 
     public int widgetCount = 0;

@@ -8,8 +8,6 @@ public class UIPanel : UIRect
     public enum RenderQueue
     {
         Automatic,
-        StartAt,
-        Explicit,
     }
 
     public delegate void OnClippingMoved(UIPanel panel);

@@ -8,7 +8,6 @@ public class UIRoot : MonoBehaviour
     {
         Flexible,
         Constrained,
-        ConstrainedOnMobiles,
     }
 
     public static List<UIRoot> list = new List<UIRoot>();

@@ -56,43 +56,11 @@ public class UIScrollView : MonoBehaviour
     public bool smoothDragStart = true;
     public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
 
-    [System.NonSerialized] bool mPressed = false;
-    [System.NonSerialized] bool mDragStarted = false;
-
-    public bool isDragging { get { return mPressed && mDragStarted; } }
-
-    /// <summary>Where the content's pivot sits in its bounds: (0,0) bottom left .. (1,1) top right, as NGUIMath gives it.</summary>
-    public Vector2 contentPivotOffset { get { return NGUIMath.GetPivotOffset(contentPivot); } }
+    /// <summary>There is no touch input to drag the content.</summary>
+    public bool isDragging { get { return false; } }
 
     /// <summary>The bounds of the content (the widgets below the panel), in the panel's space.</summary>
     public Bounds bounds { get { return NGUIMath.CalculateRelativeWidgetBounds(transform); } }
-
-    /// <summary>A touch pressed (true) or released the content; a release ends the drag and pulls the content back.</summary>
-    public void Press(bool pressed)
-    {
-        if (mPressed == pressed) return;
-        mPressed = pressed;
-        if (pressed)
-        {
-            mDragStarted = false;
-            return;
-        }
-        RestrictWithinBounds(false, movement != Movement.Vertical, movement != Movement.Horizontal);
-        if (mDragStarted && onDragFinished != null) onDragFinished();
-        mDragStarted = false;
-    }
-
-    /// <summary>A drag of delta while pressed moves the content.</summary>
-    public void Drag(Vector2 delta)
-    {
-        if (!mPressed) return;
-        if (!mDragStarted)
-        {
-            mDragStarted = true;
-            if (onDragStarted != null) onDragStarted();
-        }
-        Scroll(delta);
-    }
 
     /// <summary>Moves the content back so it covers the view where it can (along the axes asked for); true when it
     /// moved.</summary>
@@ -126,14 +94,6 @@ public class UIScrollView : MonoBehaviour
         if (mPanel == null) Awake();
         MoveRelative(new Vector3(mPanel.clipOffset.x, mPanel.clipOffset.y, 0f));
     }
-
-    /// <summary>Keeps the scroll position after the content changed (there is no scroll bar to follow it).</summary>
-    public void UpdatePosition() { }
-
-    /// <summary>The scroll bars would follow the content; the stand-in has none.</summary>
-    public void UpdateScrollbars() { }
-
-    public void UpdateScrollbars(bool recalculateBounds) { }
 
     public bool RestrictWithinBounds(bool instant) { return RestrictWithinBounds(instant, true, true); }
 }

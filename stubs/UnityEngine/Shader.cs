@@ -8,12 +8,11 @@ namespace UnityEngine
         private static readonly Dictionary<string, Shader> s_Shaders = new Dictionary<string, Shader>();
         private static readonly Dictionary<string, Vector4> s_GlobalVectors = new Dictionary<string, Vector4>();
 
-        private static readonly Dictionary<string, Color> s_GlobalColors = new Dictionary<string, Color>();
         private static readonly List<string> s_GlobalKeywords = new List<string>();
         private static readonly List<string> s_PropertyNames = new List<string>();
 
         public static void SetGlobalVector(string name, Vector4 vec) { s_GlobalVectors[name] = vec; }
-        public static void SetGlobalColor(string name, Color color) { s_GlobalColors[name] = color; }
+        public static void SetGlobalColor(string name, Color color) { s_GlobalVectors[name] = color; }
         public static void SetGlobalFloat(string name, float value) { s_GlobalVectors[name] = new Vector4(value, 0f, 0f, 0f); }
         public static void EnableKeyword(string keyword) { if (!s_GlobalKeywords.Contains(keyword)) s_GlobalKeywords.Add(keyword); }
         public static void DisableKeyword(string keyword) { s_GlobalKeywords.Remove(keyword); }

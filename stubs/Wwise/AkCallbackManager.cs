@@ -15,13 +15,11 @@ public static class AkCallbackManager
     {
         public uint playingID;
         public uint eventID;
-        public uint gameObjID;
     }
 
     public class AkDynamicSequenceItemCallbackInfo
     {
         public uint playingID;
-        public uint audioNodeID;
     }
 
     public class AkMidiEventCallbackInfo
@@ -34,16 +32,12 @@ public static class AkCallbackManager
     {
         public uint playingID;
         public uint eventID;
-        public uint uIdentifier;
-        public uint uPosition;
-        public string strLabel;
     }
 
     public class AkDurationCallbackInfo
     {
         public uint playingID;
         public uint eventID;
-        public float fDuration;
     }
 
     public class AkMusicSyncCallbackInfo

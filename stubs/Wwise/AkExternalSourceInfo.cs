@@ -5,11 +5,6 @@ public class AkExternalSourceInfo
 {
     private IntPtr swigCPtr;
 
-    public uint iExternalSrcCookie;
-    public uint idCodec;
-    public string szFile;
-    public uint uiMemorySize;
-
     /// <summary>The pointer native calls take for the source (IntPtr.Zero for none).</summary>
     public static IntPtr getCPtr(AkExternalSourceInfo obj)
     {

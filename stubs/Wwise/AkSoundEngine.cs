@@ -1,5 +1,5 @@
-// Stand-in for the Wwise sound engine: the engine's calls. It keeps the banks loaded, the base paths, the language, the
-// RTPC values, the game objects and the listener with their positions, and the events posted. There is no audio device
+// Stand-in for the Wwise sound engine: the engine's calls. It keeps the banks loaded, the base paths, the RTPC values,
+// the game objects with their positions, and the events posted. There is no audio device
 // and no sound to give an event a length: a posted event plays nothing through the next frame and ends with the
 // callbacks of the frame after it (StopPlayingID and StopAll end it with the next callbacks); its end-of-event callback,
 // when asked for, comes then.
@@ -11,7 +11,6 @@ public static class AkSoundEngine
     private static bool s_Initialized;
     private static uint s_LastBankID;
     private static uint s_LastPlayingID;
-    private static string s_Language = string.Empty;
     private static readonly Dictionary<string, uint> s_Banks = new Dictionary<string, uint>(StringComparer.OrdinalIgnoreCase);
     private static readonly List<string> s_BasePaths = new List<string>();
     private static readonly Dictionary<string, float> s_RTPCValues = new Dictionary<string, float>();
@@ -19,7 +18,6 @@ public static class AkSoundEngine
     private static readonly Dictionary<uint, float[]> s_GameObjects = new Dictionary<uint, float[]>();
     // The game object each playing event was posted on, by playing id.
     private static readonly Dictionary<uint, uint> s_Playing = new Dictionary<uint, uint>();
-    private static readonly float[] s_ListenerPosition = new float[3];
 
     /// <summary>The names of the events posted since the engine started, oldest first.</summary>
     public static IList<string> PostedEvents
@@ -67,13 +65,7 @@ public static class AkSoundEngine
     public static AKRESULT SetCurrentLanguage(string language)
     {
         if (string.IsNullOrEmpty(language)) return AKRESULT.AK_InvalidParameter;
-        s_Language = language;
         return AKRESULT.AK_Success;
-    }
-
-    public static string GetCurrentLanguage()
-    {
-        return s_Language;
     }
 
     /// <summary>Loads a bank by name (a bank loaded already keeps its id); fails before Init.</summary>
@@ -148,9 +140,6 @@ public static class AkSoundEngine
 
     public static AKRESULT SetListenerPosition(float x, float y, float z)
     {
-        s_ListenerPosition[0] = x;
-        s_ListenerPosition[1] = y;
-        s_ListenerPosition[2] = z;
         return AKRESULT.AK_Success;
     }
 
@@ -190,7 +179,6 @@ public static class AkSoundEngine
         AkCallbackManager.AkEventCallbackInfo info = new AkCallbackManager.AkEventCallbackInfo();
         info.playingID = playingID;
         info.eventID = GetIDFromString(eventName);
-        info.gameObjID = gameObjectID;
         bool told = (flags & (uint)AkCallbackType.AK_EndOfEvent) != 0 && cookie != 0;
         AkCallbackManager.Enqueue(told ? cookie : 0, AkCallbackType.AK_EndOfEvent, info, playingID);
         return playingID;

@@ -136,9 +136,6 @@ namespace XLua.LuaDLL
 
         public static bool lua_isnil(IntPtr L, int idx) { return lua_type(L, idx) <= LuaTypes.LUA_TNIL; }
 
-        // 64-bit integers are plain Lua integers in 5.4.
-        public static bool lua_isuint64(IntPtr L, int idx) { return lua_isinteger(L, idx) != 0; }
-
         public static double lua_tonumber(IntPtr L, int idx) { return lua_tonumberx(L, idx, IntPtr.Zero); }
 
         public static long lua_toint64(IntPtr L, int idx)
