@@ -630,7 +630,8 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
         private Delegate CreateDelegate(IntPtr L, int index, Type type)
         {
             Delegate d;
-            if (m_delegates.TryGetValue((Lua.lua_topointer(L, index), type), out d))
+            (IntPtr, Type) key = (Lua.lua_topointer(L, index), type);
+            if (m_delegates.TryGetValue(key, out d))
             {
                 return d;
             }
@@ -653,7 +654,7 @@ return wrap, obj_index, obj_newindex, cls_index, cls_newindex, get_in_path, setm
                 bridge.Dispose();
                 throw new InvalidCastException("no DelegateBridge adapter for " + type);
             }
-            m_delegates[(Lua.lua_topointer(L, index), type)] = d;
+            m_delegates[key] = d;
             return d;
         }
 
