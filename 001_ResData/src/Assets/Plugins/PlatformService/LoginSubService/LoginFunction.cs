@@ -22,7 +22,7 @@ namespace Assets.Plugins.PlatformService.LoginSubService
 			if (baseRet != null)
 			{
 				// Vaild is set only when a non-null result is passed in.
-				MSDKLoginRet result = (MSDKLoginRet)baseRet;
+				MSDKLoginRet result = baseRet as MSDKLoginRet;
 				if (result == null)
 				{
 					return wakeupInfo;
