@@ -98,5 +98,25 @@ namespace Game.Tests.Resource
             service.UnloadResource(boom, true);
             Object.Destroy(waiter.gameObject);
         }
+
+        [Fact]
+        public void ALoadFromMemoryOfAMissingBundleEndsWithAnError()
+        {
+            byte[] config = new byte[4096];
+            int offset = 0;
+            CMemoryManager.WriteInt(1, config, ref offset);
+            Pack(config, ref offset, "PkgBase/lost.bundle", "UI/Lost", EBundleFlag.None, EBundleLife.Normal);
+            ResourceFiles.Write(Path.Combine(Application.streamingAssetsPath, "PkgBase", ResourcePackConfig.ConfigFile), config[..offset]);
+
+            ResourceService service = ResourceService.GetInstance();
+            service.LoadConfigure();
+            BundleRequest request = service.LoadBundleAsync("UI/Lost.prefab", 1);
+            for (int frame = 0; frame < 20 && !request.isDone; frame++)
+            {
+                PlayerLoop.RunFrame();
+            }
+            Assert.True(request.isDone);
+            Assert.False(string.IsNullOrEmpty(request.error));
+        }
     }
 }

@@ -465,7 +465,14 @@ namespace Assets.Plugins.Resource
 				}
 	            else
 	            {
-		    		// Returning true drops the entry; its requests are not updated.
+		    		// Returning true drops the entry; its requests are marked done with an error.
+		    		for (int i = 0; i < data.requests.Count; ++i)
+		    		{
+		    			var br = data.requests[i];
+		    			br.isDone = true;
+		    			br.progress = 1.0f;
+		    			br.error = "read bundle bytes failed.";
+		    		}
 		    		return true;
 	       		}
 			}
