@@ -25,7 +25,7 @@ namespace Assets.Plugins.Resource
 		}
 
 		/// <summary>
-		/// Set only by OnInitReturn.
+		/// Set by OnInitReturn and cleared by UninitPuffer.
 		/// </summary>
 		private bool _available = false;
 
@@ -96,7 +96,9 @@ namespace Assets.Plugins.Resource
 				this._puffer.UnInitResManager();
 
 				PufferFactory.GetInstance().ReleasePufferMgr();
+				this._puffer = null;
 			}
+			this._available = false;
 			this._queue.Clear();
 		}
 
