@@ -278,8 +278,7 @@ namespace Assets.Plugins.Resource
 				// Only the first match is removed.
 				if (_predicate.Invoke(this._resources[i]))
 				{
-					this.RemoveResAt(i);
-					break;
+					return this.RemoveResAt(i);
 				}
 			}
 			return null;
