@@ -95,6 +95,16 @@ namespace AutoTest
 
         private void StartTest()
         {
+            if (parserQuene == null)
+            {
+                parserQuene = new Queue<Parser.IParser>();
+            }
+            if (daemonList == null)
+            {
+                daemonList = new List<Parser.IParser>();
+            }
+            curParser = null;
+
             var testUnitCaseList = FileTool.GetTestUnitCase();
             // With no stored cases testEnabled stays false, so Update never ticks.
             if (testUnitCaseList == null)

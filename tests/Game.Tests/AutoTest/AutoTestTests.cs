@@ -108,6 +108,21 @@ namespace Game.Tests.AutoTest
             Assert.False(File.Exists(CaseFile));
         }
 
+        [Fact]
+        public void ServiceEnabledAgainRunsTheCaseAgain()
+        {
+            WriteCase("CertainOperationParser");
+            UIButton button = BuildUI();
+            int clicks = 0;
+            EventDelegate.Add(button.onClick, () => clicks++);
+            AutoTestService service = new GameObject("AutoTest").AddComponent<AutoTestService>();
+            service.enabled = false;
+            service.enabled = true;
+
+            RunFrames(150);
+            Assert.Equal(1, clicks);
+        }
+
         // A target that goes after its third click completes the unit; one that stays is clicked MaxRunTime times
         // and the run ends blocked.
         [Theory]

@@ -37,7 +37,10 @@ namespace AutoTest.Hierarchy
 
         public static void Destroy()
         {
-            nodeQueue.Clear();
+            if (nodeQueue != null)
+            {
+                nodeQueue.Clear();
+            }
             nodeQueue = null;
         }
 
