@@ -282,9 +282,9 @@ public class CMRadarGraph : UIWidget
                 cols.Add(color);
                 cols.Add(color);
 
-                // lineDatasLength holds no mapPos offset, unlike the centre end of the quad.
-                verts.Add(lineDatasLength[i] + lineDatasUp[i]);
-                verts.Add(lineDatasLength[i] + lineDatasDown[i]);
+                // lineDatasLength holds no mapPos offset, so it is added at both ends of the quad.
+                verts.Add(mapPos + lineDatasLength[i] + lineDatasUp[i]);
+                verts.Add(mapPos + lineDatasLength[i] + lineDatasDown[i]);
                 verts.Add(mapPos + lineDatasDown[i]);
                 verts.Add(mapPos + lineDatasUp[i]);
             }
