@@ -68,6 +68,7 @@ public class CMTabGroup : MonoBehaviour
             CMTab tab = (CMTab)Tabs[i];
             if (tab != null)
             {
+                tab.IsSelected = false;
                 if (i < dataList.Length)
                 {
                     tab.SetData(dataList[i]);

@@ -126,6 +126,27 @@ namespace Game.Tests.Widgets
         }
 
         [Fact]
+        public void TabGroupSetUpAgainSelectsTheFirstTabOnly()
+        {
+            CMTabGroup group = Inactive<CMTabGroup>("Tabs");
+            group.Tabs = new CMTab[3];
+            for (int i = 0; i < 3; i++)
+            {
+                group.Tabs[i] = Child("Tab", group.transform).AddComponent<CMTab>();
+                group.Tabs[i].gameObject.AddComponent<BoxCollider>();
+            }
+            group.gameObject.SetActive(true);
+            CMTab.Data[] data = { new CMTab.Data { ID = 10 }, new CMTab.Data { ID = 11 }, new CMTab.Data { ID = 12 } };
+            group.InitTabGroup(data);
+            UICamera.Click(group.Tabs[2].gameObject);
+            Assert.Equal(12, group.GetSelected());
+
+            group.InitTabGroup(data);
+            Assert.Equal(10, group.GetSelected());
+            Assert.False(group.Tabs[2].IsSelected);
+        }
+
+        [Fact]
         public void JoystickDragGivesTheDirection()
         {
             EasyJoystick joystick = new GameObject("Joystick").AddComponent<EasyJoystick>();
