@@ -130,7 +130,11 @@ public class GameJoyAndroidProxy : MonoBehaviour
 	public static AndroidJavaClass mQMiObjJavaClass()
 	{
 		if (mQMiObj == null) { 
-			mQMiObj = new AndroidJavaClass("com.tencent.qqgamemi.api.GameJoyAssistant");
+			try {
+				mQMiObj = new AndroidJavaClass("com.tencent.qqgamemi.api.GameJoyAssistant");
+			} catch (System.Exception) {
+				mQMiObj = null;
+			}
 		}
         if (mQMiObj == null) {
             Log("GameJoySDK: Unable to find GameJoySDK java class.");
