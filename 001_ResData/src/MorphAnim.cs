@@ -30,6 +30,8 @@ public class MorphAnim : MonoBehaviour
     {
         if (smr == null)
             Init();
+        else
+            StartCoroutine(BlinkTask());
     }
 
     void OnDisable()
