@@ -143,6 +143,7 @@ public class UIMultiWrapContent : UIWrapContent
                 int realLine = i % line;
                 UnityEngine.Transform t = mChildren[i];
 				float distance = t.localPosition.x - center.x;
+				realIndex = -1;
 				// A row more than half the buffer behind the centre jumps forward by one full
 				// buffer, and the reverse case jumps back. The entry index is then worked out from
 				// the new position.

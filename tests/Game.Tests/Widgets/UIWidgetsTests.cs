@@ -41,6 +41,25 @@ namespace Game.Tests.Widgets
         }
 
         [Fact]
+        public void MultiWrapContentShowsTheRowsInViewOfALimitedHorizontalList()
+        {
+            UIScrollView scroll = new GameObject("Scroll").AddComponent<UIScrollView>();
+            scroll.movement = UIScrollView.Movement.Horizontal;
+            UIPanel panel = scroll.GetComponent<UIPanel>();
+            panel.clipping = UIDrawCall.Clipping.SoftClip;
+            panel.baseClipRegion = new Vector4(0f, 0f, 300f, 100f);
+            UIMultiWrapContent wrap = Child("Wrap", scroll.transform).AddComponent<UIMultiWrapContent>();
+            wrap.limit = true;
+            wrap.maxIndex = 3;
+            for (int i = 0; i < 4; i++) Child("Item" + i, wrap.transform).transform.localPosition = new Vector3(i, 0f, 0f);
+
+            PlayerLoop.RunFrame();
+            scroll.MoveRelative(new Vector3(-250f, 0f, 0f));
+            Assert.Equal(Vector3.one, wrap.transform.Find("Item2").localScale);
+            Assert.Equal(Vector3.one, wrap.transform.Find("Item3").localScale);
+        }
+
+        [Fact]
         public void FollowTargetSitsOverItsTargetAndHidesWithIt()
         {
             Camera gameCamera = new GameObject("GameCamera").AddComponent<Camera>();
