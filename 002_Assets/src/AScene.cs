@@ -89,13 +89,11 @@ public class AScene : AView<UKSceneMethod>, IAViewObject, IAScene
         }
 
         // Dictionary-style Add keyed by ObjectId: a second ScreenShot on the same scene while one
-        // is pending may throw on the duplicate key, since no entry is removed after the callback
-        // runs.
+        // is pending may throw on the duplicate key; the entry is removed when the result arrives.
         AViewManager.Instance.ScreenShotedCallbacks.Add(ObjectId, callback);
 
-        // The scale goes across as text, made by string concatenation with the current culture's
-        // float formatting.
-        viewMethod.screenShot = new UKSceneMethod_screenShot { reserved = 0, imageType = (int)type, scale = new UKFloat { val = "" + scale } };
+        // The scale goes across as text, formatted with the invariant culture.
+        viewMethod.screenShot = new UKSceneMethod_screenShot { reserved = 0, imageType = (int)type, scale = new UKFloat { val = scale.ToString(System.Globalization.CultureInfo.InvariantCulture) } };
 
         UpdateUI();
     }
@@ -114,6 +112,7 @@ public class AScene : AView<UKSceneMethod>, IAViewObject, IAScene
         if (AViewManager.Instance.ScreenShotedCallbacks.ContainsKey(id))
         {
             var callback = (SceneScreenShotedDelegate)AViewManager.Instance.ScreenShotedCallbacks[id];
+            AViewManager.Instance.ScreenShotedCallbacks.Remove(id);
             if (callback != null)
             {
                 callback(image);

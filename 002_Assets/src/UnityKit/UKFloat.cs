@@ -4,7 +4,7 @@ namespace UnityKit
 	using Wup.Jce;
 
 	/// <summary>
-	/// A float carried as its text (the callers write "" + value).
+	/// A float carried as its text (the callers write ToString() with the invariant culture).
 	/// </summary>
 	public sealed class UKFloat : JceStruct
 	{

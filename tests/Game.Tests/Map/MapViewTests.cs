@@ -198,6 +198,23 @@ namespace Game.Tests.Map
         }
 
         [Fact]
+        public void AScreenShotCanBeAskedAgainOnceItsResultCame()
+        {
+            AScene scene = new AScene();
+            int shots = 0;
+            UKSceneCallbackData_ScreenShot result = new UKSceneCallbackData_ScreenShot
+            {
+                image = AViewUtils.ConvertToUKImage(new AImage(AImageType.PNG, "shot.png", new List<byte> { 1 }, "", null)),
+            };
+            for (int i = 0; i < 2; i++)
+            {
+                scene.ScreenShot(AImageType.PNG, 1f, image => shots++);
+                Raise(UKTargetType.Scene, scene.ObjectId, 0, result);
+            }
+            Assert.Equal(2, shots);
+        }
+
+        [Fact]
         public void HotfixRunsTheLuaFunctionInsteadOfTheMember()
         {
             LuaEnv lua = MonoSingleton<LuaService>.GetInstance().LuaEnv;
