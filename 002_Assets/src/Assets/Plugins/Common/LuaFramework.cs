@@ -258,6 +258,7 @@ namespace Assets.Plugins.Common
         /// </summary>
         public void UnInitialize()
         {
+            _setLoglevel = null;
             _onModalClose = null;
             _onDisableUIPrefabRender = null;
             _onShowFullScreen = null;
@@ -281,6 +282,7 @@ namespace Assets.Plugins.Common
             _onNewbieGuideDelegate = null;
             _isNewbieGuideHasTrigger = null;
             _hasHallNewbieGuideTrigger = null;
+            _isNewbieGuideMainLineComplete = null;
             _onNewbieGuideEditorCall = null;
 
             _onPrintPopupShowCaseInfo = null;
@@ -310,6 +312,12 @@ namespace Assets.Plugins.Common
             _writeNpcInfo = null;
 
             _transLuaMessage = null;
+
+            _querySelfUnionLevel = null;
+
+            _onUnionMiner = null;
+
+            _isAsynParticleSystem = null;
 
             // GetInstance is called before DestroyInstance so that each singleton can release its
             // Lua references while it still exists.
