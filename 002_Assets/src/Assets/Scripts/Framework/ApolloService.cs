@@ -1186,6 +1186,13 @@ namespace Assets.Scripts.Framework
                 PayParam para = new PayParam();
                 
                 var loginAccount = GetAccountInfo();
+                if (loginAccount == null)
+                {
+                    EventDeclare.BoolEventArg failArg = new EventDeclare.BoolEventArg();
+                    failArg.ParamBool = false;
+                    Singleton<EventService.EventService>.GetInstance().SendEvent(EventId.ApolloPayItemBack, failArg);
+                    return;
+                }
                 Midas.UnityPay.APMidasCartBuyRequest req = new Midas.UnityPay.APMidasCartBuyRequest();
                 // base info
                 req.openId = loginAccount.OpenId;
@@ -1248,6 +1255,13 @@ namespace Assets.Scripts.Framework
                 var zoneId = worldId.ToString();
                 
                 var loginAccount = GetAccountInfo();
+                if (loginAccount == null)
+                {
+                    EventDeclare.ApolloPayMarketBackArg failArg = new EventDeclare.ApolloPayMarketBackArg();
+                    failArg.IsSuccess = false;
+                    Singleton<EventService.EventService>.GetInstance().SendEvent(EventId.ApolloPayMarketBack, failArg);
+                    return;
+                }
                 MidasUnityPay.APMidasGameRequest req = new MidasUnityPay.APMidasGameRequest();
                 // base info
                 req.openId = loginAccount.OpenId;
