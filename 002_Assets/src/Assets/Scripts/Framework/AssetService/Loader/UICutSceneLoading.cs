@@ -88,6 +88,7 @@ namespace Assets.Scripts.Framework.AssetService.Loader
 
                 _progressProgressBar = _luaLoadingScene(true, _targetSceneID);
 
+                if (_progressProgressBar != null)
                 {
                     //setting progress to 0 every time shows up
                     _currentProgress = 0;
