@@ -159,6 +159,12 @@ namespace Assets.Scripts.Framework.GFX
             {
                 return null;
             }
+            if (_commonTexture.material != null)
+            {
+                var old_rt = _commonTexture.material.mainTexture as RenderTexture;
+                _commonTexture.material.mainTexture = null;
+                ReleaseRenderTexture(old_rt);
+            }
             material.mainTexture = captured_rt;
             _commonTexture.material = material;
             _commonAsset.RootGo.SetActive(true);
@@ -185,7 +191,8 @@ namespace Assets.Scripts.Framework.GFX
                 return null;
             }
             _commonWithCameraAdapter.SetCameraDepth(cameraDepth);
-            _commonWithCameraAdapter.SetScreenTexture(captured_rt);
+            var old_rt = _commonWithCameraAdapter.SetScreenTexture(captured_rt);
+            ReleaseRenderTexture(old_rt as RenderTexture);
             _commonWithCameraAsset.RootGo.SetActive(true);
             if (Singleton<UIPrefabLayerService>.IsValidate())
             {
