@@ -242,6 +242,7 @@ namespace Assets.Scripts.Framework.GFX
             {
                 _gfxSettingCount = 0;
                 RenderSettings.fog = false;
+                Shader.DisableKeyword("HEIGHT_FOG");
                 // Restores a default shadow projection direction once no GfxSetting is active.
                 Shader.SetGlobalVector("_ShadowProjDir", new Vector4(-0.25f, 0.6f, 0.5f, 0.0f));
             }
