@@ -102,6 +102,28 @@ namespace Game.Tests.Gfx
         }
 
         [Fact]
+        public void AShellThatFailsToLoadOrIsRestoredWhileLoadingGivesTheModelItsMaterialBack()
+        {
+            GameObject model = new GameObject("Hero");
+            MeshRenderer renderer = model.AddComponent<MeshRenderer>();
+            renderer.sharedMaterial = new Material(Shader.Find("AlphaGame/Hero_Show3"));
+            CharacterRenderAdapter adapter = model.AddComponent<CharacterRenderAdapter>();
+
+            // There is no ShellEffect/98: the model is empty while it loads, and gets its material back when the load fails.
+            adapter.SetShellEffect(98);
+            Assert.Empty(renderer.sharedMaterials);
+            for (int i = 0; i < 30 && renderer.sharedMaterials.Length == 0; i++)
+            {
+                PlayerLoop.RunFrame();
+            }
+            Assert.Single(renderer.sharedMaterials);
+
+            adapter.SetShellEffect(98);
+            adapter.Restore();
+            Assert.Single(renderer.sharedMaterials);
+        }
+
+        [Fact]
         public void TheCommonOverlaysShowTheCaptureUntilStopped()
         {
             Singleton<GfxService>.DestroyInstance();

@@ -111,7 +111,7 @@ namespace Assets.Scripts.Framework.GFX.RenderAdapter
 		}
 
 		/// <summary>
-		/// Reading Renderer.material gives the renderer its own copy of the material. After that,
+		/// Reading Renderer.materials gives the renderer its own copy of each material. After that,
 		/// the sharedMaterials edits elsewhere in this class change only this character and not the
 		/// shared asset. The copies are kept as the backup that SetShellShader rebuilds from. This
 		/// runs once until Restore or OnDestroy clears the flag.
@@ -125,7 +125,7 @@ namespace Assets.Scripts.Framework.GFX.RenderAdapter
 				{
 					if ((UnityEngine.Object)_render[i] != (UnityEngine.Object)null)
 					{
-						Material material = _render[i].material;
+						Material[] material = _render[i].materials;
 						if (_render[i].sharedMaterials != null)
 						{
 							_backupMaterial[i] = _render[i].sharedMaterials;
@@ -308,7 +308,15 @@ namespace Assets.Scripts.Framework.GFX.RenderAdapter
 						});
 					}
 				}
-				ResetShellEffect();
+				if (_loadingShellType != -1)
+				{
+					_loadingShellType = -1;
+					SetShellShader(0, 0);
+				}
+				else
+				{
+					ResetShellEffect();
+				}
 				ResetReplacementMVP();
 				DisableLookIK();
 				CleanBillBoardProxy();
@@ -929,12 +937,16 @@ namespace Assets.Scripts.Framework.GFX.RenderAdapter
 
 		public void OnLoadAssetCompleted(string assetName, int result, CResource resource)
 		{
-			// A failed load leaves _loadingShellType set, so later pass changes keep being
-			// deferred.
+			// A failed load clears _loadingShellType and puts the previous shell back.
 			if (result == 0)
 			{
 				SetShellShader(_loadingShellType, _multipassType);
 				_loadingShellType = -1;
+			}
+			else
+			{
+				_loadingShellType = -1;
+				SetShellShader(_shellType, _multipassType);
 			}
 		}
 
