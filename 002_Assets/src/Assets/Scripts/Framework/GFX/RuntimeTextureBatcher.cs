@@ -216,10 +216,9 @@ namespace Assets.Scripts.Framework.GFX
             }
             RenderTexture rt = RenderTexture.active;
             RenderTexture.active = _combineHead;
-            // The whole atlas is cleared here, depth buffer included, so portraits drawn earlier
-            // vanish from the texture while still counted as batched. Only the portraits in this
-            // queue are redrawn.
-            GL.Clear(true, true, new Color(0, 0, 0, 0));
+            // Only the depth buffer is cleared here, so portraits drawn earlier stay in the
+            // texture. Only the portraits in this queue that are not yet batched are drawn.
+            GL.Clear(true, false, new Color(0, 0, 0, 0));
             GL.PushMatrix();
             // Pixel matrix with the top at y=0, so slot rects count rows downward from the top
             // edge.
