@@ -81,11 +81,10 @@ namespace Assets.Scripts.Framework
 
         public void PushSendLuaMsgInNonBlockQueue(ref byte[] msg,ushort msgID, bool sendImmediately = false)
         {
-            // Immediate sending bypasses the queue only while connected. Otherwise the message is
-            // queued like any other.
-            if (sendImmediately && this.Connected)
+            // Immediate sending bypasses the queue only while connected. Otherwise, or if the send
+            // does not go through, the message is queued like any other.
+            if (sendImmediately && this.Connected && this.SendPackage(msgID, msg))
             {
-                this.SendPackage(msgID, msg);
                 return;
             }
             else

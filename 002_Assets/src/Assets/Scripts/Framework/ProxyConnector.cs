@@ -139,10 +139,10 @@ namespace Assets.Scripts.Framework
         public void PushSendLuaMsgInNonBlockQueue(ref byte[] msg, ushort msgID, bool sendImmediately = false)
         {
             // An immediate send skips the queue, so it can reach the server before messages that
-            // were queued earlier.
-            if (sendImmediately && Connected)
+            // were queued earlier. One that does not go through is queued like any other.
+            if (sendImmediately && Connected && SendPackage(msgID, msg))
             {
-                SendPackage(msgID, msg);
+                return;
             }
             else
             {
