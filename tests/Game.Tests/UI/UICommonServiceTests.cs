@@ -150,5 +150,16 @@ namespace Game.Tests.UI
             Assert.Equal(1, ended);
             Assert.Null(Object.FindObjectOfType(typeof(MediaPlayerFullScreenCtrl)));
         }
+
+        [Fact]
+        public void AFloatingBubbleStillQueuedWhenTheServiceStopsIsNeverShown()
+        {
+            UICommonService ui = Singleton<UICommonService>.GetInstance();
+            ui.ShowBubble("One", 300, floatUp: true);
+            ui.ShowBubble("Two", 300, floatUp: true);
+            Singleton<UICommonService>.DestroyInstance();
+            for (int i = 0; i < 12; i++) PlayerLoop.RunFrame(0.1f);
+            Assert.Null(Top());
+        }
     }
 }

@@ -87,6 +87,7 @@ namespace Assets.Scripts.Framework.UI.Bubble
         public void Uninitialize()
         {
             ExtIScheduleHandler.RemoveTimer(this);
+            ExtIScheduleHandler.RemoveUpdate(this);
             Clean();
         }
 
