@@ -263,9 +263,9 @@ namespace Assets.Scripts.Framework.UI.Miscellaneous
                 sd = sourceList[i];
                 rd = sourceList[i];
 
-                // Every entry with this resource name is loaded here, so duplicate names each get
-                // their own instance.
-                if (rd.ResourceName == assetName)
+                // Every entry with this resource name that is not loaded yet is loaded here, so
+                // duplicate names each get their own instance.
+                if (rd.ResourceName == assetName && rd.Particle == null)
                 {
                     sd.Particle = AssetService.AssetService.GetInstance().LoadUIParticleAsset(assetName, 3);
                     if (sd.Particle == null)

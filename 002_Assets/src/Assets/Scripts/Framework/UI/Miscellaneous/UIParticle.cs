@@ -534,8 +534,9 @@ namespace Assets.Scripts.Framework.UI.Miscellaneous
                 while (index < count)
                 {
                     Data data = this.Datas[index];
-                    // Every entry sharing this resource name is filled from the same completion.
-                    if (this.Datas[index].ResourceName == assetName)
+                    // Every entry sharing this resource name that is not loaded yet is filled from
+                    // the same completion.
+                    if ((this.Datas[index].ResourceName == assetName) && (data.Particle == null))
                     {
                         data.Particle = Singleton<AssetService>.GetInstance().LoadUIParticleAsset(assetName, 3);
                         if (data.Particle == null)
