@@ -145,9 +145,10 @@ namespace Assets.Scripts.Framework.UI
                     Object.Destroy(mItemList[i].CachedGameObject);
                 }
             }
-            // FirstItem and LastItem still point at the destroyed items afterward, so
-            // CheckCreateItem will not take its empty-list path until both are set to null.
+            // FirstItem and LastItem are reset, so CheckCreateItem takes its empty-list path.
             mItemList.Clear();
+            FirstItem = null;
+            LastItem = null;
         }
         public MixItemSVItem GetItemByIndex(int pIndex)
         {
@@ -267,9 +268,8 @@ namespace Assets.Scripts.Framework.UI
         public void RemoveItemsAfterDataIndex(int pDataIndex)
         {
             int lCount = 0;
-            // Also removes while the count equals pDataIndex, so a list of 5 with pDataIndex 5
-            // removes the last item and then stops at 4.
-            while(mItemList != null && (lCount = mItemList.Count) > 0 && lCount >= pDataIndex)
+            // Removes tail items while their data index is greater than pDataIndex.
+            while(mItemList != null && (lCount = mItemList.Count) > 0 && mItemList[lCount - 1].DataIndex > pDataIndex)
             {
                 DestroyItem(mItemList[lCount - 1]);
             }
@@ -321,7 +321,7 @@ namespace Assets.Scripts.Framework.UI
             {
                 // Adds items at the head while the gap between the panel edge and the first item
                 // is less than half an item.
-                while (mScrollView.panel.transform.localPosition.x - FirstItem.CachedTransform.localPosition.x - mScrollView.panel.width / 2 - mScrollView.contentPivotOffset.x < mItemSize / 2)
+                while (FirstItem.DataIndex > 0 && mScrollView.panel.transform.localPosition.x - FirstItem.CachedTransform.localPosition.x - mScrollView.panel.width / 2 - mScrollView.contentPivotOffset.x < mItemSize / 2)
                 {
                     CreateAdvanceFirstItem();
                     Logger.Debug("CreateAdvanceFirstItem");
@@ -329,7 +329,7 @@ namespace Assets.Scripts.Framework.UI
                 }
 
                 //当前顶部超出数量
-                while (mScrollView.panel.transform.localPosition.x - FirstItem.CachedTransform.localPosition.x - mScrollView.panel.width / 2 - mScrollView.contentPivotOffset.x - DeleteItemThreshold * mItemSize > mScrollView.panel.width)
+                while (FirstItem != null && mScrollView.panel.transform.localPosition.x - FirstItem.CachedTransform.localPosition.x - mScrollView.panel.width / 2 - mScrollView.contentPivotOffset.x - DeleteItemThreshold * mItemSize > mScrollView.panel.width)
                 {
                     RemoveFirstItem();
                     Logger.Debug("删除顶部");
@@ -340,7 +340,7 @@ namespace Assets.Scripts.Framework.UI
             {
                 // Same test on the y axis with signs reversed, since vertical content moves
                 // downward.
-                while (FirstItem.CachedTransform.localPosition.y - mScrollView.panel.transform.localPosition.y - mScrollView.panel.height / 2 - mScrollView.contentPivotOffset.y < mItemSize / 2)
+                while (FirstItem.DataIndex > 0 && FirstItem.CachedTransform.localPosition.y - mScrollView.panel.transform.localPosition.y - mScrollView.panel.height / 2 - mScrollView.contentPivotOffset.y < mItemSize / 2)
                 {
                     CreateAdvanceFirstItem();
                     Logger.Debug("CreateAdvanceFirstItem");
@@ -348,7 +348,7 @@ namespace Assets.Scripts.Framework.UI
                 }
 
                 //当前顶部超出数量
-                while (FirstItem.CachedTransform.localPosition.y - mScrollView.panel.transform.localPosition.y - mScrollView.panel.height / 2 - mScrollView.contentPivotOffset.y - DeleteItemThreshold * mItemSize > mScrollView.panel.height)
+                while (FirstItem != null && FirstItem.CachedTransform.localPosition.y - mScrollView.panel.transform.localPosition.y - mScrollView.panel.height / 2 - mScrollView.contentPivotOffset.y - DeleteItemThreshold * mItemSize > mScrollView.panel.height)
                 {
                     RemoveFirstItem();
                     Logger.Debug("删除顶部");
@@ -382,10 +382,10 @@ namespace Assets.Scripts.Framework.UI
             // Maps the data index to a slot by counting back from the last item; for example last
             // slot 10, last data 12 and target 9 gives slot 7.
             int lDataIndex2ItemIndex = lLastItemIndexD - (LastItem.DataIndex - lDataIndex);
-            // Uses panel width even for vertical lists.
-            float lScrollViewCenter = lFirstItemIndexD * mItemSize + mScrollView.panel.width / 2;
-            // Slot spacing here uses mItemSize alone and leaves out mWidthSpace.
-            float lOffSet = lScrollViewCenter - mItemSize / 2 - lDataIndex2ItemIndex * mItemSize;
+            // Uses the panel size along the scroll direction.
+            float lScrollViewCenter = lFirstItemIndexD * mItemSize + (mDirection == ArrangeDirection.Horizontal ? mScrollView.panel.width : mScrollView.panel.height) / 2;
+            // Slot spacing here uses mItemSize plus mWidthSpace, matching the layout.
+            float lOffSet = lScrollViewCenter - mItemSize / 2 - lDataIndex2ItemIndex * (mItemSize + mWidthSpace);
             return mDirection == ArrangeDirection.Horizontal ? lOffSet * Vector3.right : lOffSet * Vector3.down;
         }
         /// <summary>
@@ -429,8 +429,8 @@ namespace Assets.Scripts.Framework.UI
             int lFirstIndex = 0;
             if (mItemList.Count > 0)
             {
-                // Takes the data index after the list's last entry, inserted at slot 0.
-                lFirstIndex = mItemList[mItemList.Count - 1].DataIndex + 1;
+                // Takes the data index before the list's first entry, inserted at slot 0.
+                lFirstIndex = mItemList[0].DataIndex - 1;
             }
             else
             {
@@ -539,8 +539,6 @@ namespace Assets.Scripts.Framework.UI
                 // 100, spacing 10 and index 3 gives 330 plus 25.
                 lSize = (pItem.DataIndex) * (mItemSize + mWidthSpace) + (mItemSize / 2) * lParentSize;
                 pItem.CachedTransform.localPosition = new Vector3(lSize, pItem.CachedTransform.localPosition.y, pItem.CachedTransform.localPosition.z);
-                // The current last item is then shifted back by one stride on every refresh.
-                if (LastItem != null) SetVectorIndex(LastItem.CachedTransform, LastItem.CachedTransform.localPosition, -(mItemSize + mWidthSpace));
             }
             else
             {
@@ -551,7 +549,6 @@ namespace Assets.Scripts.Framework.UI
                 // and spacing 10 gives -355.
                 lSize = (pItem.DataIndex) * (mItemSize + mWidthSpace) * -1 - (mItemSize / 2) * lParentSize;
                 pItem.CachedTransform.localPosition = new Vector3(pItem.CachedTransform.localPosition.x, lSize, pItem.CachedTransform.localPosition.z);
-                if (LastItem != null) SetVectorIndex(LastItem.CachedTransform, LastItem.CachedTransform.localPosition, mItemSize + mWidthSpace);
             }
 
             if (mRefreshItemDelegate != null)
@@ -569,6 +566,8 @@ namespace Assets.Scripts.Framework.UI
             // Removed from the list before the handler runs, so the handler sees the list without
             // this item.
             mItemList.Remove(pItem);
+            if (pItem == FirstItem) FirstItem = mItemList.Count > 0 ? mItemList[0] : null;
+            if (pItem == LastItem) LastItem = mItemList.Count > 0 ? mItemList[mItemList.Count - 1] : null;
 
             if (mDestroyItemDelegate != null)
             {
