@@ -110,6 +110,15 @@ namespace Game.Tests.UI
         }
 
         [Fact]
+        public void AMixedListWhoseCreateCallbackGivesNoItemStaysEmpty()
+        {
+            MixItemSV list = new MixItemSV();
+            list.Initialize(MixItemSV.ArrangeDirection.Up_to_Down, Panel().AddComponent<UIScrollView>(), 400f, 20f, 0f);
+            list.SetData(3, index => null, (item, index) => { }, item => { });
+            Assert.Empty(list.ItemList);
+        }
+
+        [Fact]
         public void AListAnimationMovesItsItemsInOneAfterAnother()
         {
             ResourceFiles.CopyShipped();

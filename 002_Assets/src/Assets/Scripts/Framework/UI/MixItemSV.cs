@@ -294,6 +294,8 @@ namespace Assets.Scripts.Framework.UI
                 LastItem = FirstItem = item;
                 _itemsList.Add(item);
             }
+            if (item == null)
+            { return; }
 
             var itemSize = FirstItem.GetItemSize();
             RectBoundary panelBoundary = GetPanelBoundary();
