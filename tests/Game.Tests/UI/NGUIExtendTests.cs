@@ -50,6 +50,25 @@ namespace Game.Tests.UI
             Assert.Equal(0.2f, bar.value, 3);
         }
 
+        [Fact]
+        public void ANumberRunChainedFromItsCallbackEndsWithItsOwnCallbackAndAnEqualRunStopsTheOldOne()
+        {
+            UIDigitalScrollingAni ani = new GameObject("Ani").AddComponent<UIDigitalScrollingAni>();
+            UILabel label = new GameObject("Num").AddComponent<UILabel>();
+            int chainedEnded = 0;
+            ani.Play(label, 0, 10, () => ani.Play(label, 10, 20, () => chainedEnded++));
+            for (int i = 0; i < 8; i++) PlayerLoop.RunFrame(1f);
+            Assert.Equal("20", label.text);
+            Assert.Equal(1, chainedEnded);
+
+            ani.Play(label, 0, 10);
+            PlayerLoop.RunFrame(1f);
+            UILabel other = new GameObject("Other").AddComponent<UILabel>();
+            ani.Play(other, 7, 7);
+            PlayerLoop.RunFrame(1f);
+            Assert.Equal("7", other.text);
+        }
+
         /// <summary>A vertical list in a 300-high clipped panel: 40 entries created, refreshed and destroyed through the
         /// callbacks, each 20 high by its own bounds.</summary>
         private static GameObject Panel()

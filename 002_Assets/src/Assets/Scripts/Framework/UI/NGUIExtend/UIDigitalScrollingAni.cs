@@ -59,9 +59,10 @@ namespace Assets.Scripts.Framework.UI.NGUIExtend
                             _numLabel = null;
                             if (null != _backHandler)
                             {
-                                _backHandler();
-                                // Cleared after the call so the callback runs once per run.
+                                Action handler = _backHandler;
+                                // Cleared before the call so the callback runs once per run.
                                 _backHandler = null;
+                                handler();
                             }
                         }
                     }
@@ -130,9 +131,13 @@ namespace Assets.Scripts.Framework.UI.NGUIExtend
                     _sourceNum = sourceNum;
                     _desNum = desNum;
                     _backHandler = backHandler;
-                }else if ( null!= backHandler)
+                }else
                 {
-                    backHandler();
+                    _play = false;
+                    if ( null!= backHandler)
+                    {
+                        backHandler();
+                    }
                 }
             }
         }
