@@ -552,7 +552,10 @@ namespace Assets.Scripts.Framework.UI.NGUIExtend
         /// </summary>
         void PlayAnimFinished(int index)
         {
-            Tabs[_curSelectedIndex].SetSelected(true);
+            if (_curSelectedIndex >= 0 && _curSelectedIndex < Tabs.Length && Tabs[_curSelectedIndex] != null)
+            {
+                Tabs[_curSelectedIndex].SetSelected(true);
+            }
         }
 
         //获取当前选中的对象ID
