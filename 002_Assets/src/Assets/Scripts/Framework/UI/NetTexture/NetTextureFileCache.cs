@@ -70,8 +70,8 @@ namespace Assets.Scripts.Framework.UI.NetTexture
 
             /// <summary>
             /// Sorts by UsedCount descending, then LastModifyTime descending, so the entries at the
-            /// end of a sorted list are the least used and oldest. Equal time never returns 0, so
-            /// the ordering is not symmetric for ties. A non-record argument sorts after this one.
+            /// end of a sorted list are the least used and oldest. Equal count and time return 0.
+            /// A non-record argument sorts after this one.
             /// </summary>
             public int CompareTo(object obj)
             {
@@ -85,6 +85,8 @@ namespace Assets.Scripts.Framework.UI.NetTexture
                 {
                     if (this.LastModifyTime > other.LastModifyTime)
                         return -1;
+                    else if (this.LastModifyTime == other.LastModifyTime)
+                        return 0;
                     else
                         return 1;
                 }

@@ -484,9 +484,9 @@ namespace Assets.Scripts.Framework.UI.NetTexture
                 return -1;
             }
 
-            if (IsPreLoadProtect)
+            if (IsPreLoadProtect != target.IsPreLoadProtect)
             {
-                return -1;
+                return IsPreLoadProtect ? -1 : 1;
             }
 
             //首先根据当前有几个用户在用
@@ -507,6 +507,10 @@ namespace Assets.Scripts.Framework.UI.NetTexture
                     if (this.TextureMemeorySize < target.TextureMemeorySize)
                     {
                         return -1;
+                    }
+                    else if (this.TextureMemeorySize == target.TextureMemeorySize)
+                    {
+                        return 0;
                     }
                     else
                     {
