@@ -119,6 +119,14 @@ namespace Assets.Scripts.Framework.UI.NetTexture
                 {
                     CancelDownload(res.Url, false);
                 }
+                for (var i = 0; i < _nonCacheDownloadingList.Count; i++)
+                {
+                    if (_nonCacheDownloadingList[i] != res)
+                        continue;
+                    // ReSharper disable once InconsistentlySynchronizedField
+                    _nonCacheDownloadingList.RemoveAt(i);
+                    break;
+                }
                 NetTextureRes.Destroy(res);
             }
         }
