@@ -55,5 +55,43 @@ namespace Game.Tests.UI
             Assert.Equal(360f - 50f * 1.4f, rotate.localEulerAngles.y, 2);
             Singleton<FingerInputManager>.DestroyInstance();
         }
+
+        [Fact]
+        public void WithShadowsOnAModelWithoutShadowsShowsAndADragOnNoUITurnsIt()
+        {
+            ResourceFiles.WriteResource("Heroes/Knight/Knight_lod1.prefab", Encoding.UTF8.GetBytes("Knight\n  Body\n    +MeshRenderer\n"));
+            ResourceFiles.WriteResource("Heroes/Knight/Info.asset", Encoding.UTF8.GetBytes("Assets.Scripts.Logic.DataService.HeroResInfo\n"
+                + "{\"PrefabPath\": \"Heroes/Knight/Knight_lod1\", \"CameraPosFar\": {\"x\": 0, \"y\": 0, \"z\": -5}}\n"));
+            Singleton<FingerInputManager>.DestroyInstance();
+            Singleton<FingerInputManager>.GetInstance();
+            new GameObject("UICamera").AddComponent<Camera>().gameObject.AddComponent<UICamera>();
+            UICamera.selectedObject = null;
+            GameObject go = new GameObject("ModelShow");
+            go.SetActive(false);
+            go.transform.SetParent(Singleton<UIPrefabLayerService>.GetInstance().UIRootTransform, false);
+            go.AddComponent<UIPanel>();
+            UIModelShowWidget widget = go.AddComponent<UIModelShowWidget>();
+            widget.mUse3DCamera = true;
+            widget.mUseShadow = true;
+            widget.SetDimensions(400, 300);
+            go.SetActive(true);
+
+            ModelShowParam param = ModelShowParam.CreateDefaultParam();
+            param.resInfo = Resources.Load<HeroResInfo>("Heroes/Knight/Info");
+            param.canRotate = true;
+            widget.ShowModel(param);
+            for (int frame = 0; frame < 100 && widget.HeroAsset == null; frame++) PlayerLoop.RunFrame();
+            Assert.True(widget.HeroAsset.Go.activeSelf);
+
+            float center = Screen.width / 2f;
+            Touch(TouchPhase.Began, center);
+            Touch(TouchPhase.Moved, center + 20f);
+            Touch(TouchPhase.Moved, center + 70f);
+            Touch(TouchPhase.Ended, center + 70f);
+            Input.SetTouches();
+            PlayerLoop.RunFrame();
+            Assert.NotEqual(0f, widget.HeroAsset.Tf.parent.parent.localEulerAngles.y);
+            Singleton<FingerInputManager>.DestroyInstance();
+        }
     }
 }

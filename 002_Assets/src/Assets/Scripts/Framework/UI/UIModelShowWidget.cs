@@ -405,9 +405,8 @@ namespace Assets.Scripts.Framework.UI
 					DynamicShadow[] shadows = _heroRotateTf.parent.gameObject.GetComponentsInChildren<DynamicShadow>();
 					if (null == shadows || 0 == shadows.Length)
 					{
-						// A prefab with no DynamicShadow returns here, which skips the
-						// finger-event subscription and the final SetActive below.
-						return;
+						// A prefab with no DynamicShadow simply casts no shadow.
+						shadows = new DynamicShadow[0];
 					}
 					for (int i = 0; i < shadows.Length; ++i)
 					{
@@ -423,7 +422,10 @@ namespace Assets.Scripts.Framework.UI
 					}
 
 	
-					DynamicShadow.EnableDynamicShow(_heroRotateTf.parent.gameObject, true);
+					if (shadows.Length > 0)
+					{
+						DynamicShadow.EnableDynamicShow(_heroRotateTf.parent.gameObject, true);
+					}
 				}
 
 				// The flag prevents double subscription to the static FingerInputManager events.
@@ -519,7 +521,7 @@ namespace Assets.Scripts.Framework.UI
 				GameObject curHitUI = UICamera.selectedObject;
 				// Any selected UI object other than UIRoot or a child of one of the modal
 				// backgrounds counts as blocking. No main UI camera means never blocked.
-				bool blocked = true;
+				bool blocked = curHitUI != null;
 				//是UIRoot，说明这次屏幕触摸没有命中UI
 				if (curHitUI != null && curHitUI.name == "UIRoot")
 				{
