@@ -724,14 +724,14 @@ namespace Assets.Scripts.Framework.UI
                 }
             }
 
-            // The node's own layer is passed as the Animator layer index, so the two must line up
-            // for the state to play.
+            // No Animator layer index is given, so the first state with the given name on any
+            // layer is played.
             if (((int)PlayEffectOnNodeType.Animator & (int)playType) != 0)
             {
                 Animator[] animators = node.ExtGetComponentsInChildren<Animator>(false);
                 foreach (Animator a in animators)
                 {
-                    a.Play(animationName, node.layer, 0.0f);
+                    a.Play(animationName, -1, 0.0f);
                 }
             }
 
