@@ -110,6 +110,30 @@ namespace Game.Tests.Logic
         }
 
         [Fact]
+        public void AScriptMoveAtAFractionalSpeedFactorEndsInTime()
+        {
+            LuaEnv lua = MonoSingleton<LuaService>.GetInstance().LuaEnv;
+            GameObject ground = new GameObject("Ground");
+            ground.layer = 22;
+            ground.AddComponent<BoxCollider>().size = new Vector3(100, 1, 100);
+            MovementBehaviorHost mover = new MovementBehaviorHost(lua.DoString("local f = function() end return { SendMessageToRegister = f, SendMessageToRegisterUsrData = f }")[0] as LuaTable, Vector3.zero, 8, false, 0);
+            mover.Initialize();
+            // At half of 40 units a second the 2 units take a tenth of a second.
+            lua.Global.Set("StartTime", Singleton<MoveSyncTime>.GetInstance().GetServerMilliSecond());
+            mover.StartMoveByLuaTable(lua.DoString(@"return { PathNode = { CS.UnityEngine.Vector3(0, 0, 0), CS.UnityEngine.Vector3(2, 0, 0) },
+                PathNodeLength = 2, SpeedFactor = 0.5, Speed = 40, Time = StartTime }")[0] as LuaTable);
+            for (int i = 0; i < 300 && mover.IsMoving(); i++)
+            {
+                Thread.Sleep(2);
+                PlayerLoop.RunFrame();
+            }
+
+            Assert.False(mover.IsMoving());
+            Assert.Equal(new Vector3(2, 0.5f, 0), mover.GetPosition());
+            mover.UnInitialize();
+        }
+
+        [Fact]
         public void AnAutomaticMoveEndsAtItsDestinationAndAForcedStopComesWithTheNextUpdate()
         {
             LuaEnv lua = MonoSingleton<LuaService>.GetInstance().LuaEnv;

@@ -216,7 +216,7 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
                 if (pathNodeLength > 1)
                 {
                     // common from 1 to next
-                    float speedFactor = evtTable.Get<int>("SpeedFactor");
+                    float speedFactor = evtTable.Get<float>("SpeedFactor");
 
                     //C#分配内存数据
                     MoveToEvent evt = Singleton<DataService.DataService>.GetInstance().MoveSyncData.MoveToEventPool.CreateObject();
