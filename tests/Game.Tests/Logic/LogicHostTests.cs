@@ -134,6 +134,24 @@ namespace Game.Tests.Logic
         }
 
         [Fact]
+        public void TheCameraStopsAtTerrainInFrontOfItsDistanceAndIgnoresTerrainBeyond()
+        {
+            LuaEnv lua = MonoSingleton<LuaService>.GetInstance().LuaEnv;
+            Transform cameraTf = new GameObject("Camera").transform;
+            cameraTf.position = new Vector3(0, 10, -10);
+            NormalCameraBehaviorHost camera = new NormalCameraBehaviorHost(lua.DoString("return {}")[0] as LuaTable, cameraTf, Vector3.zero, Vector3.zero,
+                Vector3.zero, 10, Vector3.one, 90, 1, Vector3.zero, (int)NormalCameraType.Follow);
+            GameObject terrain = new GameObject("Terrain");
+            terrain.layer = 22;
+            terrain.AddComponent<BoxCollider>().size = new Vector3(4, 0.2f, 4);
+
+            terrain.transform.position = new Vector3(0, 5, -5);
+            Assert.True(new Vector3(0, 4.9f, -4.9f) == camera.GetTargetPosInFollowCameraType());
+            terrain.transform.position = new Vector3(0, 20, -20);
+            Assert.True(new Vector3(0, 10, -10) == camera.GetTargetPosInFollowCameraType());
+        }
+
+        [Fact]
         public void AnAutomaticMoveEndsAtItsDestinationAndAForcedStopComesWithTheNextUpdate()
         {
             LuaEnv lua = MonoSingleton<LuaService>.GetInstance().LuaEnv;

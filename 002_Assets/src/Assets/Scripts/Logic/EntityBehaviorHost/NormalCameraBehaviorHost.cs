@@ -442,7 +442,7 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
                 if( Physics.Raycast( ray, out objHitInfo, float.PositiveInfinity, 1 << 22 ) )
                 {
                     // Obstacles must be nearer than terrain
-                    if( Vector3.Distance( objHitInfo.point, targetPos ) >= CamerActionInfo.CamTraceTargetDistTo)
+                    if( Vector3.Distance( objHitInfo.point, targetPos ) < CamerActionInfo.CamTraceTargetDistTo)
                     {
                         // stop move directily， do not update display decoration 
                         return objHitInfo.point;
@@ -464,13 +464,13 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
                 objPosDirToCam = targetPosParam - ControlTf.position;
                 objPosBegin = ControlTf.position;
                 // The wall rays start from far x positions, 500 and -500, so they can reach walls
-                // on layers 24 and 25 from outside. A wall only clamps x if it lies on the far
-                // side of the wanted position.
+                // on layers 24 and 25 from outside. A wall only clamps x if the wanted position
+                // lies beyond it.
                 objPosBegin.x = 500;
                 ray = new Ray( objPosBegin, objPosDirToCam);
                 if( Physics.Raycast( ray, out objHitInfo, float.PositiveInfinity, 1 << 24 ) )
                 {
-                    if( objHitInfo.transform.position.x >= targetPosParam.x )
+                    if( objHitInfo.transform.position.x < targetPosParam.x )
                     {
                         targetPosParam.x = objHitInfo.transform.position.x ;
                     }
@@ -481,7 +481,7 @@ namespace Assets.Scripts.Logic.EntityBehaviorHost
                 ray = new Ray( objPosBegin, objPosDirToCam );
                 if( Physics.Raycast( ray, out objHitInfo, float.PositiveInfinity, 1 << 25 ) )
                 {
-                    if( objHitInfo.transform.position.x <= targetPosParam.x )
+                    if( objHitInfo.transform.position.x > targetPosParam.x )
                     {
                         targetPosParam.x = objHitInfo.transform.position.x ;
                     }
