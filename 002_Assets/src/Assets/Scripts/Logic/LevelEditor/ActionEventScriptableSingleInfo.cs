@@ -72,7 +72,9 @@ namespace Assets.Scripts.Logic.LevelEditor
                 DelayTime = this.DelayTime,
                 SkipType = this.SkipType,
                 ExcuteWhenAutoPlay = this.ExcuteWhenAutoPlay,
-                TaskDes = this.TaskDes
+                TaskDes = this.TaskDes,
+                UserDataInt = this.UserDataInt != null ? (int[])this.UserDataInt.Clone() : null,
+                UserDataStr = this.UserDataStr != null ? (string[])this.UserDataStr.Clone() : null
             };
             // The Param arrays are copied element by element so the clone does not share them with
             // the source. Each loop reads 8 entries, so the source arrays must hold at least that
