@@ -156,6 +156,18 @@ namespace Game.Tests.Map
         }
 
         [Fact]
+        public void ALoadingViewSendsTheChangesItsSetCallsStaged()
+        {
+            ALoadingView loading = new ALoadingView();
+            loading.SetInvisible(new UKBool { val = true });
+            loading.SetRect(Rect(0, 0, 64, 32));
+            loading.UpdateUI();
+
+            UKLoadingViewMethod sent = Sent<UKLoadingViewMethod>(loading, UKTargetType.LoadingView);
+            Assert.Equal((true, 64), (sent.setInvisible.val, sent.setRect.size.width.val));
+        }
+
+        [Fact]
         public void NativeCallbacksReachTheCallbacksOfTheirObjectIds()
         {
             new AScene();

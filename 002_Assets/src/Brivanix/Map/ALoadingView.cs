@@ -4,7 +4,7 @@ namespace Brivanix.Map
 {
     /// <summary>
     /// Loading overlay whose properties mirror into a UKLoadingView snapshot, while the Set*
-    /// methods stage one-off changes in a separate UKLoadingViewMethod that is not sent from here.
+    /// methods stage one-off changes in the base class's viewMethod, which UpdateUI sends.
     /// </summary>
     public class ALoadingView : AView<UKLoadingViewMethod>, IAViewObject, IALoadingView
     {
@@ -16,8 +16,6 @@ namespace Brivanix.Map
         private AImage loadingImage;
         private ASize imageSize;
         private int animationDuration;
-
-        private UKLoadingViewMethod ukLoadingViewMethod = null;
 
         public ALoadingView()
         {
@@ -123,16 +121,16 @@ namespace Brivanix.Map
         public UKLoadingView UKLoadingView { get; private set; }
 
         /// <summary>
-        /// Staged changes go into ukLoadingViewMethod, not into the base class's viewMethod, and
+        /// Staged changes go into the base class's viewMethod, and
         /// nothing here calls UpdateUI after staging.
         /// </summary>
         public void SetRect(ARect rect)
         {
-            if (this.ukLoadingViewMethod == null)
+            if (this.viewMethod == null)
             {
-                this.ukLoadingViewMethod = new UKLoadingViewMethod();
+                this.viewMethod = new UKLoadingViewMethod();
             }
-            this.ukLoadingViewMethod.setRect = AViewUtils.ConvertToUKRect(rect);
+            this.viewMethod.setRect = AViewUtils.ConvertToUKRect(rect);
         }
 
         /// <summary>
@@ -140,20 +138,20 @@ namespace Brivanix.Map
         /// </summary>
         public void SetInvisible(UKBool invisible)
         {
-            if (this.ukLoadingViewMethod == null)
+            if (this.viewMethod == null)
             {
-                this.ukLoadingViewMethod = new UKLoadingViewMethod();
+                this.viewMethod = new UKLoadingViewMethod();
             }
-            this.ukLoadingViewMethod.setInvisible = invisible;
+            this.viewMethod.setInvisible = invisible;
         }
 
         public void SetBackgroundColor(AColor backgroundColor)
         {
-            if (this.ukLoadingViewMethod == null)
+            if (this.viewMethod == null)
             {
-                this.ukLoadingViewMethod = new UKLoadingViewMethod();
+                this.viewMethod = new UKLoadingViewMethod();
             }
-            this.ukLoadingViewMethod.setBackgroundColor = AViewUtils.ConvertToUKColor( backgroundColor);
+            this.viewMethod.setBackgroundColor = AViewUtils.ConvertToUKColor( backgroundColor);
         }
 
         /// <summary>
