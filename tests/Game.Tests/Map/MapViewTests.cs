@@ -153,6 +153,10 @@ namespace Game.Tests.Map
             UKLabelMethod labelMethod = Sent<UKLabelMethod>(label, UKTargetType.Label);
             Assert.Equal("Bye", labelMethod.setText.val);
             Assert.Null(labelMethod.setRect);
+
+            // With nothing staged, UpdateUI sends nothing.
+            table.UpdateUI();
+            Assert.True(Sent<UKTableViewMethod>(table, UKTargetType.TableView).setInvisible.val);
         }
 
         [Fact]

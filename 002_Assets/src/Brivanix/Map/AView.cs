@@ -41,6 +41,11 @@ namespace Brivanix.Map
                 methodOS = new JceOutputStream();
             }
 
+            if (viewMethod == null)
+            {
+                return;
+            }
+
             // The stream is rewound rather than recreated. Only the bytes up to Position belong to
             // this method, and leftover bytes from a longer earlier write stay in the buffer
             // beyond that point.
