@@ -4,7 +4,8 @@ namespace UnityKit
 	using Wup.Jce;
 
 	/// <summary>
-	/// A double carried as its text (the callers write ToString() and read Convert.ToDouble).
+	/// A double carried as its text (the callers write ToString() and read Convert.ToDouble, both with
+	/// the invariant culture).
 	/// </summary>
 	public sealed class UKDouble : JceStruct
 	{

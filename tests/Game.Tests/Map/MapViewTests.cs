@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Assets.Plugins.Common;
@@ -169,6 +170,27 @@ namespace Game.Tests.Map
 
             UKLoadingViewMethod sent = Sent<UKLoadingViewMethod>(loading, UKTargetType.LoadingView);
             Assert.Equal((true, 64), (sent.setInvisible.val, sent.setRect.size.width.val));
+        }
+
+        [Fact]
+        public void CoordinatesTravelWithADecimalDotUnderACommaCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+            comma.NumberFormat.NumberDecimalSeparator = ",";
+            comma.NumberFormat.NumberGroupSeparator = ".";
+            CultureInfo.CurrentCulture = comma;
+            try
+            {
+                UKCoordinate sent = Coordinate(22.5, 114.25);
+                Assert.Equal(("22.5", "114.25"), (sent.latitude.val, sent.longitude.val));
+                ACoordinate back = AViewUtils.ConvertToACoordinate(new UKCoordinate { latitude = new UKDouble { val = "31.25" }, longitude = new UKDouble { val = "121.5" } });
+                Assert.Equal((31.25, 121.5), (back.Latitude, back.Longitude));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

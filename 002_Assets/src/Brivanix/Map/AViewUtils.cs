@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using XLua;
 using UnityKit;
@@ -158,12 +159,12 @@ namespace Brivanix.Map
 			if (aCoordinate == null)
 				return null;
 
-			// Latitude and longitude travel as strings from ToString(), which follows the current
-			// culture and may use a comma as the decimal separator.
+			// Latitude and longitude travel as strings formatted with the invariant culture, so
+			// the decimal separator is always a dot.
 			var ukCoordinate = new UKCoordinate()
 			{
-				latitude = new UKDouble() { val = aCoordinate.Latitude.ToString()},
-				longitude = new UKDouble() { val = aCoordinate.Longitude.ToString() },
+				latitude = new UKDouble() { val = aCoordinate.Latitude.ToString(CultureInfo.InvariantCulture)},
+				longitude = new UKDouble() { val = aCoordinate.Longitude.ToString(CultureInfo.InvariantCulture) },
 			};
 
 			return ukCoordinate;
@@ -301,7 +302,7 @@ namespace Brivanix.Map
 			if (ukCoordinate == null)
 				return null;
 
-			return new ACoordinate(Convert.ToDouble(ukCoordinate.latitude.val), Convert.ToDouble(ukCoordinate.longitude.val));
+			return new ACoordinate(Convert.ToDouble(ukCoordinate.latitude.val, CultureInfo.InvariantCulture), Convert.ToDouble(ukCoordinate.longitude.val, CultureInfo.InvariantCulture));
 		}
 
 		public static APoint ConvertToAPoint(UKPoint ukPoint)
