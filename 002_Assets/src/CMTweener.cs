@@ -278,6 +278,7 @@ public partial class CMTweener : MonoBehaviour
             {
                 tempList[i].ModifySpeed(manModify);
             }
+            mDeltaMod = manModify;
         }
     }
 }
