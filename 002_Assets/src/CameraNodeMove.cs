@@ -40,6 +40,7 @@ public class CameraNodeMove : MonoBehaviour
 
     Vector3 _posVelocity = Vector3.zero;
     Vector3 _lookatVelocity = Vector3.zero;
+    Vector3 _curLookat = Vector3.zero;
 
     public void ClearNodes()
     {
@@ -72,6 +73,7 @@ public class CameraNodeMove : MonoBehaviour
 
         _onAnimationEnd = callback;
         _currentNodeIndex = 0;
+        _curLookat = GetLookAt(TargetCameraNode);
         _isPlaying = true;
         return true;
     }
@@ -90,12 +92,13 @@ public class CameraNodeMove : MonoBehaviour
     {
         TargetCameraNode.position = pos;
         SetLookAt(TargetCameraNode, lookat);
+        _curLookat = lookat;
     }
 
     private Vector3 GetLookAt(Transform tf)
     {
-        // The current look-at is approximated as a point 20 units ahead, so look-at targets are
-        // smoothed from that point.
+        // The starting look-at is approximated as a point 20 units ahead, so look-at targets are
+        // first smoothed from that point.
         return tf.position + tf.forward * 20f;
     }
 
@@ -128,13 +131,14 @@ public class CameraNodeMove : MonoBehaviour
             if (_isPlaying)
             {
                 var data = _nodeDatas[_currentNodeIndex];
-                var curLookat = GetLookAt(TargetCameraNode);
+                var curLookat = _curLookat;
                 // Velocity carries over between nodes, so movement flows into the next node
                 // without stopping.
                 Vector3 pos = Vector3.SmoothDamp(TargetCameraNode.position, data.Pos, ref _posVelocity, data.SmoothTime, MaxCameraMoveSpeed, Time.deltaTime);
                 Vector3 lootat = Vector3.SmoothDamp(curLookat, data.LookAt, ref _lookatVelocity, data.SmoothTime, MaxCameraMoveSpeed, Time.deltaTime);
                 TargetCameraNode.position = pos;
                 SetLookAt(TargetCameraNode, lootat);
+                _curLookat = lootat;
 
                 //移动完成，切换到下一个点
                 float deltaLen = 0.01f;
