@@ -53,10 +53,10 @@ public class ChangeButton : MonoBehaviour
     /// <returns></returns>
     Transform[] getFirstChildren(Transform parent)
     {
-        // The result holds parent itself and deeper descendants too, and by default skips inactive
+        // The result holds parent itself and deeper descendants too, including inactive
         // objects.
-        Transform[] TFarray = parent.GetComponentsInChildren<Transform>();
-        // Sized by childCount, so any inactive child leaves a null slot at the end.
+        Transform[] TFarray = parent.GetComponentsInChildren<Transform>(true);
+        // Sized by childCount, one slot per direct child.
         Transform[] first = new Transform[parent.childCount];
 
         int first_index = 0;
