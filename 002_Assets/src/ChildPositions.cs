@@ -55,14 +55,13 @@ public class ChildPositions : MonoBehaviour
         }
 
         //移动角色
-        var deltaTime = Time.deltaTime;
         // A speed of zero or less falls back to 3 so the loop always makes progress.
         var speed = targetPosNode.Speed > 0 ? targetPosNode.Speed : 3f;
         while (true)
         {
             var pos = ChildTrans.position;
             var moveVec = targetPos - pos;
-            var deltaLen = deltaTime * speed;
+            var deltaLen = Time.deltaTime * speed;
             // When the remaining distance is shorter than one step, the character snaps to the
             // target instead of overshooting.
             if (moveVec.sqrMagnitude < deltaLen * deltaLen)
@@ -91,7 +90,7 @@ public class ChildPositions : MonoBehaviour
             if (childRot.z != targetRot.z)
                 childRot.z = Mathf.SmoothDampAngle(childRot.z, targetRot.z, ref vel.z, 0.2f);
 
-            if (Mathf.Abs(targetRot.x - childRot.x)<0.01f && Mathf.Abs(targetRot.y - childRot.y) < 0.01f && Mathf.Abs(targetRot.z - childRot.z) < 0.01f)
+            if (Mathf.Abs(Mathf.DeltaAngle(childRot.x, targetRot.x)) < 0.01f && Mathf.Abs(Mathf.DeltaAngle(childRot.y, targetRot.y)) < 0.01f && Mathf.Abs(Mathf.DeltaAngle(childRot.z, targetRot.z)) < 0.01f)
             {
                 childRot = targetRot;
                 ChildTrans.localEulerAngles = childRot;

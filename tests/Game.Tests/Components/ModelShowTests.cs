@@ -116,5 +116,21 @@ namespace Game.Tests.Components
             queue.Stop();
             Assert.False(animation.isPlaying);
         }
+
+        [Fact]
+        public void ChildPositionsTurnsToANegativeAngleAndThenStands()
+        {
+            ChildPositions positions = new GameObject("Hall").AddComponent<ChildPositions>();
+            Animation animation = Child("Hero", positions.transform).AddComponent<Animation>();
+            animation.AddClip(Clip(100f), "idle_show1");
+            positions.ChildTrans = animation.transform;
+            positions.Nodes = new[] { new ChildPositions.PosNodeData { EulerAngles = new Vector3(0f, -90f, 0f) } };
+
+            positions.ChangePos(0);
+            RunFrames(1);
+            animation.Stop();
+            RunFrames(60);
+            Assert.True(animation.IsPlaying("idle_show1"));
+        }
     }
 }
