@@ -63,7 +63,7 @@ public class DrawFadeLine : MonoBehaviour
             this.mFadedTime -= Time.deltaTime;
             // Fading out draws from the end point back along the same speed, so the shrinking quad
             // always stays anchored at the far end while the near end retreats.
-            DrawLine(mEndPos, mFadeSpeed, mFadedTime, ref mMesh);
+            DrawLine(mEndPos, -mFadeSpeed, mFadedTime, ref mMesh);
             this.meshFilter.mesh = mMesh;
 
             if (mFadedTime <= 0f)
@@ -167,12 +167,12 @@ public class DrawFadeLine : MonoBehaviour
 
         //世界空间->局部空间 坐标转换
         //起点左边、起点右边
-        Vector3 vertex1 = this.transform.InverseTransformPoint(oldPos + mLineNormal * (LineWidth / 2f));
-        Vector3 vertex2 = this.transform.InverseTransformPoint(oldPos + mLineNormal * (LineWidth / -2f));
+        Vector3 vertex1 = this.transform.InverseTransformPoint(oldPos + mLineSide * (LineWidth / 2f));
+        Vector3 vertex2 = this.transform.InverseTransformPoint(oldPos + mLineSide * (LineWidth / -2f));
 
         //现在点左边、现在点右边
-        Vector3 vertex3 = this.transform.InverseTransformPoint(curPos + mLineNormal * (LineWidth / 2f));
-        Vector3 vertex4 = this.transform.InverseTransformPoint(curPos + mLineNormal * (LineWidth / -2f));
+        Vector3 vertex3 = this.transform.InverseTransformPoint(curPos + mLineSide * (LineWidth / 2f));
+        Vector3 vertex4 = this.transform.InverseTransformPoint(curPos + mLineSide * (LineWidth / -2f));
 
         vertices[0] = vertex1;
         vertices[1] = vertex2;
