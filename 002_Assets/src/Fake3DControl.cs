@@ -147,7 +147,7 @@ public class Fake3DControl : MonoBehaviour
         }
         if ((limitType & NodePosLimitType.Top) > 0)
         {
-            targetPos.y = minLimitPos.y;
+            targetPos.y = maxLimitPos.y;
         }
         TargetNode.localPosition = targetPos;
     }
