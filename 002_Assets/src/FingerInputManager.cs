@@ -270,8 +270,9 @@ public class FingerInputManager : Singleton<FingerInputManager>
         OnTwoFingerSwipe = null;
         OnTwoFingerLongPress = null;
         // The handlers added in Initialize are dropped together with their objects when the root
-        // is destroyed below. _initialized stays set, so a later Initialize call returns at once
-        // without rebuilding.
+        // is destroyed below. _initialized is cleared, so a later Initialize call rebuilds the
+        // hierarchy.
+        _initialized = false;
         this.Gesture = null;
         // The root is deactivated before it is destroyed, so its recognizers stop before the
         // destroy happens.

@@ -75,6 +75,18 @@ namespace Game.Tests.Components
         }
 
         [Fact]
+        public void TouchesReachTheEventsAgainAfterTheManagerIsRestarted()
+        {
+            FingerInputManager manager = Singleton<FingerInputManager>.GetInstance();
+            manager.Uninitialize();
+            manager.Initialize();
+            FingerInputManager.OnFingerTap += (i, pos, taps) => _calls.Add("tap " + pos);
+
+            Stroke(100f, 100f, 0f, 0);
+            Assert.Equal(new[] { "tap (100.0, 100.0)" }, _calls);
+        }
+
+        [Fact]
         public void TheBigMapListenerAndTheMouseGestureReceiveTheDrag()
         {
             UnionTerritoryBigMapListener listener = new GameObject("BigMap").AddComponent<UnionTerritoryBigMapListener>();
