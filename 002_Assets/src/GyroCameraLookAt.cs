@@ -123,6 +123,7 @@ public class GyroCameraLookAt : MonoBehaviour
         }
 
         _cameraRotate = newRotate;
+        transform.rotation = _cameraRotate;
 
         // Casting back from the target onto the start plane keeps the camera at a fixed depth
         // while it orbits the look-at point.
