@@ -95,10 +95,11 @@ public class LotteryStarSignsPicture : MonoBehaviour
             // State is set before the handler runs, so a handler that starts a new fade is not
             // overwritten.
             this._curState = State.FadeOutEnd;
-            if (this._fadeOutEndHandler == null)
-                return;
-            this._fadeOutEndHandler();
+            Action endHandler = this._fadeOutEndHandler;
             this._fadeOutEndHandler = (Action)null;
+            if (endHandler == null)
+                return;
+            endHandler();
         }
     }
 
