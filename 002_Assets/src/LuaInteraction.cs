@@ -995,6 +995,7 @@ public static class LuaInteraction
                     if (materials[index] == material)
                         materials[index] = null;
                 }
+                skin.materials = materials;
             }
         }
     }
@@ -1285,7 +1286,7 @@ public static class LuaInteraction
     public static Vector3 ConvertXZPointToClientVector3(float x, float z)
     {
         // 客户端对于交互面只使用xz坐标,所以转换这里的xz坐标到地面,大批量转换会影响性能
-        var ray = new Ray(new Vector3(x, 20, z), new Vector3(x, -500, z).normalized);
+        var ray = new Ray(new Vector3(x, 20, z), Vector3.down);
         RaycastHit hitInfo;
         if (Physics.Raycast(ray, out hitInfo, Mathf.Infinity, 1 << (int) LayerType.LT_CLICK))
         {

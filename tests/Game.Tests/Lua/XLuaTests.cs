@@ -81,6 +81,23 @@ namespace Game.Tests.Lua
         }
 
         [Fact]
+        public void LuaDeletesAMaterialAndFindsTheGroundStraightBelowAPoint()
+        {
+            SkinnedMeshRenderer skin = new GameObject("Skin").AddComponent<SkinnedMeshRenderer>();
+            skin.sharedMaterials = new[] { new Material(), new Material() };
+            GameObject ground = new GameObject("Ground");
+            ground.layer = (int)LayerType.LT_CLICK;
+            ground.transform.position = new Vector3(30, 0, 40);
+            ground.AddComponent<BoxCollider>().size = Vector3.one;
+            _lua.Global.Set("skin", skin);
+            object[] r = _lua.DoString(@"
+                CS.LuaInteraction.DeleteMaterial(skin.gameObject, skin.materials[1])
+                return CS.LuaInteraction.ConvertXZPointToClientVector3(30, 40)");
+            Assert.Equal(new[] { true, false }, Array.ConvertAll(skin.sharedMaterials, m => m != null));
+            Assert.Equal(new Vector3(30, 0.5f, 40), r[0]);
+        }
+
+        [Fact]
         public void InitFrameworkBindsThePauseResumePowerAndQueryFunctions()
         {
             _lua.DoString(@"calls = ''
