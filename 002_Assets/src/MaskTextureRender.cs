@@ -73,6 +73,7 @@ public class MaskTextureRender: SimpleSingleton<MaskTextureRender>{
         }
         mat.SetTexture("_MainTex", source);
         mat.SetTexture("_MaskTex", atlas);
+        sourceTex = source;
         atlasTex = atlas;
     }
 
