@@ -18,6 +18,7 @@ using Assets.Scripts.LobbyScene;
       private Transform _shadow;
       private CharacterRenderAdapter _cachedAdapter;
       private int _forceSimple;
+      private bool _started;
       public enum SHADOW_TYPE { 
           CutScene_Shadow_Plane = 1, 
           HALL_Shadow_Plane = 2
@@ -46,7 +47,16 @@ using Assets.Scripts.LobbyScene;
       {
           // Hall shadows are never created or destroyed automatically and must be managed by
           // calling these methods directly.
+          _started = true;
           if (AutoCreateAndDestroy && shadowType != SHADOW_TYPE.HALL_Shadow_Plane)
+          {
+              CreateShadow();
+          }
+      }
+
+      void OnEnable()
+      {
+          if (_started && AutoCreateAndDestroy && shadowType != SHADOW_TYPE.HALL_Shadow_Plane)
           {
               CreateShadow();
           }
@@ -101,6 +111,10 @@ using Assets.Scripts.LobbyScene;
           }
           else
           {
+              if (_cachedAdapter != null)
+              {
+                _cachedAdapter.SetMultiPassEffect(CharacterRenderAdapter.MultiPassEffectType.Shadow, false);
+              }
 
               // Drops any existing plane first, so a repeat call never leaves two planes.
               if (_asset != null)
