@@ -78,9 +78,15 @@ public class RuntimeMeshCombine : MonoBehaviour {
                     instanceId = renderer.sharedMaterial.mainTexture.GetInstanceID();
                     // The group key mixes the main texture id with the lightmap index, so meshes
                     // that share a texture but use different lightmaps end up in separate groups.
-                    // Two different pairs can still give the same key and be merged under the
-                    // first material seen.
+                    // When two different pairs give the same key, the later pair moves on to the
+                    // next free key.
                     instanceId = instanceId ^ (renderer.lightmapIndex << 2);
+                    while (combineGroup.TryGetValue(instanceId, out targetMeshGroup) &&
+                        (targetMeshGroup.shareMaterials.mainTexture != renderer.sharedMaterial.mainTexture ||
+                         targetMeshGroup.lightmapIndex != renderer.lightmapIndex))
+                    {
+                        instanceId++;
+                    }
 
                 }
                 else
@@ -112,9 +118,10 @@ public class RuntimeMeshCombine : MonoBehaviour {
                 targetMeshGroup.meshInstances.Add(ins);
                 targetMeshGroup.meshCustomInstances.Add(group);
 
-                // Sources are turned off before the combined objects are built, so only the merged
-                // copies are drawn.
-                thisMeshFilter.gameObject.active = false;
+                // Source renderers are turned off before the combined objects are built, so only
+                // the merged copies are drawn.
+                renderer.enabled = false;
+                Destroy(thisMeshFilter);
             }
             foreach (var pair in combineGroup)
             {

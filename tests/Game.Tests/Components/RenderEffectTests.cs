@@ -94,7 +94,8 @@ namespace Game.Tests.Components
             PlayerLoop.RunFrame(30f);
             PlayerLoop.RunFrame(3f);
 
-            Assert.False(first.gameObject.activeSelf);
+            Assert.True(first.gameObject.activeSelf);
+            Assert.False(first.gameObject.GetComponent<MeshRenderer>().enabled);
             Mesh mesh = combine.GetComponentsInChildren<MeshFilter>()[0].sharedMesh;
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, mesh.triangles);
             Assert.Equal(new Vector3(21f, 0f, 0f), mesh.vertices[4]);
