@@ -195,7 +195,18 @@ public static void ExcuteAction(LuaTable actionTable)
         IsEnableAlphaFadeInOut = true;
         PlayerTrans = playerTrans;
         VisibleDistance = visibleDistance;
-        // Alpha restarts at fully visible, so the first frame out of range fades down from 1.
+        // Alpha restarts at fully visible, so the first frame out of range fades down from 1;
+        // renderers left faded by an earlier fade are set back to 1 with it.
+        if (_lastAlpha < 1f && _renderers != null && _renderers.Length > 0)
+        {
+            for (int i = 0; i < _renderers.Length; i++)
+            {
+                if (_renderers[i] != null)
+                {
+                    Singleton<GlobalAlphaManager>.GetInstance().SetObjectAlpha(_renderers[i], 1f);
+                }
+            }
+        }
         _lastAlpha = 1f;
     }
 

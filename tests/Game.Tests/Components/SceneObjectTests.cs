@@ -57,6 +57,26 @@ namespace Game.Tests.Components
         }
 
         [Fact]
+        public void AFadedOutUpdatorShowsAgainWhenItsFadeIsReenabledNearThePlayer()
+        {
+            SceneGOUpdator tree = new GameObject("Tree").AddComponent<SceneGOUpdator>();
+            MeshRenderer renderer = tree.gameObject.AddComponent<MeshRenderer>();
+            Transform player = new GameObject("Player").transform;
+            player.position = new Vector3(100f, 0f, 0f);
+            RunFrames(1);
+            tree.EnableAlphaFadeInOut(player, 10f);
+            RunFrames(20);
+            tree.DisableAlphaFadeInOut();
+
+            player.position = Vector3.zero;
+            tree.EnableAlphaFadeInOut(player, 10f);
+            RunFrames(1);
+            MaterialPropertyBlock block = new MaterialPropertyBlock();
+            renderer.GetPropertyBlock(block);
+            Assert.Equal(1f, block.GetFloat(Shader.PropertyToID("_DissolveValue")));
+        }
+
+        [Fact]
         public void StateSenderAnnouncesAwakeAndStart()
         {
             Listener listener = new Listener();
