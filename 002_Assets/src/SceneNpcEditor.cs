@@ -240,7 +240,10 @@ public class SceneNpcEditor : MonoBehaviour
                 if (hri != null)
                 {
                     UnityEngine.Object o = Resources.Load(hri.ModelPath);
-                    ModelGo = Instantiate(o) as GameObject;
+                    if (o != null)
+                    {
+                        ModelGo = Instantiate(o) as GameObject;
+                    }
                 }
             }
         }
