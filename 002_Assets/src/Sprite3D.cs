@@ -70,17 +70,17 @@ public class Sprite3D : BaseWidget3D {
 
             // Row edges: the bottom border and top border keep their pixel height and the middle
             // band stretches; a 64-high sprite with top border 10 in a 100-high widget puts the
-            // third edge at 100 - 54 = 46.
+            // third edge at 100 - 10 = 90.
             int[] h = {
                          0, 
                          sprite.borderBottom,
-                         Height - (sprite.height - sprite.borderTop), 
+                         Height - sprite.borderTop, 
                          Height
                      };
             int[] w = {
                          0, 
                          sprite.borderLeft,
-                         Width - (sprite.width - sprite.borderRight), 
+                         Width - sprite.borderRight, 
                          Width
                      };
 
