@@ -135,12 +135,11 @@ public class TestUIItemFactory : TestUIFactory
     }
 
     /// <summary>
-    /// Unlike the other Generate methods there is no duplicate check, so a repeated name makes Add
-    /// throw after the label is already built.
+    /// Like the other Generate methods, a duplicate name returns null before any label is built.
     /// </summary>
     public new GameObject GenerateFlag(string name)
     {
-        if (String.IsNullOrEmpty(name))
+        if (String.IsNullOrEmpty(name) || mControls.ContainsKey(name))
         {
             return null;
         }
