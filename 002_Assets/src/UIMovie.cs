@@ -81,6 +81,12 @@ public class UIMovie {
 
     public void PlayMovie(string path, Action realStartCallBack = null, Action callBack = null, bool autoDispose = true, bool closeMusic = false)
     {
+        // An earlier movie's coroutine is stopped, so it cannot dispose this one when it ends.
+        if (_mainCoroutineID != 0)
+        {
+            MonoSingleton<CoroutinesService>.GetInstance().StopGlobalCoroutine(_mainCoroutineID);
+            _mainCoroutineID = 0;
+        }
         // The ref id lets Dispose stop this coroutine.
         MonoSingleton<CoroutinesService>.GetInstance().StartGlobalCoroutine(PlayMovieIEnumerator(path, realStartCallBack, callBack, autoDispose, closeMusic), ref _mainCoroutineID);
     }
@@ -104,6 +110,11 @@ public class UIMovie {
         // becomes "a.mp4/x.mp4".
         path = path.Replace(oldExtend, ".mp4");
         // Any earlier panel and asset are released before a new prefab is loaded.
+        if (_coroutineID != 0)
+        {
+            MonoSingleton<CoroutinesService>.GetInstance().StopGlobalCoroutine(_coroutineID);
+            _coroutineID = 0;
+        }
         if (_moviePanel != null)
         {
             _moviePanel.UnLoad();

@@ -161,5 +161,19 @@ namespace Game.Tests.UI
             for (int i = 0; i < 12; i++) PlayerLoop.RunFrame(0.1f);
             Assert.Null(Top());
         }
+
+        [Fact]
+        public void AMoviePlayedOverARunningOneEndsTheOldOneUnplayedAndPlaysToItsOwnEnd()
+        {
+            UICommonService ui = Singleton<UICommonService>.GetInstance();
+            int started = 0, firstEnded = 0, secondEnded = 0;
+            ui.PlayMovie("Video/Intro.bk", () => started++, () => firstEnded++);
+            for (int frame = 0; frame < 10 && started == 0; frame++) PlayerLoop.RunFrame();
+            ui.PlayMovie("Video/Outro.bk", null, () => secondEnded++);
+            RunFrames(5);
+            Assert.Equal(0, firstEnded);
+            Assert.Equal(1, secondEnded);
+            Assert.Null(Object.FindObjectOfType(typeof(MediaPlayerFullScreenCtrl)));
+        }
     }
 }
