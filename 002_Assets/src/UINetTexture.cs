@@ -58,6 +58,11 @@ public class UINetTexture : MonoBehaviour, INetTextureUser
     {
         if (string.Equals(url, _netUrl, StringComparison.Ordinal) && _netTextureRes != null)
         {
+            if (_netTextureRes.IsReady && _completedCallback != null)
+            {
+                _completedCallback(true);
+                _completedCallback = null;
+            }
             return;
         }
         Release();

@@ -109,5 +109,25 @@ namespace Game.Tests.UI
                 Singleton<NetTextureService>.DestroyInstance();
             }
         }
+
+        [Fact]
+        public void ANetTextureAskedAgainForItsLoadedUrlCallsBackAtOnce()
+        {
+            using (PictureServer server = new PictureServer())
+            {
+                Singleton<NetTextureService>.DestroyInstance();
+                GameObject go = new GameObject("Picture");
+                go.AddComponent<UITexture>();
+                UINetTexture picture = go.AddComponent<UINetTexture>();
+                string url = server.Root + "picture.png";
+                List<bool> results = new List<bool>();
+
+                picture.UpdateUrl(url, false, 1, ok => results.Add(ok));
+                RunUntil(() => results.Count > 0);
+                picture.UpdateUrl(url, false, 1, ok => results.Add(ok));
+                Assert.Equal(new[] { true, true }, results);
+                Singleton<NetTextureService>.DestroyInstance();
+            }
+        }
     }
 }
