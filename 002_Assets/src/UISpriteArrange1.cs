@@ -63,7 +63,7 @@ public class UISpriteArrange1 : UISpriteArrange
         int rank = 0;
         if (Alignment == NGUIText.Alignment.Right)
         {
-            int half = Mathf.CeilToInt(MaxCount / 2f);
+            int half = Mathf.CeilToInt(cnt / 2f);
             if (spriteIdx < half)
             {
                 rank = cnt - (spriteIdx * 2) - 1;
@@ -79,7 +79,7 @@ public class UISpriteArrange1 : UISpriteArrange
         }
         else if (Alignment == NGUIText.Alignment.Left)
         {
-            int off = MaxCount / 2;
+            int off = cnt / 2;
             if (spriteIdx < off)
             {
                 rank = cnt - (spriteIdx * 2 + 1);
