@@ -122,8 +122,9 @@ public class UITextureAsyn : UITexture, IAssetLoadCallback
         UITexture texture = GetComponent<UITexture>();
         if (texture != null)
         {
-            // Clears only the slot that the current mode uses.
-            if (_isMaterial)
+            // Clears only the slot that the held asset occupies, or the current mode's slot when none is held.
+            bool assetIsMaterial = _asset != null ? !(_asset is TextureAsset) : _isMaterial;
+            if (assetIsMaterial)
             {
                 texture.material = null;
             }
