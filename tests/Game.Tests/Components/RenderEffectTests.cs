@@ -87,15 +87,15 @@ namespace Game.Tests.Components
             Material stone = new Material(Shader.Find("Diffuse")) { name = "Stone", mainTexture = new Texture2D(2, 2) };
             RuntimeMeshCombine combine = new GameObject("Town").AddComponent<RuntimeMeshCombine>();
             combine.manmalBatch = true;
-            MeshFilter first = Piece(combine.transform, new Vector3(10f, 0f, 0f), stone, 0);
+            GameObject first = Piece(combine.transform, new Vector3(10f, 0f, 0f), stone, 0).gameObject;
             Piece(combine.transform, new Vector3(20f, 0f, 0f), stone, 0);
 
             PlayerLoop.RunFrame(0.1f);
             PlayerLoop.RunFrame(30f);
             PlayerLoop.RunFrame(3f);
 
-            Assert.True(first.gameObject.activeSelf);
-            Assert.False(first.gameObject.GetComponent<MeshRenderer>().enabled);
+            Assert.True(first.activeSelf);
+            Assert.False(first.GetComponent<MeshRenderer>().enabled);
             Mesh mesh = combine.GetComponentsInChildren<MeshFilter>()[0].sharedMesh;
             Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, mesh.triangles);
             Assert.Equal(new Vector3(21f, 0f, 0f), mesh.vertices[4]);
