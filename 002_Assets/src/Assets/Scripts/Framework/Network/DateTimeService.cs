@@ -147,7 +147,7 @@ namespace Assets.Scripts.Framework.Network
             // or a heartbeat sets the server seconds.
             _lastHeartBeatClientTime = Time.realtimeSinceStartup;
             ScheduleService.ExtIScheduleHandler.AddTimer(this, (int)(_heartBeatInterval*1000),true);         
-            Assets.Plugins.Common.Singleton<NetworkService>.GetInstance().RegisterMsgHandler((CSProtocol.MGROUP_CS_MSGID)CSProtocol.MGROUP_CS_MSGID.SCMSG_HEART_BEAT_RSP, Handle_HEART_BEAT_RSP);
+            Assets.Plugins.Common.Singleton<NetworkService>.GetInstance().RegisterMsgHandler(CSProtocol.MGROUP_CS_MSGID.SCMSG_HEART_BEAT_RSP, Handle_HEART_BEAT_RSP);
             return true;
         }
 
