@@ -72,7 +72,7 @@ namespace Assets.Scripts.Logic.MoveSync
             {
                 return false;
             }
-            float leftTime = curTime > startTime ? (float)(curTime - startTime) : 0f;
+            float leftTime = curTime > startTime ? curTime - startTime : 0f;
             for (int i = 1; i < paths.Count; ++i)
             {
                 float factor = (speedFactors != null && i - 1 < speedFactors.Count) ? speedFactors[i - 1] : 1f;
