@@ -63,7 +63,7 @@ namespace Assets.Plugins.Resource
 			for (int i = 0; i < count; ++i)
 			{
 				byte packType = CMemoryManager.ReadByte(data, ref offset);
-				ResourcePackInfo pack = packType == 0 ? new BundlePackInfo() : (ResourcePackInfo)new BinaryPackInfo();
+				ResourcePackInfo pack = packType == 0 ? new BundlePackInfo() : new BinaryPackInfo();
 				if (isPuffer)
 				{
 					pack.ResPkgType = PkgType.Puffer;
