@@ -174,7 +174,7 @@ namespace Assets.Scripts.Framework.UI.Miscellaneous
                 {
                     // In async mode completion arrives through OnLoadAssetCompleted, which decides
                     // when everything is ready and then plays.
-                    AssetService.AssetService.GetInstance().LoadAsyn(10000, this, 1, data.ResourceName, 3, null, 1, 0);
+                    AssetService.AssetService.GetInstance().LoadAsyn(LoadPriority.SpareShow, this, AssetType.UIParticle, data.ResourceName, LifeType.Immediate, null, 1, 0);
                     needLoad = true;
                 }
                 else

@@ -246,7 +246,7 @@ namespace Assets.Scripts.Framework.UI.Miscellaneous
 #pragma warning disable CS0618
                             // Completion arrives through OnLoadAssetCompleted, which matches the
                             // result back to entries by resource name.
-                            Assets.Plugins.Common.Singleton<Assets.Scripts.Framework.AssetService.AssetService>.GetInstance().LoadAsyn(10000, this, 1, value.ResourceName, 3);
+                            Assets.Plugins.Common.Singleton<Assets.Scripts.Framework.AssetService.AssetService>.GetInstance().LoadAsyn(Assets.Scripts.Framework.AssetService.LoadPriority.SpareShow, this, Assets.Scripts.Framework.AssetService.AssetType.UIParticle, value.ResourceName, Assets.Scripts.Framework.AssetService.LifeType.Immediate);
 #pragma warning restore CS0618
                         }
                         else
