@@ -301,23 +301,23 @@ public class FingerInputManager : Singleton<FingerInputManager>
         detector.OnStationaryBegin += PerFinger_OnStationaryBegin;
         detector.OnStationary += PerFinger_OnStationary;
         detector.OnStationaryEnd += PerFinger_OnStationaryEnd;
-        SwipeGestureRecognizer recognizer = fingerObject.AddComponent<SwipeGestureRecognizer>();
-        recognizer.TouchFilter = filter;
-        recognizer.OnSwipe += PerFinger_OnSwipe;
-        TapGestureRecognizer recognizer2 = fingerObject.AddComponent<TapGestureRecognizer>();
-        recognizer2.TouchFilter = filter;
+        SwipeGestureRecognizer swipeRecognizer = fingerObject.AddComponent<SwipeGestureRecognizer>();
+        swipeRecognizer.TouchFilter = filter;
+        swipeRecognizer.OnSwipe += PerFinger_OnSwipe;
+        TapGestureRecognizer tapRecognizer = fingerObject.AddComponent<TapGestureRecognizer>();
+        tapRecognizer.TouchFilter = filter;
         // Only single taps are recognized per finger, so the tapCount passed to OnFingerTap comes
         // from a recognizer set to one tap.
-        recognizer2.RequiredTaps = 1;
-        recognizer2.OnTap += PerFinger_OnTap;
-        DragGestureRecognizer recognizer3 = fingerObject.AddComponent<DragGestureRecognizer>();
-        recognizer3.TouchFilter = filter;
-        recognizer3.OnDragBegin += PerFinger_OnDragBegin;
-        recognizer3.OnDragMove += PerFinger_OnDragMove;
-        recognizer3.OnDragEnd += PerFinger_OnDragEnd;
-        LongPressGestureRecognizer recognizer4 = fingerObject.AddComponent<LongPressGestureRecognizer>();
-        recognizer4.TouchFilter = filter;
-        recognizer4.OnLongPress += PerFinger_OnLongPress;
+        tapRecognizer.RequiredTaps = 1;
+        tapRecognizer.OnTap += PerFinger_OnTap;
+        DragGestureRecognizer dragRecognizer = fingerObject.AddComponent<DragGestureRecognizer>();
+        dragRecognizer.TouchFilter = filter;
+        dragRecognizer.OnDragBegin += PerFinger_OnDragBegin;
+        dragRecognizer.OnDragMove += PerFinger_OnDragMove;
+        dragRecognizer.OnDragEnd += PerFinger_OnDragEnd;
+        LongPressGestureRecognizer longPressRecognizer = fingerObject.AddComponent<LongPressGestureRecognizer>();
+        longPressRecognizer.TouchFilter = filter;
+        longPressRecognizer.OnLongPress += PerFinger_OnLongPress;
     }
 
     /// <summary>
@@ -349,8 +349,8 @@ public class FingerInputManager : Singleton<FingerInputManager>
         swipe.transform.parent = multiFinger.transform;
         // This swipe recognizer is given no SingleFingerFilter, so it reports through the
         // finger-agnostic OnSwipe and not OnFingerSwipe.
-        SwipeGestureRecognizer recognizer2 = swipe.AddComponent<SwipeGestureRecognizer>();
-        recognizer2.OnSwipe += delegate(SwipeGestureRecognizer rec)
+        SwipeGestureRecognizer swipeRecognizer = swipe.AddComponent<SwipeGestureRecognizer>();
+        swipeRecognizer.OnSwipe += delegate(SwipeGestureRecognizer rec)
         {
             RaiseOnSwipe(rec.StartPosition, rec.Direction, rec.Velocity);
         };
