@@ -352,7 +352,7 @@ namespace ResData
 				return iRet;
 			}
 			// Prefixes at or above 2^31 become negative after the cast and pass this check. The
-			// LENGTH_szName bound is what stops them.
+			// next check casts the same way and is false too, so the LENGTH_szName bound is skipped.
 			if((int)szNameLen > srcBuf.getLeftSize())
 			{
 				return TdrError.ErrorType.TDR_ERR_SHORT_BUF_FOR_READ;
