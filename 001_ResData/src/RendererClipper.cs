@@ -138,9 +138,9 @@ public class RendererClipper : MonoBehaviour
             // Offset from the pivot to the rectangle's centre, in pixels. A 200x100 widget with
             // offset (0,0) gives (100,50,200,100).
             Vector2 vector = new Vector2(0.5f, 0.5f) - ClipWidget.pivotOffset;
-            float num = ClipWidget.width;
-            float num2 = ClipWidget.height;
-            result = new Vector4(vector.x * num, vector.y * num2, num, num2);
+            float width = ClipWidget.width;
+            float height = ClipWidget.height;
+            result = new Vector4(vector.x * width, vector.y * height, width, height);
             uIRoot = ClipWidget.root;
             a = ClipWidget.transform.position;
         }
