@@ -22,11 +22,11 @@ public struct VFactor
             DebugHelper.Assert(den != 0, "VFactor: denominator is zero !");
             if (nom == 0)
                 return false;
-            bool result1 = nom > 0;
-            bool result2 = den > 0;
+            bool nomPositive = nom > 0;
+            bool denPositive = den > 0;
             // Positive when nom and den share a sign. A zero nom counts as neither positive nor
             // negative.
-            return !(result1 ^ result2);
+            return !(nomPositive ^ denPositive);
         }
     }
 
@@ -37,9 +37,9 @@ public struct VFactor
             DebugHelper.Assert(den != 0, "VFactor: denominator is zero !");
             if (nom == 0)
                 return false;
-            bool result1 = nom > 0;
-            bool result2 = den > 0;
-            return result1 ^ result2;
+            bool nomPositive = nom > 0;
+            bool denPositive = den > 0;
+            return nomPositive ^ denPositive;
         }
     }
 
