@@ -181,13 +181,13 @@ namespace Assets.Scripts.Framework.UI.Miscellaneous
             {
                 for (int j = 0; j < curLodDatas.Count; j++)
                 {
-                    UIParticleSequence.Data data2 = curLodDatas[j];
-                    if (data2.Particle == null || data2.PlayState < 0)
+                    UIParticleSequence.Data data = curLodDatas[j];
+                    if (data.Particle == null || data.PlayState < 0)
                     {
                         continue;
                     }
-                    Play(ref data2);
-                    curLodDatas[j] = data2;
+                    Play(ref data);
+                    curLodDatas[j] = data;
                 }
             }
             else if (PlayType != 1)
@@ -199,8 +199,8 @@ namespace Assets.Scripts.Framework.UI.Miscellaneous
                 // cannot reorder the chain.
                 for (int k = 0; k < curLodDatas.Count; k++)
                 {
-                    UIParticleSequence.Data data3 = curLodDatas[k];
-                    if (data3.Particle == null)
+                    UIParticleSequence.Data data = curLodDatas[k];
+                    if (data.Particle == null)
                     {
                         return;
                     }
@@ -209,13 +209,13 @@ namespace Assets.Scripts.Framework.UI.Miscellaneous
                 // begin counting only after it fires.
                 for (int l = 0; l < curLodDatas.Count; l++)
                 {
-                    UIParticleSequence.Data data4 = curLodDatas[l];
-                    if (data4.PlayState < 0)
+                    UIParticleSequence.Data data = curLodDatas[l];
+                    if (data.PlayState < 0)
                     {
                         continue;
                     }
-                    Play(ref data4);
-                    curLodDatas[l] = data4;
+                    Play(ref data);
+                    curLodDatas[l] = data;
                     return;
                 }
             }
