@@ -399,8 +399,8 @@ namespace Assets.Scripts.Logic.SceneHost
                     }
                     item.Evt = evt;
                     item.Frame = Time.frameCount;
-                    byte num2 = moveData.Get<byte>("State");
-                    item.IsStop = num2 == 0;
+                    byte state = moveData.Get<byte>("State");
+                    item.IsStop = state == 0;
                     this.MoveToEventCacheList.Add(item);
                 }
             }
