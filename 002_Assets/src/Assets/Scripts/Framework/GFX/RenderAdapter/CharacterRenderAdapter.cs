@@ -461,12 +461,12 @@ namespace Assets.Scripts.Framework.GFX.RenderAdapter
 				Transform[] componentsInChildren2 = base.gameObject.GetComponentsInChildren<Transform>();
 				foreach (Transform transform in componentsInChildren2)
 				{
-					GameObject gameObject2 = null;
+					GameObject proxy = null;
 					float x = 0f;
 					float x2 = 1f;
 					if (Regex.IsMatch(transform.gameObject.name, ".*(pelvis|thigh|calf|head|upperarm|bone12|bone11|forearm|bone17|bone19|hand|bone18|bone15|foot).*", RegexOptions.IgnoreCase))
 					{
-						gameObject2 = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
+						proxy = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
 						if (Regex.IsMatch(transform.gameObject.name, ".*(pelvis).*", RegexOptions.IgnoreCase))
 						{
 							x = -0.1f;
@@ -502,12 +502,12 @@ namespace Assets.Scripts.Framework.GFX.RenderAdapter
 							x = 0f;
 							x2 = 0f;
 						}
-						gameObject2.name = "skeleton";
-						gameObject2.transform.SetParent(transform, false);
-						gameObject2.transform.localPosition = new Vector3(x * skeletonScale, 0f, 0f);
-						gameObject2.transform.localRotation = Quaternion.identity;
-						gameObject2.transform.localScale = new Vector3(x2 * skeletonScale, 1f, 1f);
-						_skeCacheGOs.Add(gameObject2);
+						proxy.name = "skeleton";
+						proxy.transform.SetParent(transform, false);
+						proxy.transform.localPosition = new Vector3(x * skeletonScale, 0f, 0f);
+						proxy.transform.localRotation = Quaternion.identity;
+						proxy.transform.localScale = new Vector3(x2 * skeletonScale, 1f, 1f);
+						_skeCacheGOs.Add(proxy);
 					}
 				}
 				ExtObject.ExtDestroy(gameObject);
@@ -543,34 +543,34 @@ namespace Assets.Scripts.Framework.GFX.RenderAdapter
 				Transform[] componentsInChildren = base.gameObject.GetComponentsInChildren<Transform>(true);
 				foreach (Transform transform in componentsInChildren)
 				{
-					GameObject gameObject2 = null;
+					GameObject proxy = null;
 					float x = 0f;
 					if (Regex.IsMatch(transform.gameObject.name, ".*(pelvis).*", RegexOptions.IgnoreCase))
 					{
-						gameObject2 = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
+						proxy = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
 						x = 0f;
 					}
 					else if (Regex.IsMatch(transform.gameObject.name, ".*(thigh|calf).*", RegexOptions.IgnoreCase))
 					{
-						gameObject2 = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
+						proxy = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
 						x = -0.3f;
 					}
 					else if (Regex.IsMatch(transform.gameObject.name, ".*(upperarm|head).*", RegexOptions.IgnoreCase))
 					{
-						gameObject2 = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
+						proxy = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
 						x = -0.1f;
 					}
 					else if (Regex.IsMatch(transform.gameObject.name, ".*(forearm).*", RegexOptions.IgnoreCase))
 					{
-						gameObject2 = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
+						proxy = (UnityEngine.Object.Instantiate(gameObject) as GameObject);
 						x = -0.2f;
 					}
-					if ((UnityEngine.Object)gameObject2 != (UnityEngine.Object)null)
+					if ((UnityEngine.Object)proxy != (UnityEngine.Object)null)
 					{
-						gameObject2.name = "billboard";
-						gameObject2.transform.SetParent(transform, false);
-						gameObject2.transform.localPosition = new Vector3(x, 0f, 0f);
-						_boneBindCachegos.Add(gameObject2);
+						proxy.name = "billboard";
+						proxy.transform.SetParent(transform, false);
+						proxy.transform.localPosition = new Vector3(x, 0f, 0f);
+						_boneBindCachegos.Add(proxy);
 					}
 				}
 				ExtObject.ExtDestroy(gameObject);
