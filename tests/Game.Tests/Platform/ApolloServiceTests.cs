@@ -55,6 +55,10 @@ namespace Game.Tests.Platform
                 Assert.Equal(BrivanixPayCallBackType.PayCallBack, listener.Paid.Value.Type);
                 Assert.Equal("gem_60", listener.Paid.Value.PayResponse.productId);
                 Assert.NotEqual(APMidasResponse.ResultPaid, listener.Paid.Value.PayResponse.resultCode);
+                // The pay SDK hands back items it delivers again after an interrupted purchase.
+                ((QuarenoPaySubService)Singleton<PlatformService>.GetInstance().GetPaySubService())
+                    .OnMidasReprovideFinished(new Dictionary<string, string> { { "ret", "0" } });
+                Assert.Equal(BrivanixPayCallBackType.ReprovideCallBack, listener.Paid.Value.Type);
 
                 NoticeQueryResult notice = null;
                 apollo.GetNoticeData(new NoticeQueryParam { NoticeGroup = "login", Extra = "x" }, r => notice = r);

@@ -169,10 +169,6 @@ namespace Assets.Plugins.PlatformService.PaySubService
             }
         }
 
-        /// <summary>
-        /// Type is left at its default BrivanixPayCallBackType value, so a handler switching on Type
-        /// cannot tell a reprovide result apart from whatever that default member means.
-        /// </summary>
         public void OnMidasReprovideFinished(Dictionary<string, string> result)
         {
             Common.Log.LogD("OnMidasReprovideFinished {0}", result);
@@ -180,6 +176,7 @@ namespace Assets.Plugins.PlatformService.PaySubService
             {
                 CallBack(new PayCallBackParam
                 {
+                    Type = BrivanixPayCallBackType.ReprovideCallBack,
                     Result = result
                 });
             }
