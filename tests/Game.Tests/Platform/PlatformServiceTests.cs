@@ -101,6 +101,7 @@ namespace Game.Tests.Platform
             File.WriteAllText(versionFile, "version=1.0.2\nsize=2048\n");
             IVersionUpdateSubService update = Start("EUR_US").GetVersionUpdateSubService();
             BrivaNixUpdateInfo info = BrivaNixUpdateInfo.CreateBrivaNixUpdateInfo();
+            Assert.True(info.bFirst_source_in_apk && !info.bObb_type);
             info.gameUpdateUrl = versionFile;
             info.sourceVersion = "1.0.1";
             List<VersionUpdateState> progress = new List<VersionUpdateState>();

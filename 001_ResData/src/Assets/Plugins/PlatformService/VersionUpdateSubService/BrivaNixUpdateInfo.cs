@@ -48,10 +48,10 @@ namespace Assets.Plugins.PlatformService.VersionUpdateSubService {
             updateInfo.userDateString = string.Empty;
             updateInfo.sourceVersion = string.Empty;
             updateInfo.programVersion = string.Empty;
-            // Defaults assume resources are packed in the apk. When OBB is in use, only
-            // bFirst_source_in_apk changes to false; bObb_type is true in both cases.
+            // Defaults assume resources are packed in the apk. When OBB is in use,
+            // bFirst_source_in_apk changes to false and bObb_type to true.
             updateInfo.bFirst_source_in_apk = true;
-            updateInfo.bObb_type = true;
+            updateInfo.bObb_type = false;
 
             if (Common.AndroidNativeHelper.Android_IsUseObb())
             {
