@@ -111,11 +111,8 @@ public class UITextureAsyn : MonoBehaviour
             }
 
             mObject = resource;
-            // mResource is only followed once it is set; a null mResource stays null.
-            if (mResource != null)
-            {
-                mResource = resource;
-            }
+            // mResource follows every result, the first one included; a null result clears it.
+            mResource = resource;
             if (mObject != null && img != null)
             {
                 // Exact type comparison: a subclass of Texture does not match here.
