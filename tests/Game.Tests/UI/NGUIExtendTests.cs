@@ -129,6 +129,20 @@ namespace Game.Tests.UI
         }
 
         [Fact]
+        public void AMixedListFocusedOnAnIndexFarFromItsItemsShowsThatIndex()
+        {
+            UIMixItemSV list = Panel().AddComponent<UIMixItemSV>();
+            list.Direction = MixItemSV.ArrangeDirection.Up_to_Down;
+            list.Initialize();
+            Fill(list.GetMixItemSV(), list.gameObject, new List<int>());
+            RunFrames(5);
+            Assert.Null(list.GetMixItemSV().GetItemByIndex(5));
+            list.FocusIndex(5);
+            RunFrames(5);
+            Assert.NotNull(list.GetMixItemSV().GetItemByIndex(5));
+        }
+
+        [Fact]
         public void AMixedListWhoseCreateCallbackGivesNoItemStaysEmpty()
         {
             MixItemSV list = new MixItemSV();

@@ -274,18 +274,18 @@ namespace Assets.Scripts.Framework.UI
             }
             else
             {
-                var dataIndex = _dataCount - 1 - index;
                 ClearAllItem();
                 // 这里需要反向排列创建Item才能正确显示。
-                CreateLastItem();
+                CreateLastItem(index);
             }
         }
 
-        public void CreateLastItem()
+        public void CreateLastItem(int index = -1)
         {
             if (_dataCount <= 0)
             { return; }
-            int lastItemIndex = _dataCount - 1;
+            // Seeds from the given data index, else from the last data entry.
+            int lastItemIndex = index >= 0 ? index : _dataCount - 1;
             var item = CreateItem(lastItemIndex);
             if (item != null)
             {
