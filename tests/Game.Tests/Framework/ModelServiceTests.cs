@@ -59,6 +59,15 @@ namespace Game.Tests.Framework
                 PlayerLoop.RunFrame();
             }
             Assert.Equal(ModelLoadResult.Failure, callback.Result);
+
+            ResourceFiles.WriteResource("Anims/Walk.prefab", Encoding.UTF8.GetBytes("Walk\n"));
+            callback.Result = null;
+            service.LoadAsync(callback, "Models/Knight", "Anims/Missing|Anims/Walk", 1, LifeType.UIState);
+            for (int frame = 0; frame < 100 && callback.Result == null; frame++)
+            {
+                PlayerLoop.RunFrame();
+            }
+            Assert.Equal(ModelLoadResult.Failure, callback.Result);
         }
     }
 }

@@ -221,8 +221,8 @@ namespace Assets.Scripts.Framework.ModelService.Loader
         }
 
         /// <summary>
-        /// Records the result for the matching animation path and returns true only when none is
-        /// still Loading.
+        /// Records the result for the matching animation path and returns true when it failed or
+        /// when none is still Loading.
         /// </summary>
         private bool OnAnimationLoaded(Data data, string asset, int result)
         {
@@ -236,9 +236,13 @@ namespace Assets.Scripts.Framework.ModelService.Loader
                 var ani = data.Animations[i];
                 if (asset.Equals(ani.path))
                 {
-                    // A failed animation stores Failed, yet the caller ORs in Failed from the
-                    // result too, so one failed set fails the whole entry.
+                    // A failed animation returns at once, so the caller ORs in Failed from the
+                    // result and one failed set fails the whole entry.
                     ani.state = (result == 0 ? State.AnimationLoaded : State.Failed);
+                    if (result != 0)
+                    {
+                        return true;
+                    }
                     break;
                 }
             }
