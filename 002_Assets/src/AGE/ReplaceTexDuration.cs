@@ -20,7 +20,7 @@ namespace AGE
 
 		private Texture _mainTex;
 
-		private DictionaryView<Texture, Material> dic;
+		private DictionaryView<Material, Texture> dic;
 
 		public ReplaceTexDuration()
 		{
@@ -39,9 +39,8 @@ namespace AGE
 			{
 				return;
 			}
-			// Maps each original texture to the material it was taken from, so Leave can restore
-			// it.
-			this.dic = new DictionaryView<Texture, Material>();
+			// Maps each swapped material to its original texture, so Leave can restore it.
+			this.dic = new DictionaryView<Material, Texture>();
 			// Passing true also includes renderers on inactive children.
 			Renderer[] componentsInChildren = gameObject.GetComponentsInChildren<Renderer>(true);
 			if (componentsInChildren != null && componentsInChildren.Length > 0)
@@ -59,7 +58,7 @@ namespace AGE
 							// A texture matches when its name contains SrcText anywhere.
 							if (!(material == null) && !(material.mainTexture == null) && material.mainTexture.name.Contains(this.SrcText))
 							{
-								this.dic.Add(material.mainTexture, material);
+								this.dic.Add(material, material.mainTexture);
 								material.mainTexture = this._mainTex;
 							}
 						}
@@ -76,12 +75,12 @@ namespace AGE
 			{
 				return;
 			}
-			DictionaryView<Texture, Material>.Enumerator enumerator = this.dic.GetEnumerator();
+			DictionaryView<Material, Texture>.Enumerator enumerator = this.dic.GetEnumerator();
 			while (enumerator.MoveNext())
 			{
-				if (enumerator.Current.Value != null)
+				if (enumerator.Current.Key != null)
 				{
-					enumerator.Current.Value.mainTexture = enumerator.Current.Key;
+					enumerator.Current.Key.mainTexture = enumerator.Current.Value;
 				}
 			}
 			// The loaded texture is destroyed only after every material has its original back, and

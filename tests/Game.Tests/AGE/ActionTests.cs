@@ -193,6 +193,29 @@ namespace Game.Tests.Age
             Assert.Equal(new[] { "leave" }, s_calls);
         }
 
+        [Fact]
+        public void ReplaceTexSwapsEveryMaterialOfTheMatchedTextureAndLeaveGivesEachItBack()
+        {
+            ResourceFiles.WriteResource("Age/Glow.png", new Texture2D(2, 2).EncodeToPNG());
+            Template("Tex", 1f, Duration(new ReplaceTexDuration { targetId = 0, SrcText = "skin", DestTextPath = "Age/Glow" }, 0f, 0.5f));
+            Texture skin = new Texture2D(2, 2) { name = "hero_skin" };
+            GameObject target = new GameObject("target");
+            Renderer[] renderers = new Renderer[2];
+            for (int i = 0; i < 2; i++)
+            {
+                GameObject part = new GameObject("part" + i);
+                part.transform.SetParent(target.transform);
+                renderers[i] = part.AddComponent<MeshRenderer>();
+                renderers[i].sharedMaterial = new Material { mainTexture = skin };
+            }
+
+            _service.PlayAction("Tex", false, false, target);
+            Frames(1);
+            Assert.All(renderers, r => Assert.Equal("Glow", r.sharedMaterial.mainTexture.name));
+            Frames(2);
+            Assert.All(renderers, r => Assert.Same(skin, r.sharedMaterial.mainTexture));
+        }
+
         private class EffectCallback : IActionInstantiateLoadCallback
         {
             public readonly List<string> Loaded = new List<string>();
