@@ -3,6 +3,7 @@ using System.Text;
 using Assets.Plugins.Common;
 using Assets.Plugins.Resource;
 using Assets.Scripts.Framework.AssetService;
+using Assets.Scripts.Framework.AssetService.Loader;
 using Assets.Scripts.Framework.Lua;
 using Game.Tests.Resource;
 using UnityEngine;
@@ -135,6 +136,27 @@ namespace Game.Tests.Framework
             service.ClearCache("Town", "Shop", 2);
             lua.InitFramework(false);
             Assert.Equal(new[] { false, true }, new[] { resources.ExistResource("Life/Hero"), resources.ExistResource("Life/Hit") });
+        }
+
+        [Fact]
+        public void ABlockingLoadAlsoLoadsTheWaitEntriesQueuedBeforeIt()
+        {
+            WriteAssets("Wait");
+            LuaService lua = MonoSingleton<LuaService>.GetInstance();
+            lua.LuaEnv.DoString("AssetService = { OnAssetCollection = function(g, u) end }");
+            lua.InitFramework(true);
+            AssetService service = Singleton<AssetService>.GetInstance();
+            bool done = false;
+            service.AddLoad(0, null, AssetType.UI, "Wait/Panel", LifeType.GameState, "Battle", 1);
+
+            bool started = service.Load("Battle", null, Loader.LoadingNotShow, () => done = true);
+            for (int frame = 0; frame < 100 && !done; frame++)
+            {
+                PlayerLoop.RunFrame();
+            }
+            lua.InitFramework(false);
+            Assert.True(started && done);
+            Assert.True(MonoSingleton<ResourceService>.GetInstance().ExistResource("Wait/Panel"));
         }
     }
 }

@@ -197,9 +197,7 @@ namespace Assets.Scripts.Framework.AssetService.Loader
             }
             _curSyncLoadGameState = gameState;
             _curSyncLoadUIState = uiState;
-            // _data is emptied first so the count and need-load checks below see only what this
-            // call gathers.
-            _data.Clear();
+            // Collect adds to the entries AddTask queued since the last load, so both are loaded.
             _collectFilter.Collect(gameState, uiState);
             if (_data.Count == 0)
             {
@@ -227,6 +225,8 @@ namespace Assets.Scripts.Framework.AssetService.Loader
             }
             if (!bHaveAssetLoad)
             {
+                // Every entry is cached already, so none is kept for a later load.
+                _data.Clear();
                 if (_unloadUnused)
                 {
                     _asynchronousLoader.Pause = true;
